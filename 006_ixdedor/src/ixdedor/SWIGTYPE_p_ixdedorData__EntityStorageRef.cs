@@ -1,0 +1,31 @@
+using System;
+using System.Runtime.InteropServices;
+
+namespace ixdedor {
+
+/// <summary>
+/// Opaque handle to native entity storage; it exposes only its pointer.
+/// </summary>
+public class SWIGTYPE_p_ixdedorData__EntityStorageRef {
+  private HandleRef swigCPtr;
+
+  /// <summary>
+  /// The flag is ignored; the storage is never freed through this handle.
+  /// </summary>
+  public SWIGTYPE_p_ixdedorData__EntityStorageRef(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ixdedorData__EntityStorageRef() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  /// <summary>
+  /// A null wrapper becomes a zero pointer for native calls.
+  /// </summary>
+  public static HandleRef getCPtr(SWIGTYPE_p_ixdedorData__EntityStorageRef obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

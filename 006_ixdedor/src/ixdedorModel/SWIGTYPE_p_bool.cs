@@ -1,0 +1,25 @@
+namespace ixdedorModel {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer to a native bool. The flag cannot be read or written from here.
+/// </summary>
+public class SWIGTYPE_p_bool {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_bool(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_bool() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_bool obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,26 @@
+namespace ixdedorOSG {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Only carries the pointer. Nothing here releases the native image, so keep it alive by other
+/// means.
+/// </summary>
+public class SWIGTYPE_p_osg__Image {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_osg__Image(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_osg__Image() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_osg__Image obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,25 @@
+namespace ixdedorRender {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle to a native hollow cylinder proxy; it never frees what it points to.
+/// </summary>
+public class SWIGTYPE_p_ixdedorRender__HollowCylinderProxy {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_ixdedorRender__HollowCylinderProxy(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ixdedorRender__HollowCylinderProxy() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_ixdedorRender__HollowCylinderProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

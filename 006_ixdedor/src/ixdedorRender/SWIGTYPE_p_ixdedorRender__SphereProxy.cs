@@ -1,0 +1,25 @@
+namespace ixdedorRender {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque handle to a native sphere proxy; it never frees what it points to.
+/// </summary>
+public class SWIGTYPE_p_ixdedorRender__SphereProxy {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_ixdedorRender__SphereProxy(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ixdedorRender__SphereProxy() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_ixdedorRender__SphereProxy obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

@@ -1,0 +1,26 @@
+namespace ixdedorSDK {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer holder with no operations. It never frees the native object, and futureUse is
+/// ignored.
+/// </summary>
+public class SWIGTYPE_p_ixdedorControl__Operation {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_ixdedorControl__Operation(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ixdedorControl__Operation() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_ixdedorControl__Operation obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

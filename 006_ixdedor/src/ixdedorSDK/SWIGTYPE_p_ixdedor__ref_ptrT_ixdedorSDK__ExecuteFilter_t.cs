@@ -1,0 +1,25 @@
+namespace ixdedorSDK {
+
+using System;
+using System.Runtime.InteropServices;
+
+/// <summary>
+/// Opaque pointer holder. It never frees what it points to, and futureUse is ignored.
+/// </summary>
+public class SWIGTYPE_p_ixdedor__ref_ptrT_ixdedorSDK__ExecuteFilter_t {
+  private HandleRef swigCPtr;
+
+  public SWIGTYPE_p_ixdedor__ref_ptrT_ixdedorSDK__ExecuteFilter_t(IntPtr cPtr, bool futureUse) {
+    swigCPtr = new HandleRef(this, cPtr);
+  }
+
+  public SWIGTYPE_p_ixdedor__ref_ptrT_ixdedorSDK__ExecuteFilter_t() {
+    swigCPtr = new HandleRef(null, IntPtr.Zero);
+  }
+
+  public static HandleRef getCPtr(SWIGTYPE_p_ixdedor__ref_ptrT_ixdedorSDK__ExecuteFilter_t obj) {
+    return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
+  }
+}
+
+}

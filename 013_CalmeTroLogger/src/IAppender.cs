@@ -1,0 +1,10 @@
+namespace CalmeTro.Logger
+{
+    public interface IAppender
+    {
+        /// <summary>
+        /// The returned appender is never used by SmartLog.
+        /// </summary>
+        IAppender Log(string message, SmartLog.LoggingLevel level);
+    }
+}

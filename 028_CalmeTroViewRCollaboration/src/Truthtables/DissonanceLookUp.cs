@@ -1,0 +1,11 @@
+using System.Collections.Generic;
+
+namespace CalmeTro.ViewR.Collaboration.Truthtables
+{
+    /// <summary>
+    /// Maps network id to voice chat id.
+    /// </summary>
+    public class DissonanceLookUp : Dictionary<int, string>
+    {
+    }
+}

@@ -1,0 +1,63 @@
+using System;
+using System.Net;
+using System.Net.Sockets;
+using System.Threading.Tasks;
+using CalmeTro.Networklib;
+using CalmeTro.Networklib.Processes;
+using CalmeTro.ViewR.Collaboration.Communication;
+using ProtoBuf;
+using CalmeTro.ViewR.Collaboration.Payloads;
+using CalmeTro.ViewR.Collaboration.TCP;
+using CalmeTro.ViewR.IO.Utils;
+
+namespace CalmeTro.ViewR.Collaboration.Processes.TCP
+{
+    public class ProcessTcpReceive : ICollaborationClientProcess, ICollaborationServerProcess
+    {
+        private readonly ITcpReceiver m_TcpReceiver;
+        private readonly ICollaborationViewModel m_CollaborationViewModel;
+        private TcpListener m_Listener;
+        private Task m_ReceiveTask;
+
+        public string Id { get; }
+
+        public ProcessTcpReceive(string id, ITcpReceiver tcpReceiver, ICollaborationViewModel collaborationViewModel)
+        {
+            Id = id;
+            this.m_TcpReceiver = tcpReceiver;
+            this.m_CollaborationViewModel = collaborationViewModel;
+        }
+
+        public void Execute(INetworkComponent processor, ISender sender, Guid callerGuid, byte[] payload)
+        {
+            m_ReceiveTask?.Wait();
+
+            string ipAddress = Helper.GetLocalIPAddress();
+            int port = m_CollaborationViewModel.StandardPortClient;
+            m_Listener = new TcpListener(IPAddress.Parse(ipAddress), port);
+            m_Listener.Start();
+            ListenToPackage(m_Listener, processor, sender, callerGuid);
+
+            TcpConnectionDataPayload connectionDataPayload = new TcpConnectionDataPayload() {IpAdress = ipAddress, Port = port};
+            processor.ProcessSystem.SendResponse(sender, callerGuid, connectionDataPayload.Serialize(), sender.Peer.Id);
+        }
+
+        private void ListenToPackage(TcpListener listener, INetworkComponent processor, ISender sender, Guid callerGuid)
+        {
+            m_ReceiveTask = new Task(() =>
+            {
+                TcpClient client = m_Listener.AcceptTcpClient();
+                NetworkStream stream = client.GetStream();
+                byte[] bytes = StreamReader.ReadAllBytes(stream);
+                stream.Close();
+                client.Close();
+                
+                listener.Stop();
+                m_TcpReceiver.ReceivePackage(processor, sender, callerGuid, bytes);
+            });
+            m_ReceiveTask.Start();
+        }
+
+        
+    }
+}

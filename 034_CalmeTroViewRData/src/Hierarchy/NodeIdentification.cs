@@ -1,0 +1,10 @@
+namespace CalmeTro.ViewR.Data.Hierarchy
+{
+    /// <summary>
+    /// Ways to identify a node.
+    /// </summary>
+    public enum NodeIdentification
+    {
+        Id, Name, Path
+    }
+}

@@ -1,0 +1,12 @@
+namespace CalmeTro.ViewR.Data.Spline
+{
+    /// <summary>
+    /// Types of spline.
+    /// </summary>
+    public enum SplineType
+    {
+        CLAMPED,
+        BEZIERS,
+        OPENED
+    }
+}

@@ -1,0 +1,12 @@
+namespace CalmeTro.ViewR.IO.Recorder
+{
+    /// <summary>
+    /// Picks which recorder ThreeSixtyRecorder sends the request to.
+    /// </summary>
+    public enum RecordFormat
+    {
+        SingleImage = 0,
+        ImageSequence = 1,
+        Video = 2
+    }
+}

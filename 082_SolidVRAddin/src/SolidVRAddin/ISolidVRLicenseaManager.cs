@@ -1,0 +1,10 @@
+namespace SolidVRAddin
+{
+    /// <summary>
+    /// Returns whether a valid licence is present.
+    /// </summary>
+    public interface ISolidVRLicenseaManager
+    {
+        bool CheckLicense();
+    }
+}
