@@ -19,7 +19,11 @@ namespace CalmeTro.Logger
             /// Values are ordered so a numeric comparison filters by severity; all User levels rank
             /// above Error, so setting Error still lets user messages through.
             /// </summary>
-            Debug = 0, Info = 10, Warning = 20, Error = 30, UserInfo = 40, UserWarning = 50, UserError = 60
+            Debug = 0, Info = 10, Warning = 20, Error = 30, UserInfo = 40, UserWarning = 50, UserError = 60,
+            // Verbose levels rank just above their plain level; Application traces the program's flow,
+            // UserActions records what the user did.
+            Verbose = 1, VerboseInfo = 11, VerboseWarning = 21, VerboseError = 31, Application = 15, UserActions = 41,
+            ERROR = Error
         }
 
         public static void AddAppender(IAppender appender)
@@ -47,6 +51,11 @@ namespace CalmeTro.Logger
                     foreach (var appender in m_appenders)
                         appender.Log(string.Format("[{0}, {1}]: {2}", level, DateTime.Now, message.ToString()),level);
             }
+        }
+
+        public static void Log(object message)
+        {
+            Log(message, LoggingLevel.Info);
         }
 
         public static void Debug(object message)
