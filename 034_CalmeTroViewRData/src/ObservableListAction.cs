@@ -7,6 +7,6 @@ namespace CalmeTro.ViewR.Data
     /// </summary>
     public enum ObservableListAction
     {
-        Add, Update, Remove, Clear
+        Add, Update, Remove, Clear, AddRange, Replace
     }
 }

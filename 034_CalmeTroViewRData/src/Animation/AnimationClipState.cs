@@ -28,6 +28,11 @@ namespace CalmeTro.ViewR.Data.Animation
         /// <summary>
         /// Separate from Stopped, so the end of playback can be told apart from a stop.
         /// </summary>
-        Completed
+        Completed,
+        PausedBackwards,
+        StoppedBackwards,
+        Rewinded,
+        Playing = PlayingForward,
+        PlayingBackwards = PlayingBackward
     }
 }

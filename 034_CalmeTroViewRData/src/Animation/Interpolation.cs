@@ -18,6 +18,8 @@ namespace CalmeTro.ViewR.Data.Animation
         /// <summary>
         /// Cubic hermetic spline interpolation
         /// </summary>
-        CubicHermeticSpline
+        CubicHermeticSpline,
+        Constant = Step,
+        Cubic = CubicHermeticSpline
     }
 }

@@ -11,5 +11,8 @@ namespace CalmeTro.ViewR.Data.Component
         eADLight,
         eADAnimationContainer,
         eAnimationSequenz,
+        eMesh = eADMesh,
+        Mesh = eOCMesh,
+        Spline = eOCSpline,
     }
 }

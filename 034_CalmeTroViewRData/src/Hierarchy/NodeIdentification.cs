@@ -5,6 +5,6 @@ namespace CalmeTro.ViewR.Data.Hierarchy
     /// </summary>
     public enum NodeIdentification
     {
-        Id, Name, Path
+        Id, Name, Path, Guid, Primary, Secondary, DbEntityGuid
     }
 }

@@ -7,6 +7,9 @@ namespace CalmeTro.ViewR.Data.Spline
     {
         CLAMPED,
         BEZIERS,
-        OPENED
+        OPENED,
+        BSpline = CLAMPED,
+        Bezier = BEZIERS,
+        Natural = OPENED
     }
 }
