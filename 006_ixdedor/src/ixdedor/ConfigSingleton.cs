@@ -58,15 +58,15 @@ public class ConfigSingleton : Singleton {
   /// Both accessors return non-owning wrappers over native scripts, and return null when native
   /// code returns zero.
   /// </summary>
-  public static ixdedor.ixdedorCFG.ConfigScript settings() {
+  public static global::ixdedorCFG.ConfigScript settings() {
     IntPtr cPtr = ixdedorSWIGPINVOKE.ConfigSingleton_settings();
-    ixdedor.ixdedorCFG.ConfigScript ret = (cPtr == IntPtr.Zero) ? null : new ixdedor.ixdedorCFG.ConfigScript(cPtr, false);
+    global::ixdedorCFG.ConfigScript ret = (cPtr == IntPtr.Zero) ? null : new global::ixdedorCFG.ConfigScript(cPtr, false);
     return ret;
   }
 
-  public static ixdedor.ixdedorCFG.ConfigScript cfg() {
+  public static global::ixdedorCFG.ConfigScript cfg() {
     IntPtr cPtr = ixdedorSWIGPINVOKE.ConfigSingleton_cfg();
-    ixdedor.ixdedorCFG.ConfigScript ret = (cPtr == IntPtr.Zero) ? null : new ixdedor.ixdedorCFG.ConfigScript(cPtr, false);
+    global::ixdedorCFG.ConfigScript ret = (cPtr == IntPtr.Zero) ? null : new global::ixdedorCFG.ConfigScript(cPtr, false);
     return ret;
   }
 

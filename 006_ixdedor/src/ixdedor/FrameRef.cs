@@ -26,7 +26,7 @@ public class FrameRef : CSBase, IDisposable {
     return (obj == null) ? new HandleRef(null, IntPtr.Zero) : obj.swigCPtr;
   }
 
-  protected internal override void ReconfigureSwigPointer(IntPtr cPtr) {
+  protected void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
   }
 

@@ -23,7 +23,7 @@ public class FrictionController : BasicControllerConstraint {
   /// <summary>
   /// Both handles must be updated together to stay on one native object.
   /// </summary>
-  protected internal override void ReconfigureSwigPointer(IntPtr cPtr) {
+  protected new void ReconfigureSwigPointer(IntPtr cPtr) {
     swigCPtr = new HandleRef(this, cPtr);
     base.ReconfigureSwigPointer( ixdedorSWIGPINVOKE.FrictionController_SWIGUpcast(cPtr));
   }

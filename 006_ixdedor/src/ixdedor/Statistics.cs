@@ -260,9 +260,9 @@ public class ProviderHandle : Referenced {
     /// Returns null when the native side yields no value; a non-null result does not own the native
     /// value.
     /// </summary>
-    public virtual ixdedor.ixdedorData.Value toValue() {
+    public virtual global::ixdedorData.Value toValue() {
       IntPtr cPtr = ixdedorSWIGPINVOKE.Statistics_AbstractData_toValue(swigCPtr);
-      return (cPtr == IntPtr.Zero) ? null : new ixdedor.ixdedorData.Value(cPtr, false);
+      return (cPtr == IntPtr.Zero) ? null : new global::ixdedorData.Value(cPtr, false);
     }
 
     public void accumulatedToString(SWIGTYPE_p_ixdedor__String result) {

@@ -1,7 +1,7 @@
 namespace ixdedorPlot {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Pairs two DataSeries as x and y values under a name and line style. The native object is
@@ -166,8 +166,8 @@ public class Curve : ixdedor.Referenced {
   /// <summary>
   /// Errors raised natively while reading the description are rethrown here.
   /// </summary>
-  public void setFromDescription(SWIGTYPE_p_ixdedorJson__Value root, ixdedorSDK.System system) {
-    ixdedorPlotSWIGPINVOKE.Curve_setFromDescription(swigCPtr, SWIGTYPE_p_ixdedorJson__Value.getCPtr(root), ixdedorSDK.System.getCPtr(system));
+  public void setFromDescription(SWIGTYPE_p_ixdedorJson__Value root, ixdedorPlot.System system) {
+    ixdedorPlotSWIGPINVOKE.Curve_setFromDescription(swigCPtr, SWIGTYPE_p_ixdedorJson__Value.getCPtr(root), ixdedorPlot.System.getCPtr(system));
     if (ixdedorPlotSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPlotSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 

@@ -1,7 +1,7 @@
 namespace ixdedorPlot {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Source of double values for a curve. Values can come from push, from a data path in a

@@ -1,7 +1,7 @@
 namespace ixdedorPlot {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Output that writes plots to the file named at construction.

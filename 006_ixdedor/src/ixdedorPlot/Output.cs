@@ -1,7 +1,7 @@
 namespace ixdedorPlot {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Base for plot destinations. The native object is reference counted through ixdedor.Referenced.
@@ -46,9 +46,9 @@ public class Output : ixdedor.Referenced {
   /// The wrapper does not own the system, and the result is null when the native call returns no
   /// pointer.
   /// </summary>
-  public ixdedorSDK.System getSystem() {
+  public ixdedorPlot.System getSystem() {
     IntPtr cPtr = ixdedorPlotSWIGPINVOKE.Output_getSystem(swigCPtr);
-    ixdedorSDK.System ret = (cPtr == IntPtr.Zero) ? null : new ixdedorSDK.System(cPtr, false);
+    ixdedorPlot.System ret = (cPtr == IntPtr.Zero) ? null : new ixdedorPlot.System(cPtr, false);
     return ret;
   }
 

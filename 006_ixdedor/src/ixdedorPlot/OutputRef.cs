@@ -1,7 +1,7 @@
 namespace ixdedorPlot {
 
-using System;
-using System.Runtime.InteropServices;
+using global::System;
+using global::System.Runtime.InteropServices;
 
 /// <summary>
 /// Holder for an Output reference. It does not derive from ixdedor.Referenced, so it carries its own
@@ -139,9 +139,9 @@ public class OutputRef : ixdedor.CSBase, IDisposable {
     if (ixdedorPlotSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPlotSWIGPINVOKE.SWIGPendingException.Retrieve();
   }
 
-  public ixdedorSDK.System getSystem() {
+  public ixdedorPlot.System getSystem() {
     IntPtr cPtr = ixdedorPlotSWIGPINVOKE.OutputRef_getSystem(swigCPtr);
-    ixdedorSDK.System ret = (cPtr == IntPtr.Zero) ? null : new ixdedorSDK.System(cPtr, false);
+    ixdedorPlot.System ret = (cPtr == IntPtr.Zero) ? null : new ixdedorPlot.System(cPtr, false);
     return ret;
   }
 
