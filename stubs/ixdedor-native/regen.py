@@ -6,13 +6,14 @@
 # handle, *_SWIGUpcast keeps its pointer, everything else does nothing and returns default.
 # Members written by hand in the other files here are left out of the generated classes.
 # usage, from the repo root: python3 stubs/ixdedor-native/regen.py [tool folder]
-import glob, os, re, subprocess, sys, tempfile
+import atexit, glob, os, re, shutil, subprocess, sys, tempfile
 
 here = os.path.dirname(os.path.abspath(__file__))
 root = os.path.dirname(os.path.dirname(here))
 tool = sys.argv[1] if len(sys.argv) > 1 else next(
     t for t in (os.path.join(root, up, 'shared', 'tools', 'swig-standin') for up in ('..', '../..')) if os.path.isdir(t))
 tmp = tempfile.mkdtemp()
+atexit.register(shutil.rmtree, tmp)
 subprocess.run([sys.executable, os.path.join(tool, 'gen.py'), tmp, 'managed'], check=True,
                env=dict(os.environ, SWIG_DATA=os.path.join(tool, 'swig-data')))
 
