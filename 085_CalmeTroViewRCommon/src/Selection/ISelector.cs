@@ -1,0 +1,24 @@
+using System;
+using CalmeTro.ViewR.Data;
+
+namespace CalmeTro.ViewR.Common.Selection
+{
+    /// <summary>
+    /// A user's selection: the selected items and the active one among them. LevelUp moves the
+    /// active item to its SelectableParent, LevelDown back along that path.
+    /// </summary>
+    public interface ISelector
+    {
+        event EventHandler<ActiveItemChangedEventArgs> ActiveItemChanged;
+
+        IObservableList<ISelectable> SelectedItems { get; }
+        ISelectable ActiveItem { get; }
+        bool HasTraversingHistory { get; }
+
+        void Select(ISelectable selectable);
+        void Remove(ISelectable selectable);
+        void ClearSelection();
+        void LevelUp();
+        void LevelDown();
+    }
+}

@@ -1,0 +1,10 @@
+namespace CalmeTro.ViewR.Common.Selection
+{
+    /// <summary>
+    /// How the active item was reached.
+    /// </summary>
+    public enum SelectionKind
+    {
+        Standard
+    }
+}
