@@ -7,7 +7,7 @@ namespace CalmeTro.ViewR.TweenEngine.Tween
     /// Steps a float from start to end in increments of the step size, firing each value, and
     /// finishes with the end value or, if interrupted, the last value reached.
     /// </summary>
-    public class FloatTween : TweenBase<float>
+    public class FloatTween : TweenBase<float>, IInterruptable
     {
         protected override void OnTweenStart()
         {
