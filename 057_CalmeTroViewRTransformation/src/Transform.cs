@@ -1,7 +1,6 @@
 using CalmeTro.Logger;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.UI.ViewModel;
-using CalmeTro.ViewR.Common.Utils;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation.Math;
 using System;
