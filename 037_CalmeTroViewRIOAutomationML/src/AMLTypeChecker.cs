@@ -9,7 +9,8 @@ namespace CalmeTro.ViewR.IO.AutomationML
             UNKNOWN,
             AML,
             AMLX,
-            CMC
+            CMC,
+            SYNEVEL
         }
 
         /// <summary>
@@ -32,6 +33,9 @@ namespace CalmeTro.ViewR.IO.AutomationML
 
                     case ".amlx":
                         return AMLType.AMLX;
+
+                    case ".synevel":
+                        return AMLType.SYNEVEL;
 
                     default:
                         return AMLType.UNKNOWN;

@@ -140,6 +140,13 @@ namespace CalmeTro.ViewR.Data.Spline
         }
 
         /// <summary>
+        /// Control points carry x, y, z and the weight, so the dimension is 4, as the other callers pass.
+        /// </summary>
+        public SplineData(ControlPoint[] controlPoints, float[] knots, int degree) : this(controlPoints, knots, degree, 4)
+        {
+        }
+
+        /// <summary>
         /// A B-spline with n control points and degree p needs exactly n + p + 1 knots.
         /// </summary>
         private bool IsKnotPointsAmountValid(int knotAmount, int ctrlPointAmount, int degree)

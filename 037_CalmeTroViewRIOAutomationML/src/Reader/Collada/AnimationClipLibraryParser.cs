@@ -54,7 +54,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 				var instanceUri = animationInstance.Attribute("url")?.Value.Split('#');
 				// A url has the form "file.dae#animationId" and is resolved relative to the
 				// directory of the scene file; a url without '#' fails on the second part.
-				string animationFilePath = Path.Combine(Path.GetDirectoryName(fileNameOfSceneDae), instanceUri[0]);
+				string animationFilePath = Path.Combine(Path.GetDirectoryName(fileNameOfSceneDae), instanceUri[0].Replace('\\', '/'));
 				animationCurveList.Add(LoadAnimation(instanceUri[1], animationFilePath, loadedFilesDict));
 			}
 

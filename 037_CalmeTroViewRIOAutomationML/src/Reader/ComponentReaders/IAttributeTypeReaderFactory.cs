@@ -1,0 +1,9 @@
+using Aml.Engine.CAEX;
+using CalmeTro.ViewR.Utils;
+
+namespace CalmeTro.ViewR.IO.AutomationML.Reader.ComponentReaders
+{
+    public interface IAttributeTypeReaderFactory : IAbstractReflectionFactory<AttributeType, IAttributeTypeReader>
+    {
+    }
+}
