@@ -102,7 +102,6 @@ namespace CalmeTro.ViewR.IO.Encryption
         private static string CreateTemporaryCopyOfFile(string sourcePath)
         {
             string temporaryPath = Path.GetTempFileName();
-            File.Delete(temporaryPath);
 
             temporaryPath = Path.ChangeExtension(temporaryPath, Path.GetExtension(sourcePath));
 
