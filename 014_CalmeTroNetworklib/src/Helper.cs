@@ -20,6 +20,12 @@ namespace CalmeTro.Networklib
         private static Encoding _encoding = Encoding.UTF8;
         private static Random random = new Random();
 
+        /// <summary>
+        /// When set, GetLocalIPAddress returns this address instead of asking the OS for the
+        /// outgoing interface (e.g. "127.0.0.1" to keep everything on this machine).
+        /// </summary>
+        public static string LocalIPAddressOverride { get; set; }
+
         #endregion
 
         #region METHODS
@@ -30,6 +36,8 @@ namespace CalmeTro.Networklib
         /// </summary>
         public static string GetLocalIPAddress()
         {
+            if (!string.IsNullOrEmpty(LocalIPAddressOverride))
+                return LocalIPAddressOverride;
             try
             {
                 using (var socket = new Socket(AddressFamily.InterNetwork, SocketType.Dgram, 0))

@@ -67,7 +67,7 @@ namespace CalmeTro.Networklib
                     else
                     {
                         var peers=new List<NetPeer>();
-                        NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+                        NetManager.GetPeers(peers, ConnectionState.Connected);
                         netPeer = peers.FirstOrDefault(i => i.Id == peer);
                     }
 
@@ -76,12 +76,13 @@ namespace CalmeTro.Networklib
                 }
                     break;
                 case Target.All:
+                case Target.Others:
                     NetManager.SendToAll(data, ConnectionSettings.DeliveryMethod);
                     break;
                 // Sends to every connected peer except the one whose id equals peer.
                 case Target.Exclude:
                     var peers2=new List<NetPeer>();
-                    NetManager.GetPeersNonAlloc(peers2, ConnectionState.Connected);
+                    NetManager.GetPeers(peers2, ConnectionState.Connected);
                     foreach (var connectedPeer in peers2)
                     {
                         if (connectedPeer.Id == peer) continue;
@@ -106,7 +107,7 @@ namespace CalmeTro.Networklib
 
         public bool ConnectionAlive()
         {
-            return NetManager.PeersCount > 0;
+            return NetManager.ConnectedPeersCount > 0;
         }
 
         /// <summary>
@@ -116,7 +117,7 @@ namespace CalmeTro.Networklib
         {
             get {
                 var peers=new List<NetPeer>();
-                NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+                NetManager.GetPeers(peers, ConnectionState.Connected);
                 return peers.Count > 0 ? peers.First() : null;
             }
         }
@@ -155,7 +156,7 @@ namespace CalmeTro.Networklib
         public IEnumerable<int> GetConnectedPeerIds()
         {
             var peers=new List<NetPeer>();
-            NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+            NetManager.GetPeers(peers, ConnectionState.Connected);
             
             return peers.Select(x => x.Id);
         }
@@ -186,7 +187,7 @@ namespace CalmeTro.Networklib
         {
             
             var peers=new List<NetPeer>();
-            NetManager.GetPeersNonAlloc(peers, connectionState);
+            NetManager.GetPeers(peers, connectionState);
 
             return peers.FirstOrDefault(x =>
                 m_ConnectionInfos[x.Id].name == checkName);
@@ -201,7 +202,7 @@ namespace CalmeTro.Networklib
             catch (Exception e) { LogProvider.LogMessage(e); }
         }
 
-        private void NetworkDataReceived(NetPeer peer, NetPacketReader reader, DeliveryMethod deliveryMethod)
+        private void NetworkDataReceived(NetPeer peer, NetPacketReader reader, byte channel, DeliveryMethod deliveryMethod)
         {
             var data = reader.GetRemainingBytes();
             ProcessReceivedData(peer, deliveryMethod, data);

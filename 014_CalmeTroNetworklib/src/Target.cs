@@ -8,6 +8,13 @@ namespace CalmeTro.Networklib
         Self,
         Peer,
         All,
-        Exclude
+        Exclude,
+        // Names the collaboration parts use: Others goes to every peer, All also runs the process
+        // locally, the rest are the routes above.
+        Others,
+        Server = Peer,
+        Specific = Peer,
+        SingleClient = Peer,
+        GlobalExcept = Exclude
     }
 }

@@ -193,9 +193,9 @@ namespace CalmeTro.Networklib
         private List<NetPeer> GetConnectedPeerList(string serverName)
         {
             var list = new List<NetPeer>();
-            NetManager.GetPeersNonAlloc(list, ConnectionState.Connected);
+            NetManager.GetPeers(list, ConnectionState.Connected);
             var ipAddress = NetUtils.ResolveAddress(serverName);
-            return list.Where(i => i.EndPoint.Address.Equals(ipAddress)).ToList();
+            return list.Where(i => i.Address.Equals(ipAddress)).ToList();
         }
 
         #endregion //private methods

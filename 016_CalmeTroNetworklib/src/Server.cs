@@ -29,7 +29,7 @@ namespace CalmeTro.Networklib
         {
             // Checked at request time, so peers still mid-handshake are not counted; several
             // accepted requests arriving together can take the total past the limit.
-            if (NetManager.PeersCount < m_MaxConnections)
+            if (NetManager.ConnectedPeersCount < m_MaxConnections)
             {
                 Dictionary<string, string> peerParameterDict = Helper.DictFromDataReader(request.Data);
                 string peerKey;
@@ -54,7 +54,7 @@ namespace CalmeTro.Networklib
         protected override void OnPeerConnected(NetPeer peer)
         {
             List<NetPeer> peers = new List<NetPeer>();
-            NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+            NetManager.GetPeers(peers, ConnectionState.Connected);
             // Get from last OnConnectionRequest, safe because of ThreadSafety and Single connection
             if (m_LastPeerName != null)
             {

@@ -41,17 +41,18 @@ namespace CalmeTro.Networklib.Processes
         /// <summary>
         /// The guid is registered before sending so a fast response can still find its handler.
         /// </summary>
-        public void CallProcess(string processId, byte[] payload = null, EventHandler<ProcessEventArgs> responseHandler = null, Target target = Target.Peer, int peer = -1)
+        public void CallProcess(string processId, byte[] payload = null, EventHandler<ProcessEventArgs> callback = null, Target target = Target.Peer, int peer = -1)
         {
             Guid guid = Guid.NewGuid();
-            if(responseHandler!=null)
-                m_CalledProcesses.Add(guid, responseHandler);
+            if(callback!=null)
+                m_CalledProcesses.Add(guid, callback);
 
-            if (target == Target.Self)
+            if (target == Target.Self || target == Target.All)
             {
                 // A Self call runs the local process directly, and an unknown id does nothing.
                 m_Processes.FirstOrDefault(x => x.Id == processId)?.Execute(m_NetworkComponent, null, guid, payload);
-                return;
+                if (target == Target.Self)
+                    return;
             }
             
             var message = CreateMessage(processId, payload, guid);
@@ -76,7 +77,7 @@ namespace CalmeTro.Networklib.Processes
         /// Completes with the response, or with null once timeout milliseconds pass; it never
         /// faults.
         /// </summary>
-        public Task<ProcessEventArgs> CallProcessAsync(string processId, byte[] payload = null, float timeout = 1000, Target target = Target.Peer, int peer = -1)
+        public Task<ProcessEventArgs> CallProcessAsync(string processId, byte[] payload = null, float timeoutMs = 1000, Target target = Target.Peer, int peer = -1)
         {
             TaskCompletionSource<ProcessEventArgs> tcs = new TaskCompletionSource<ProcessEventArgs>();
             Timer timer = new Timer();
@@ -89,7 +90,7 @@ namespace CalmeTro.Networklib.Processes
                 tcs.TrySetResult(args);
             }, target, peer);
 
-            timer.Interval = timeout;
+            timer.Interval = timeoutMs;
             timer.Elapsed += (obj, args) => tcs.TrySetResult(null);
             timer.AutoReset = false;
             timer.Start();
