@@ -27,12 +27,12 @@ namespace CalmeTro.NetworkServices
 
 			// Every handler passes null as the event args, so subscribers learn only which value
 			// changed and must call the matching RequestData method to read it.
-			m_Registrator.RegisterProcess("Import_ExternalProcess_ImportFilePathChanged", (sender, args) => { ImportFilePathChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Import_ExternalProcess_LoadFilePathChanged", (sender, args) => { LoadFilePathChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Import_ExternalProcess_SettingsChanged", (sender, args) => { SettingsChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Import_ExternalProcess_ScaleChanged", (sender, args) => { ScaleChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Import_ExternalProcess_NewSceneRequiredChanged", (sender, args) => { NewSceneRequiredChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Import_ExternalProcess_ImportActiveChanged", (sender, args) => { ImportActiveChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_ImportFilePathChanged", (object sender, ProcessEventArgs args) => { ImportFilePathChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_LoadFilePathChanged", (object sender, ProcessEventArgs args) => { LoadFilePathChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_SettingsChanged", (object sender, ProcessEventArgs args) => { SettingsChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_ScaleChanged", (object sender, ProcessEventArgs args) => { ScaleChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_NewSceneRequiredChanged", (object sender, ProcessEventArgs args) => { NewSceneRequiredChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Import_ExternalProcess_ImportActiveChanged", (object sender, ProcessEventArgs args) => { ImportActiveChanged?.Invoke(this, null); });
 		}
 
 		/// <summary>

@@ -30,20 +30,20 @@ namespace CalmeTro.NetworkServices
 
 			// Each viewer notification is bound to one event, and the event's args are always
 			// null, so handlers must query the new value themselves.
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_WorkModeEnabledChanged", (sender, args) => { WorkModeEnabledChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_GrabModeEnabledChanged", (sender, args) => { GrabModeEnabledChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_FeetVisualizationEnabledChanged", (sender, args) => { FeetVisualizationEnabledChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_HandVisualizationEnabledChanged", (sender, args) => { HandVisualizationEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_WorkModeEnabledChanged", (object sender, ProcessEventArgs args) => { WorkModeEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_GrabModeEnabledChanged", (object sender, ProcessEventArgs args) => { GrabModeEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_FeetVisualizationEnabledChanged", (object sender, ProcessEventArgs args) => { FeetVisualizationEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_HandVisualizationEnabledChanged", (object sender, ProcessEventArgs args) => { HandVisualizationEnabledChanged?.Invoke(this, null); });
 			// The snap settings use the names TransformationSnapEnabled and
 			// TransformSnapIncrement; message keys must match these spellings exactly or the
 			// viewer will not route them.
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_TransformationSnapEnabledChanged", (sender, args) => { TransformationSnapEnabledChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_TransformSnapIncrementChanged", (sender, args) => { TransformSnapIncrementChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_RotationSnapEnabledChanged", (sender, args) => { RotationSnapEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_TransformationSnapEnabledChanged", (object sender, ProcessEventArgs args) => { TransformationSnapEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_TransformSnapIncrementChanged", (object sender, ProcessEventArgs args) => { TransformSnapIncrementChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_RotationSnapEnabledChanged", (object sender, ProcessEventArgs args) => { RotationSnapEnabledChanged?.Invoke(this, null); });
 			// SnapEnabled is registered separately from the transformation and rotation snap
 			// flags, so each of the three flags has its own message and event.
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_SnapEnabledChanged", (sender, args) => { SnapEnabledChanged?.Invoke(this, null); });
-			m_Registrator.RegisterProcess("Interaction_ExternalProcess_RotationSnapIncrementChanged", (sender, args) => { RotationSnapIncrementChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_SnapEnabledChanged", (object sender, ProcessEventArgs args) => { SnapEnabledChanged?.Invoke(this, null); });
+			m_Registrator.RegisterProcess("Interaction_ExternalProcess_RotationSnapIncrementChanged", (object sender, ProcessEventArgs args) => { RotationSnapIncrementChanged?.Invoke(this, null); });
 		}
 
 		public void SetWorkModeEnabled(bool isEnabled)

@@ -46,7 +46,27 @@ namespace CalmeTro.NetworkServices
             WaitingForData = 20,
             ReadyToProcess = 21,
             Processing = 22,
-            WaitingForResponseFromRemote = 23
+            WaitingForResponseFromRemote = 23,
+
+            // The names the viewer's executor (018) answers with, on the same steps.
+            Ready = WaitingForConnection,
+            Finished = Idle,
+            Receiving = WaitingForData,
+            Looking = ReadyToProcess,
+            Working = Processing,
+
+            // The names the pCon plug-in (084) reacts to, on the same steps; the Sync states are
+            // its own and are never reported by the viewer.
+            ConnectAndWaitForInitialization = WaitingForConnection,
+            TransmissionRequestAccepted = Idle,
+            StartingStreamTransmission = WaitingForData,
+            StreamTransmissionFinished = ReadyToProcess,
+            RequestingScene = Processing,
+            SyncAndWaitForAnswer = 30,
+            WaitForInitialSync = 31,
+            SyncSendDelete = 32,
+            SyncSendUpdated = 33,
+            SyncSendAdded = 34
         }
 
         public event EventHandler<GenericArgs<ServiceState>> StateChanged;
@@ -255,7 +275,7 @@ namespace CalmeTro.NetworkServices
         {
             // Starts four tasks per logical processor; with 8 processors that is 32 tasks draining
             // the same concurrent queue, so payloads can arrive out of order.
-            int coreCount = Environment.ProcessorCount * 4; // Faktor für parallele Verarbeitung
+            int coreCount = System.Environment.ProcessorCount * 4; // Faktor für parallele Verarbeitung
 
             Task[] tasks = Enumerable.Range(1, coreCount)
                 .Select(i => Task.Factory.StartNew(() =>

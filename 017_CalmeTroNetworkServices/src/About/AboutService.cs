@@ -20,7 +20,7 @@ namespace CalmeTro.NetworkServices.About
             // The event is raised with null args, so handlers must fetch the value with
             // RequestDataLicenseDate.
             m_Registrator.RegisterProcess("About_ExternalProcess_LicenseDateChanged",
-                (sender, args) => { LicenseDateChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { LicenseDateChanged?.Invoke(this, null); });
         }
 
         /// <summary>

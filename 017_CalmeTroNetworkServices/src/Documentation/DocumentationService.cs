@@ -21,9 +21,9 @@ namespace CalmeTro.NetworkServices.Documentation
             // Both events are raised with null args; subscribers must re-query the value through
             // RequestDataFilePath or RequestDataInProgress.
             m_Registrator.RegisterProcess("Documentation_ExternalProcess_FilePathChanged",
-                (sender, args) => { FilePathChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { FilePathChanged?.Invoke(this, null); });
             m_Registrator.RegisterProcess("Documentation_ExternalProcess_InProgressChanged",
-                (sender, args) => { InProgressChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { InProgressChanged?.Invoke(this, null); });
         }
 
         public void SetFilePath(string path)

@@ -21,19 +21,19 @@ namespace CalmeTro.NetworkServices.Environment
             // Every handler raises its event with null args, so subscribers must not dereference
             // the ProcessEventArgs they receive.
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_AmbientOcclusionChanged",
-                (sender, args) => { AmbientOcclusionChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { AmbientOcclusionChanged?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_GridChanged",
-                (sender, args) => { GridChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { GridChanged?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_SunChanged",
-                (sender, args) => { SunChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { SunChanged?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_FreeRotationChanged",
-                (sender, args) => { FreeRotationChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { FreeRotationChanged?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_TeleportRangeChanged",
-                (sender, args) => { TeleportRangeChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { TeleportRangeChanged?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_EnvironmentMapApplied",
-                (sender, args) => { EnvironmentMapApplied?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { EnvironmentMapApplied?.Invoke(this, null); });
             m_NetworkProcessRegistrator.RegisterProcess("Environment_ExternalProcess_BloomChanged",
-                (sender, args) => { BloomChanged?.Invoke(this, null); });
+                (object sender, ProcessEventArgs args) => { BloomChanged?.Invoke(this, null); });
         }
 
         #region Environment Data Requests

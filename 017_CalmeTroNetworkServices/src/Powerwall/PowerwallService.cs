@@ -45,7 +45,7 @@ namespace CalmeTro.NetworkServices.Powerwall
             if (synchronizationContext == null)
             {
                 m_NetworkProcessRegistrator.RegisterProcess("Powerwall_ExternalProcess_SettingsChanged",
-                    (sender, args) =>
+                    (object sender, CalmeTro.Networklib.ProcessEventArgs args) =>
                     {
                         SettingsChanged?.Invoke(this, EventArgs.Empty);
                     });
@@ -53,7 +53,7 @@ namespace CalmeTro.NetworkServices.Powerwall
             else
             {
                 m_NetworkProcessRegistrator.RegisterProcess("Powerwall_ExternalProcess_SettingsChanged",
-                    (sender, args) =>
+                    (object sender, CalmeTro.Networklib.ProcessEventArgs args) =>
                     {
                         // Post does not wait, so the network callback returns before subscribers
                         // run; use Send instead only if ordering with the caller matters.

@@ -23,13 +23,13 @@ namespace CalmeTro.NetworkServices.Simulation {
             m_NetworkSender                = networkSender;
             // These events only signal that something changed, with null args; listeners must
             // request the new values themselves.
-            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshActiveStatus", (sender, args) => {
+            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshActiveStatus", (object sender, ProcessEventArgs args) => {
                 DataChanged?.Invoke(this, null);
             });
-            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshGravityStatus", (sender, args) => {
+            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshGravityStatus", (object sender, ProcessEventArgs args) => {
                 GravityChanged?.Invoke(this, null);
             });
-            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshNodes", (sender, args) => {
+            m_NetworkProcessRegistrator.RegisterProcess("Disassembly_ExternalProcess_RefreshNodes", (object sender, ProcessEventArgs args) => {
                 NodesChanged?.Invoke(this, null);
             });
         }

@@ -17,7 +17,7 @@ namespace CalmeTro.NetworkServices.Start {
             m_ProcessRegistrator = processRegistrator;
             m_NetworkSender      = networkSender;
             // The viewer sends this when its state changes, so listeners can query it again.
-            m_ProcessRegistrator.RegisterProcess("Powerwall_ExternalProcess_StateChanged", (sender, args) => {
+            m_ProcessRegistrator.RegisterProcess("Powerwall_ExternalProcess_StateChanged", (object sender, CalmeTro.Networklib.ProcessEventArgs args) => {
                 StateChanged?.Invoke(this, EventArgs.Empty);
             });
             m_ProcessRegistrator.RegisterToConnectedEvent(OnConnected);
