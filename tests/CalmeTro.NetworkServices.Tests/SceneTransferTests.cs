@@ -83,7 +83,6 @@ namespace CalmeTro.NetworkServices.Tests
         [Test]
         public void HandshakeRunsThroughItsStatesAndThePayloadsArriveUnchanged()
         {
-            Helper.LocalIPAddressOverride = "127.0.0.1";
             var server = new Server(new ConnectionSettings { Autostart = false, StandardPort = ViewRPort });
             var byteServer = new TCPByteMessengerServer(3124);
             var viewR = new ViewRSide(new NetworkProcessRegistrator(server), new NetworkSender(server), byteServer);

@@ -23,7 +23,6 @@ namespace CalmeTro.NetworkServices.Tests
         [OneTimeSetUp]
         public void Connect()
         {
-            Helper.LocalIPAddressOverride = "127.0.0.1";
             m_Server = new Server(new ConnectionSettings { Autostart = false, StandardPort = ViewRPort });
             var registrator = new NetworkProcessRegistrator(m_Server);
             m_ViewRSender = new NetworkSender(m_Server);

@@ -54,25 +54,27 @@ namespace CalmeTro.Networklib.Tests
             component.ProcessSystem.AddProcess(mark);
         }
 
-        private string[] CallMark(Target target, string peer = null)
+        // Waits for the expected number of runs, then a little longer for any that should not come.
+        private string[] CallMark(int expected, Target target, int peer = -1)
         {
             m_Hits.Clear();
-            m_Server.ProcessSystem.CallProcess("Mark", null, null, target, peer == null ? -1 : m_PeerIds[peer]);
-            Thread.Sleep(300);
+            m_Server.ProcessSystem.CallProcess("Mark", null, null, target, peer);
+            SpinWait.SpinUntil(() => m_Hits.Count >= expected, 5000);
+            Thread.Sleep(200);
             return m_Hits.OrderBy(x => x).ToArray();
         }
 
         [Test]
         public void EachTargetReachesItsComponents()
         {
-            Assert.That(CallMark(Target.Self), Is.EqualTo(new[] { "server" }));
-            Assert.That(CallMark(Target.Others), Is.EqualTo(new[] { "A", "B" }));
+            Assert.That(CallMark(1, Target.Self), Is.EqualTo(new[] { "server" }));
+            Assert.That(CallMark(2, Target.Others), Is.EqualTo(new[] { "A", "B" }));
             // All runs the process on the caller too (the collaboration server relies on it).
-            Assert.That(CallMark(Target.All), Is.EqualTo(new[] { "A", "B", "server" }));
-            Assert.That(CallMark(Target.GlobalExcept, "A"), Is.EqualTo(new[] { "B" }));
-            Assert.That(CallMark(Target.Specific, "B"), Is.EqualTo(new[] { "B" }));
+            Assert.That(CallMark(3, Target.All), Is.EqualTo(new[] { "A", "B", "server" }));
+            Assert.That(CallMark(1, Target.GlobalExcept, m_PeerIds["A"]), Is.EqualTo(new[] { "B" }));
+            Assert.That(CallMark(1, Target.Specific, m_PeerIds["B"]), Is.EqualTo(new[] { "B" }));
             // Peer without an id goes to the first connected peer only.
-            Assert.That(CallMark(Target.Peer), Has.Length.EqualTo(1).And.Not.Contains("server"));
+            Assert.That(CallMark(1, Target.Peer), Has.Length.EqualTo(1).And.Not.Contains("server"));
         }
 
         [Test]
@@ -83,10 +85,7 @@ namespace CalmeTro.Networklib.Tests
             m_Server.LogProvider.MessageLogged += log;
             try
             {
-                m_Hits.Clear();
-                m_Server.ProcessSystem.CallProcess("Mark", null, null, Target.Peer, 12345);
-                Thread.Sleep(300);
-                Assert.That(m_Hits, Is.Empty);
+                Assert.That(CallMark(0, Target.Peer, 12345), Is.Empty);
                 Assert.That(logged, Has.Some.Contains("Peer 12345 is unknown"));
             }
             finally
