@@ -1,0 +1,346 @@
+// Stands in for Zenject's DiContainer: a small working dependency-injection container for the
+// binding forms ViewR's installers use. Plain .NET callers use only this file's members; the
+// Unity parts (components, prefabs, contexts) are in Unity.cs.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Linq;
+using System.Reflection;
+
+namespace Zenject
+{
+    public class ZenjectException : Exception
+    {
+        public ZenjectException(string message) : base(message) { }
+        public ZenjectException(string message, Exception inner) : base(message, inner) { }
+    }
+
+    public enum InjectSources { Any = 0, Local = 1, Parent = 2, AnyParent = 3 }
+
+    public class InjectContext
+    {
+        public DiContainer Container { get; set; }
+        public Type MemberType { get; set; }
+        public object Identifier { get; set; }
+        public Type ObjectType { get; set; }
+        public object ObjectInstance { get; set; }
+        public string MemberName { get; set; } = "";
+        public bool Optional { get; set; }
+        public InjectSources SourceType { get; set; }
+        public InjectContext ParentContext { get; set; }
+        public InjectContext() { }
+        public InjectContext(DiContainer container, Type memberType) : this(container, memberType, null) { }
+        public InjectContext(DiContainer container, Type memberType, object identifier) { Container = container; MemberType = memberType; Identifier = identifier; }
+        internal InjectContext With(Type memberType, object id)
+            => new InjectContext { Container = Container, MemberType = memberType, Identifier = id, ObjectType = ObjectType, ObjectInstance = ObjectInstance, MemberName = MemberName, Optional = Optional, ParentContext = ParentContext };
+        public override string ToString() => MemberType?.Name + (Identifier != null ? $" (id '{Identifier}')" : "") + (ObjectType != null ? $" while building {ObjectType.Name}" : "");
+    }
+
+    public enum ScopeTypes { Unset, Transient, Single, Cached }
+
+    // One binding: its contracts, how it makes its value, its scope, arguments and condition.
+    internal sealed class BindInfo
+    {
+        public readonly DiContainer Owner;
+        public readonly List<Type> Contracts = new List<Type>();
+        public object Identifier;
+        public Type ConcreteType;
+        public ScopeTypes Scope = ScopeTypes.Unset;
+        public readonly List<TypeValuePair> Arguments = new List<TypeValuePair>();
+        public Func<InjectContext, bool> Condition;
+        public bool NonLazy;
+        public Func<InjectContext, object> Provider;   // null: construct ConcreteType
+        public bool InjectsInstance;                    // FromInstance: inject the instance on first use
+        public object Cached;
+        public bool HasCached;
+        public bool Building;
+        public BindInfo(DiContainer owner) { Owner = owner; }
+
+        public bool Matches(InjectContext ctx) => Equals(Identifier, ctx.Identifier) && (Condition == null || Condition(ctx));
+
+        public object GetInstance(InjectContext ctx)
+        {
+            if (HasCached) return Cached;
+            var type = ConcreteType ?? Contracts[0];
+            bool sharedSingle = Scope == ScopeTypes.Single && Provider == null;
+            if (sharedSingle && Owner.m_Singletons.TryGetValue(type, out var single)) return Keep(single);
+            if (Building) throw new ZenjectException($"Circular dependency detected while resolving {type.Name} ({ctx}).");
+            Building = true;
+            object value;
+            try
+            {
+                var local = ctx.With(ctx.MemberType, ctx.Identifier);
+                local.Container = Owner;
+                value = Provider != null ? Provider(local) : Owner.InstantiateExplicit(type, Arguments, ctx);
+                if (InjectsInstance) Owner.LazyInjectInstance(value);
+            }
+            finally { Building = false; }
+            if (sharedSingle) Owner.m_Singletons[type] = value;
+            return Scope == ScopeTypes.Single || Scope == ScopeTypes.Cached || InjectsInstance ? Keep(value) : value;
+        }
+        object Keep(object value) { Cached = value; HasCached = true; return value; }
+    }
+
+    public struct TypeValuePair
+    {
+        public Type Type; public object Value;
+        public TypeValuePair(Type type, object value) { Type = type; Value = value; }
+    }
+
+    public partial class DiContainer : IInstantiator
+    {
+        readonly DiContainer m_Parent;
+        readonly List<BindInfo> m_Bindings = new List<BindInfo>();
+        internal readonly Dictionary<Type, object> m_Singletons = new Dictionary<Type, object>();
+        readonly HashSet<object> m_Injected = new HashSet<object>(ReferenceEqualityComparer.Instance);
+
+        public DiContainer() : this(null) { }
+        public DiContainer(DiContainer parentContainer)
+        {
+            m_Parent = parentContainer;
+            Bind<DiContainer>().FromInstance(this);
+            Bind<IInstantiator>().FromInstance(this);
+        }
+
+        public DiContainer ParentContainer => m_Parent;
+        public DiContainer[] ParentContainers => m_Parent == null ? new DiContainer[0] : new[] { m_Parent };
+        public DiContainer CreateSubContainer() => new DiContainer(this);
+
+        // ---- binding ----
+        internal BindInfo NewBinding(params Type[] contracts)
+        {
+            var info = new BindInfo(this);
+            info.Contracts.AddRange(contracts);
+            m_Bindings.Add(info);
+            return info;
+        }
+        public ConcreteIdBinderGeneric<TContract> Bind<TContract>() => new ConcreteIdBinderGeneric<TContract>(NewBinding(typeof(TContract)));
+        public ConcreteIdBinderNonGeneric Bind(params Type[] contractTypes) => new ConcreteIdBinderNonGeneric(NewBinding(contractTypes));
+        public FromBinderNonGeneric BindInterfacesTo<T>() => BindInterfacesTo(typeof(T));
+        public FromBinderNonGeneric BindInterfacesTo(Type type)
+        {
+            var info = NewBinding(type.GetInterfaces());
+            info.ConcreteType = type;
+            return new FromBinderNonGeneric(info);
+        }
+        public FromBinderNonGeneric BindInterfacesAndSelfTo<T>() => BindInterfacesAndSelfTo(typeof(T));
+        public FromBinderNonGeneric BindInterfacesAndSelfTo(Type type)
+        {
+            var info = NewBinding(type.GetInterfaces().Concat(new[] { type }).ToArray());
+            info.ConcreteType = type;
+            return new FromBinderNonGeneric(info);
+        }
+        public IdScopeConcreteIdArgConditionCopyNonLazyBinder BindInstance<TContract>(TContract instance)
+        {
+            var info = NewBinding(typeof(TContract));
+            info.Provider = _ => instance;
+            info.InjectsInstance = true;
+            return new IdScopeConcreteIdArgConditionCopyNonLazyBinder(info);
+        }
+        public FactoryToChoiceIdBinder<TParam, TContract> BindFactory<TParam, TContract, TFactory>() where TFactory : PlaceholderFactory<TParam, TContract>
+        {
+            var info = NewBinding(typeof(TFactory));
+            info.ConcreteType = typeof(TFactory);
+            info.Scope = ScopeTypes.Cached;
+            var binder = new FactoryToChoiceIdBinder<TParam, TContract>(info);
+            info.Provider = ctx =>
+            {
+                var factory = (TFactory)ctx.Container.InstantiateExplicit(typeof(TFactory), new List<TypeValuePair>(), ctx);
+                factory.m_Create = binder.MakeCreate(ctx.Container);
+                return factory;
+            };
+            return binder;
+        }
+        public void Unbind<TContract>() => m_Bindings.RemoveAll(b => b.Contracts.Remove(typeof(TContract)) && b.Contracts.Count == 0);
+        public ConcreteIdBinderGeneric<TContract> Rebind<TContract>() { Unbind<TContract>(); return Bind<TContract>(); }
+        public bool HasBinding<TContract>() => HasBindingId(typeof(TContract), null);
+        public bool HasBindingId<TContract>(object identifier) => HasBindingId(typeof(TContract), identifier);
+        public bool HasBindingId(Type contractType, object identifier) => FindMatches(new InjectContext(this, contractType, identifier), InjectSources.Any).Count > 0;
+
+        // ---- installers ----
+        public void Install<TInstaller>() where TInstaller : InstallerBase => Install<TInstaller>(new object[0]);
+        public void Install<TInstaller>(object[] extraArgs) where TInstaller : InstallerBase
+            => ((InstallerBase)InstantiateExplicit(typeof(TInstaller), Args(extraArgs), null)).InstallBindings();
+
+        // ---- resolving ----
+        public TContract Resolve<TContract>() => (TContract)Resolve(typeof(TContract));
+        public object Resolve(Type contractType) => Resolve(new InjectContext(this, contractType));
+        public TContract ResolveId<TContract>(object identifier) => (TContract)ResolveId(typeof(TContract), identifier);
+        public object ResolveId(Type contractType, object identifier) => Resolve(new InjectContext(this, contractType, identifier));
+        public TContract TryResolve<TContract>() where TContract : class => (TContract)TryResolve(typeof(TContract));
+        public object TryResolve(Type contractType) => Resolve(new InjectContext(this, contractType) { Optional = true });
+        public TContract TryResolveId<TContract>(object identifier) where TContract : class => (TContract)Resolve(new InjectContext(this, typeof(TContract), identifier) { Optional = true });
+        public List<TContract> ResolveAll<TContract>() => ResolveAll(typeof(TContract)).Cast<TContract>().ToList();
+        public IList ResolveAll(Type contractType) => ResolveList(new InjectContext(this, contractType), contractType, InjectSources.Any);
+        public List<TContract> ResolveIdAll<TContract>(object identifier) => ResolveList(new InjectContext(this, typeof(TContract), identifier), typeof(TContract), InjectSources.Any).Cast<TContract>().ToList();
+        internal IList ResolveAllLocal(Type contractType) => ResolveList(new InjectContext(this, contractType) { Optional = true }, contractType, InjectSources.Local);
+
+        public object Resolve(InjectContext ctx)
+        {
+            var type = ctx.MemberType;
+            if (type.IsGenericType)
+            {
+                var def = type.GetGenericTypeDefinition();
+                if (def == typeof(List<>) || def == typeof(IEnumerable<>) || def == typeof(IList<>) || def == typeof(IReadOnlyList<>))
+                    return ResolveList(ctx, type.GetGenericArguments()[0], ctx.SourceType);
+                if (def == typeof(LazyInject<>))
+                    return Activator.CreateInstance(type, this, ctx.With(type.GetGenericArguments()[0], ctx.Identifier));
+            }
+            if (type.IsArray && type.GetArrayRank() == 1)
+            {
+                var list = ResolveList(ctx, type.GetElementType(), ctx.SourceType);
+                var arr = Array.CreateInstance(type.GetElementType(), list.Count);
+                list.CopyTo(arr, 0);
+                return arr;
+            }
+            var matches = FindMatches(ctx, ctx.SourceType);
+            if (matches.Count == 0)
+            {
+                if (ctx.Optional) return type.IsValueType ? Activator.CreateInstance(type) : null;
+                throw new ZenjectException($"Unable to resolve {ctx}.");
+            }
+            if (matches.Count > 1)
+                throw new ZenjectException($"Found multiple matches when only one was expected for {ctx}.");
+            return matches[0].GetInstance(ctx);
+        }
+
+        IList ResolveList(InjectContext ctx, Type element, InjectSources source)
+        {
+            var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
+            var elementCtx = ctx.With(element, ctx.Identifier);
+            for (var c = source == InjectSources.Parent || source == InjectSources.AnyParent ? m_Parent : this; c != null; c = c.m_Parent)
+            {
+                foreach (var b in c.m_Bindings.ToArray())
+                    if (b.Contracts.Contains(element) && b.Matches(elementCtx)) list.Add(b.GetInstance(elementCtx));
+                if (source == InjectSources.Local || source == InjectSources.Parent) break;
+            }
+            return list;
+        }
+
+        // The nearest container that has a matching binding answers.
+        List<BindInfo> FindMatches(InjectContext ctx, InjectSources source)
+        {
+            for (var c = source == InjectSources.Parent || source == InjectSources.AnyParent ? m_Parent : this; c != null; c = c.m_Parent)
+            {
+                var found = c.m_Bindings.Where(b => b.Contracts.Contains(ctx.MemberType) && b.Matches(ctx)).ToList();
+                if (found.Count > 0 || source == InjectSources.Local || source == InjectSources.Parent) return found;
+            }
+            return new List<BindInfo>();
+        }
+
+        public void ResolveRoots()
+        {
+            foreach (var b in m_Bindings.ToArray())
+                if (b.NonLazy) b.GetInstance(new InjectContext(this, b.Contracts.FirstOrDefault() ?? b.ConcreteType, b.Identifier));
+        }
+
+        // ---- instantiating and injecting ----
+        public T Instantiate<T>() => (T)Instantiate(typeof(T));
+        public T Instantiate<T>(IEnumerable<object> extraArgs) => (T)Instantiate(typeof(T), extraArgs);
+        public object Instantiate(Type concreteType) => Instantiate(concreteType, new object[0]);
+        public object Instantiate(Type concreteType, IEnumerable<object> extraArgs) => InstantiateExplicit(concreteType, Args(extraArgs), null);
+        public T InstantiateExplicit<T>(List<TypeValuePair> extraArgs) => (T)InstantiateExplicit(typeof(T), extraArgs, null);
+
+        internal static List<TypeValuePair> Args(IEnumerable<object> args) => (args ?? new object[0]).Select(a => new TypeValuePair(a?.GetType() ?? typeof(object), a)).ToList();
+
+        internal object InstantiateExplicit(Type type, List<TypeValuePair> args, InjectContext parent)
+        {
+            if (type.IsAbstract || type.IsInterface) throw new ZenjectException($"Unable to instantiate abstract type {type.Name} ({parent}).");
+            var pending = args.ToList();
+            object obj;
+            var ctor = PickConstructor(type);
+            if (ctor == null) obj = type.IsValueType ? Activator.CreateInstance(type) : throw new ZenjectException($"Type {type.Name} has no constructor Zenject can use.");
+            else
+            {
+                var values = ctor.GetParameters().Select(p => ResolveMember(p.ParameterType, Attr(p), p.Name, type, null, pending, parent, p.HasDefaultValue, p.HasDefaultValue ? p.DefaultValue : null)).ToArray();
+                try { obj = ctor.Invoke(values); }
+                catch (TargetInvocationException e) { throw new ZenjectException($"Error while constructing {type.Name}: {e.InnerException?.Message}", e.InnerException ?? e); }
+            }
+            InjectMembers(obj, pending, parent);
+            if (pending.Count > 0)
+                throw new ZenjectException($"Passed unnecessary parameters when injecting into type '{type.Name}'. Extra parameters: {string.Join(", ", pending.Select(p => p.Type.Name))}");
+            return obj;
+        }
+
+        static ConstructorInfo PickConstructor(Type type)
+        {
+            var all = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
+            var marked = all.Where(c => c.IsDefined(typeof(InjectAttribute), true)).ToArray();
+            if (marked.Length > 0) return marked[0];
+            var pub = all.Where(c => c.IsPublic).ToArray();
+            var pool = pub.Length > 0 ? pub : all;
+            return pool.OrderBy(c => c.GetParameters().Length).FirstOrDefault();
+        }
+
+        static InjectAttributeBase Attr(ICustomAttributeProvider p) => p.GetCustomAttributes(typeof(InjectAttributeBase), true).Cast<InjectAttributeBase>().FirstOrDefault();
+
+        object ResolveMember(Type memberType, InjectAttributeBase attr, string name, Type objectType, object instance, List<TypeValuePair> args, InjectContext parent, bool hasDefault, object defaultValue)
+        {
+            int i = args.FindIndex(a => memberType.IsAssignableFrom(a.Type));
+            if (i >= 0) { var v = args[i].Value; args.RemoveAt(i); return v; }
+            var ctx = new InjectContext
+            {
+                Container = this, MemberType = memberType, Identifier = attr?.Id, ObjectType = objectType, ObjectInstance = instance, MemberName = name,
+                Optional = (attr?.Optional ?? false) || hasDefault, SourceType = attr?.Source ?? InjectSources.Any, ParentContext = parent
+            };
+            var value = Resolve(ctx);
+            return value == null && hasDefault ? defaultValue : value;
+        }
+
+        public void Inject(object injectable) => Inject(injectable, new object[0]);
+        public void Inject(object injectable, IEnumerable<object> extraArgs)
+        {
+            m_Injected.Add(injectable);
+            var pending = Args(extraArgs);
+            InjectMembers(injectable, pending, null);
+        }
+        // FromInstance values (and a context's objects) are injected once, on first use.
+        internal void LazyInjectInstance(object instance)
+        {
+            if (instance == null || instance is string || instance.GetType().IsValueType || instance is DiContainer) return;
+            if (!m_Injected.Add(instance)) return;
+            InjectMembers(instance, new List<TypeValuePair>(), null);
+        }
+        internal bool WasInjected(object instance) => m_Injected.Contains(instance);
+
+        const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
+
+        // Fields and properties, then methods, base classes first.
+        void InjectMembers(object obj, List<TypeValuePair> args, InjectContext parent)
+        {
+            var type = obj.GetType();
+            var chain = new List<Type>();
+            for (var t = type; t != null && t != typeof(object); t = t.BaseType) chain.Insert(0, t);
+            foreach (var t in chain)
+            {
+                foreach (var f in t.GetFields(Members))
+                {
+                    var a = Attr(f);
+                    if (a != null) f.SetValue(obj, ResolveMember(f.FieldType, a, f.Name, type, obj, args, parent, false, null));
+                }
+                foreach (var p in t.GetProperties(Members))
+                {
+                    var a = Attr(p);
+                    if (a == null) continue;
+                    var setter = p.GetSetMethod(true) ?? throw new ZenjectException($"Property {t.Name}.{p.Name} has no setter to inject.");
+                    setter.Invoke(obj, new[] { ResolveMember(p.PropertyType, a, p.Name, type, obj, args, parent, false, null) });
+                }
+            }
+            foreach (var t in chain)
+                foreach (var m in t.GetMethods(Members))
+                {
+                    if (!m.IsDefined(typeof(InjectAttribute), true)) continue;
+                    var values = m.GetParameters().Select(p => ResolveMember(p.ParameterType, Attr(p), p.Name, type, obj, args, parent, p.HasDefaultValue, p.HasDefaultValue ? p.DefaultValue : null)).ToArray();
+                    try { m.Invoke(obj, values); }
+                    catch (TargetInvocationException e) { throw new ZenjectException($"Error in [Inject] method {t.Name}.{m.Name}: {e.InnerException?.Message}", e.InnerException ?? e); }
+                }
+        }
+
+        sealed class ReferenceEqualityComparer : IEqualityComparer<object>
+        {
+            public static readonly ReferenceEqualityComparer Instance = new ReferenceEqualityComparer();
+            public new bool Equals(object a, object b) => ReferenceEquals(a, b);
+            public int GetHashCode(object o) => System.Runtime.CompilerServices.RuntimeHelpers.GetHashCode(o);
+        }
+    }
+}
