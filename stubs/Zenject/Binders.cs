@@ -58,7 +58,7 @@ namespace Zenject
         public ScopeConcreteIdArgConditionCopyNonLazyBinder WithId(object identifier) { Info.Identifier = identifier; return this; }
     }
 
-    public partial class FromBinder : ScopeConcreteIdArgConditionCopyNonLazyBinder
+    public class FromBinder : ScopeConcreteIdArgConditionCopyNonLazyBinder
     {
         internal FromBinder(BindInfo info) : base(info) { }
         Type Concrete => Info.ConcreteType ?? Info.Contracts[0];

@@ -87,7 +87,15 @@ namespace Zenject
         public TypeValuePair(Type type, object value) { Type = type; Value = value; }
     }
 
-    public partial class DiContainer : IInstantiator
+    public interface IInstantiator
+    {
+        T Instantiate<T>();
+        T Instantiate<T>(IEnumerable<object> extraArgs);
+        object Instantiate(Type concreteType);
+        object Instantiate(Type concreteType, IEnumerable<object> extraArgs);
+    }
+
+    public class DiContainer : IInstantiator
     {
         readonly DiContainer m_Parent;
         readonly List<BindInfo> m_Bindings = new List<BindInfo>();
@@ -301,7 +309,13 @@ namespace Zenject
             if (!m_Injected.Add(instance)) return;
             InjectMembers(instance, new List<TypeValuePair>(), null);
         }
-        internal bool WasInjected(object instance) => m_Injected.Contains(instance);
+        internal void InjectExplicit(object obj, List<TypeValuePair> args)
+        {
+            m_Injected.Add(obj);
+            var pending = args.ToList();
+            InjectMembers(obj, pending, null);
+            if (pending.Count > 0) throw new ZenjectException($"Passed unnecessary parameters when injecting into '{obj.GetType().Name}'.");
+        }
 
         const BindingFlags Members = BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly;
 

@@ -9,106 +9,88 @@ using UnityEngine;
 
 namespace Zenject
 {
-    public interface IInstantiator
+    // The Unity members of DiContainer/IInstantiator and of the From binders are extension methods
+    // here, so that plain .NET users of the container never load UnityEngine.
+    public static class DiContainerUnityExtensions
     {
-        T Instantiate<T>();
-        T Instantiate<T>(IEnumerable<object> extraArgs);
-        object Instantiate(Type concreteType);
-        object Instantiate(Type concreteType, IEnumerable<object> extraArgs);
-        TContract InstantiateComponent<TContract>(GameObject gameObject) where TContract : Component;
-        TContract InstantiateComponent<TContract>(GameObject gameObject, IEnumerable<object> extraArgs) where TContract : Component;
-        Component InstantiateComponent(Type componentType, GameObject gameObject);
-        GameObject InstantiatePrefab(UnityEngine.Object prefab);
-        GameObject InstantiatePrefab(UnityEngine.Object prefab, Transform parentTransform);
-    }
+        static DiContainer C(IInstantiator i) => (DiContainer)i;
+        public static TContract InstantiateComponent<TContract>(this IInstantiator container, GameObject gameObject) where TContract : Component => (TContract)InstantiateComponent(container, typeof(TContract), gameObject, new object[0]);
+        public static TContract InstantiateComponent<TContract>(this IInstantiator container, GameObject gameObject, IEnumerable<object> extraArgs) where TContract : Component => (TContract)InstantiateComponent(container, typeof(TContract), gameObject, extraArgs);
+        public static Component InstantiateComponent(this IInstantiator container, Type componentType, GameObject gameObject) => InstantiateComponent(container, componentType, gameObject, new object[0]);
+        public static Component InstantiateComponent(this IInstantiator container, Type componentType, GameObject gameObject, IEnumerable<object> extraArgs) => NewComponent(C(container), componentType, gameObject, DiContainer.Args(extraArgs));
+        public static TContract InstantiateComponentOnNewGameObject<TContract>(this IInstantiator container) where TContract : Component => InstantiateComponentOnNewGameObject<TContract>(container, typeof(TContract).Name);
+        public static TContract InstantiateComponentOnNewGameObject<TContract>(this IInstantiator container, string name) where TContract : Component => InstantiateComponent<TContract>(container, new GameObject(name));
 
-    public partial class DiContainer
-    {
-        public TContract InstantiateComponent<TContract>(GameObject gameObject) where TContract : Component => (TContract)InstantiateComponent(typeof(TContract), gameObject, new object[0]);
-        public TContract InstantiateComponent<TContract>(GameObject gameObject, IEnumerable<object> extraArgs) where TContract : Component => (TContract)InstantiateComponent(typeof(TContract), gameObject, extraArgs);
-        public Component InstantiateComponent(Type componentType, GameObject gameObject) => InstantiateComponent(componentType, gameObject, new object[0]);
-        public Component InstantiateComponent(Type componentType, GameObject gameObject, IEnumerable<object> extraArgs) => InstantiateComponentExplicit(componentType, gameObject, Args(extraArgs));
-        public TContract InstantiateComponentOnNewGameObject<TContract>() where TContract : Component => InstantiateComponentOnNewGameObject<TContract>(typeof(TContract).Name);
-        public TContract InstantiateComponentOnNewGameObject<TContract>(string name) where TContract : Component => InstantiateComponent<TContract>(new GameObject(name));
-
-        internal Component InstantiateComponentExplicit(Type componentType, GameObject gameObject, List<TypeValuePair> args)
+        // The component is injected before its Awake, as Zenject does.
+        internal static Component NewComponent(DiContainer container, Type componentType, GameObject gameObject, List<TypeValuePair> args)
         {
             Lifecycle.BeginBatch();
             try
             {
                 var c = gameObject.AddComponent(componentType);
-                m_Injected.Add(c);
-                InjectWith(c, args);
+                container.InjectExplicit(c, args);
                 return c;
             }
             finally { Lifecycle.EndBatch(); }
         }
-        void InjectWith(object obj, List<TypeValuePair> args)
-        {
-            var pending = args.ToList();
-            InjectMembers(obj, pending, null);
-            if (pending.Count > 0) throw new ZenjectException($"Passed unnecessary parameters when injecting into '{obj.GetType().Name}'.");
-        }
 
-        public GameObject InstantiatePrefab(UnityEngine.Object prefab) => InstantiatePrefab(prefab, null);
-        public GameObject InstantiatePrefab(UnityEngine.Object prefab, Transform parentTransform)
+        public static GameObject InstantiatePrefab(this IInstantiator container, UnityEngine.Object prefab) => InstantiatePrefab(container, prefab, null);
+        public static GameObject InstantiatePrefab(this IInstantiator container, UnityEngine.Object prefab, Transform parentTransform)
         {
             var source = prefab as GameObject ?? (prefab as Component)?.gameObject ?? throw new ZenjectException("InstantiatePrefab needs a GameObject or a component of one.");
             Lifecycle.BeginBatch();
             try
             {
                 var clone = parentTransform != null ? UnityEngine.Object.Instantiate(source, parentTransform) : UnityEngine.Object.Instantiate(source);
-                InjectGameObject(clone);
+                InjectGameObject(C(container), clone);
                 return clone;
             }
             finally { Lifecycle.EndBatch(); }
         }
-        public T InstantiatePrefabForComponent<T>(UnityEngine.Object prefab) => InstantiatePrefab(prefab).GetComponentInChildren<T>(true);
-        public T InstantiatePrefabForComponent<T>(UnityEngine.Object prefab, Transform parentTransform) => InstantiatePrefab(prefab, parentTransform).GetComponentInChildren<T>(true);
+        public static T InstantiatePrefabForComponent<T>(this IInstantiator container, UnityEngine.Object prefab) => InstantiatePrefab(container, prefab).GetComponentInChildren<T>(true);
+        public static T InstantiatePrefabForComponent<T>(this IInstantiator container, UnityEngine.Object prefab, Transform parentTransform) => InstantiatePrefab(container, prefab, parentTransform).GetComponentInChildren<T>(true);
 
         // Injects the MonoBehaviours of a hierarchy; an object with a GameObjectContext is installed
         // as a child container of this one and injects its own part.
-        public void InjectGameObject(GameObject gameObject)
+        public static void InjectGameObject(this DiContainer container, GameObject gameObject)
         {
             var context = gameObject.GetComponent<GameObjectContext>();
-            if (context != null) { if (!context.HasInstalled) context.Construct(this); return; }
+            if (context != null) { if (!context.HasInstalled) context.Construct(container); return; }
             foreach (var mb in gameObject.GetComponents<MonoBehaviour>())
-                if (!(mb is Context)) LazyInjectInstance(mb);
-            foreach (Transform child in gameObject.transform) InjectGameObject(child.gameObject);
+                if (!(mb is Context)) container.LazyInjectInstance(mb);
+            foreach (Transform child in gameObject.transform) InjectGameObject(container, child.gameObject);
         }
 
-    }
-
-    public partial class FromBinder
-    {
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOn(GameObject gameObject) => FromNewComponentOn(_ => gameObject);
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOn(Func<InjectContext, GameObject> gameObjectGetter)
+        // ---- binders ----
+        static Type Concrete(FromBinder b) => b.Info.ConcreteType ?? b.Info.Contracts[0];
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOn(this FromBinder binder, GameObject gameObject) => FromNewComponentOn(binder, _ => gameObject);
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOn(this FromBinder binder, Func<InjectContext, GameObject> gameObjectGetter)
         {
-            var type = Info.ConcreteType ?? Info.Contracts[0];
-            var args = Info.Arguments;
-            return Provide(ctx => ctx.Container.InstantiateComponentExplicit(type, gameObjectGetter(ctx), args));
+            var type = Concrete(binder);
+            var args = binder.Info.Arguments;
+            return binder.Provide(ctx => NewComponent(ctx.Container, type, gameObjectGetter(ctx), args));
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOnNewGameObject() => FromNewComponentOnNewGameObject(null);
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOnNewGameObject(string name)
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOnNewGameObject(this FromBinder binder) => FromNewComponentOnNewGameObject(binder, null);
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromNewComponentOnNewGameObject(this FromBinder binder, string name)
         {
-            var type = Info.ConcreteType ?? Info.Contracts[0];
-            var args = Info.Arguments;
-            return Provide(ctx => ctx.Container.InstantiateComponentExplicit(type, new GameObject(name ?? type.Name), args));
+            var type = Concrete(binder);
+            var args = binder.Info.Arguments;
+            return binder.Provide(ctx => NewComponent(ctx.Container, type, new GameObject(name ?? type.Name), args));
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentOn(GameObject gameObject)
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentOn(this FromBinder binder, GameObject gameObject)
         {
-            var type = Info.ConcreteType ?? Info.Contracts[0];
-            return Provide(ctx => gameObject.GetComponent(type) ?? throw new ZenjectException($"No {type.Name} on '{gameObject.name}' ({ctx})."));
+            var type = Concrete(binder);
+            return binder.Provide(ctx => gameObject.GetComponent(type) ?? throw new ZenjectException($"No {type.Name} on '{gameObject.name}' ({ctx})."));
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentInHierarchy()
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentInHierarchy(this FromBinder binder)
         {
-            var type = Info.ConcreteType ?? Info.Contracts[0];
-            return Provide(ctx => (object)UnityEngine.Object.FindObjectsOfType(type).FirstOrDefault() ?? throw new ZenjectException($"No {type.Name} in the scene ({ctx})."));
+            var type = Concrete(binder);
+            return binder.Provide(ctx => (object)UnityEngine.Object.FindObjectsOfType(type).FirstOrDefault() ?? throw new ZenjectException($"No {type.Name} in the scene ({ctx})."));
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentInNewPrefab(UnityEngine.Object prefab)
+        public static ScopeConcreteIdArgConditionCopyNonLazyBinder FromComponentInNewPrefab(this FromBinder binder, UnityEngine.Object prefab)
         {
-            var type = Info.ConcreteType ?? Info.Contracts[0];
-            return Provide(ctx => ctx.Container.InstantiatePrefab(prefab).GetComponentInChildren(type, true));
+            var type = Concrete(binder);
+            return binder.Provide(ctx => InstantiatePrefab(ctx.Container, prefab).GetComponentInChildren(type, true));
         }
     }
 
