@@ -18,7 +18,10 @@ namespace X3g.Plugin
         ApplicationWillTerminate,
         InteractionFinished,
         ApplicationReady,
-        DocumentEntitiesAdded
+        DocumentEntitiesAdded,
+        LayerDataChanged,
+        EntitiesAdded,
+        SceneLoaded
     }
 
     public interface IModuleProvider

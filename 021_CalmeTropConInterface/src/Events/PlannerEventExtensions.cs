@@ -33,6 +33,12 @@ namespace CalmeTro.pConInterface.Events
           return PlannerEvent.ApplicationReady;
         case EventType.DocumentEntitiesAdded:
           return PlannerEvent.DocumentEntitiesAdded;
+        case EventType.LayerDataChanged:
+          return PlannerEvent.LayerDataChanged;
+        case EventType.EntitiesAdded:
+          return PlannerEvent.EntitiesAdded;
+        case EventType.SceneLoaded:
+          return PlannerEvent.SceneLoaded;
         default:
           throw new System.ArgumentOutOfRangeException(nameof(eventType), eventType, null);
       }

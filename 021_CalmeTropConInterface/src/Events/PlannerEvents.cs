@@ -13,6 +13,9 @@ namespace CalmeTro.pConInterface.Events
         ApplicationReady,
         InteractionFinished,
         DocumentEntitiesAdded,
+        LayerDataChanged,
+        EntitiesAdded,
+        SceneLoaded,
         
         /// <summary>
         /// Kept last so the specific events above it keep their positions.
