@@ -37,7 +37,7 @@ namespace X3G_VR_Viewer.Installers
             // NonLazy creates these services at install time, so they run even if nothing requests
             // them.
             Container.Bind<IEnvironmentService>().To<EnvironmentService>().AsSingle().NonLazy();
-            Container.Bind<ISceneTransferService>().To<SceneTransferService>().AsSingle().NonLazy();
+            Container.Bind<ISceneTransferService>().To<SceneTransferService>().AsSingle().WithArguments(60f).NonLazy();
             Container.Bind<ISceneService>().To<SceneService>().AsSingle().NonLazy();
             Container.Bind<IProgressbarService>().To<ProgressbarService>().AsSingle().NonLazy();
             Container.Bind<IPowerwallService>().To<PowerwallService>().AsSingle().NonLazy();

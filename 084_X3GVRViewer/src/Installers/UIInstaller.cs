@@ -1,5 +1,4 @@
 using X3G_VR_Viewer.Configuration;
-using X3G_VR_Viewer.Generic;
 using X3G_VR_Viewer.Layer;
 using X3G_VR_Viewer.Lifecycle;
 using X3G_VR_Viewer.Settings;
