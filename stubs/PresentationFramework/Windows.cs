@@ -1,12 +1,28 @@
-// Stand-in for WPF (PresentationFramework) under Mono, where WPF does not exist: the base class of the
-// plug-in's two windows, so that their types load when the plug-in's installers bind them (the windows
-// themselves are not shown here), and the message box of its dialogs, which writes its text to the
+// Stand-in for WPF (PresentationFramework) under Mono, where WPF does not exist: the base class and the
+// control types of the plug-in's two windows, so that their types load when the plug-in's installers
+// bind them (the windows themselves are not built or shown here), and the message box of its dialogs, which writes its text to the
 // console as a host without a screen would and reports that nobody answered.
 using System;
 
 namespace System.Windows.Controls
 {
     public class UserControl
+    {
+    }
+
+    public class DataGrid
+    {
+    }
+
+    public class StackPanel
+    {
+    }
+
+    public class Expander
+    {
+    }
+
+    public class Slider
     {
     }
 }
