@@ -20,6 +20,19 @@ public class SwAssemblyDoc:ISwAssemblyDoc
     }
 
 
+    public void AttachEvents()
+    {
+        DetachEvents();
+        m_AssemblyDoc.DestroyNotify += OnDestroy;
+        m_AssemblyDoc.NewSelectionNotify += OnNewSelection;
+    }
+
+    public void DetachEvents()
+    {
+        m_AssemblyDoc.DestroyNotify -= OnDestroy;
+        m_AssemblyDoc.NewSelectionNotify -= OnNewSelection;
+    }
+
     #region Events
     /// <summary>
     /// Raises SelectionNotify and returns 0 as the notify handler result.

@@ -33,6 +33,19 @@ public class SwModelView : ISwModelView
         return m_NextModelView == null ? null : new SwModelView(m_NextModelView);
     }
 
+    public void AttachEvents()
+    {
+        DetachEvents();
+        m_ConcreteModelView.DestroyNotify2 += OnDestroy;
+        m_ConcreteModelView.RepaintNotify += OnRepaint;
+    }
+
+    public void DetachEvents()
+    {
+        m_ConcreteModelView.DestroyNotify2 -= OnDestroy;
+        m_ConcreteModelView.RepaintNotify -= OnRepaint;
+    }
+
     #region Events
     /// <summary>
     /// Results from View -> Modify -> Close option

@@ -20,6 +20,19 @@ public class SwPartDoc:ISwPartDoc
     }
 
 
+    public void AttachEvents()
+    {
+        DetachEvents();
+        m_PartDoc.DestroyNotify += OnDestroy;
+        m_PartDoc.NewSelectionNotify += OnNewSelection;
+    }
+
+    public void DetachEvents()
+    {
+        m_PartDoc.DestroyNotify -= OnDestroy;
+        m_PartDoc.NewSelectionNotify -= OnNewSelection;
+    }
+
     #region Events
     int OnNewSelection()
       {
