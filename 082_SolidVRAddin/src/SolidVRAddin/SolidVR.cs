@@ -7,7 +7,6 @@ using System.Net.NetworkInformation;
 using System.Runtime.InteropServices;
 using CalmeTro.Networklib;
 using CalmeTro.NetworkServices;
-using CalmeTro.NetworkServices.General.Client;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Planner;
 using Microsoft.Win32;

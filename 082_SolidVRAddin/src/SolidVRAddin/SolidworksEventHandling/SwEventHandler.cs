@@ -1,5 +1,7 @@
 using SolidWorks.Interop.sldworks;
 using SolidVRAddin.Interface;
+using SolidVRAddin.Interface.EventArgs_Classes;
+using SolidWorks.Interop.swconst;
 using EventArgs = System.EventArgs;
 
 namespace SolidVRAddin.SolidworksEventHandling
