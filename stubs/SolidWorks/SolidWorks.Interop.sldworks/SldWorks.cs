@@ -89,7 +89,8 @@ namespace SolidWorks.Interop.sldworks
         /// <summary>
         /// Calls a callback as SolidWorks does on a click or an enable check: "Name" or
         /// "Name(arg, ...)" names a public method of Callbacks; the arguments are converted to its
-        /// parameter types.
+        /// parameter types. SolidWorks calls them through COM late binding (IDispatch), which matches
+        /// names without regard to case.
         /// </summary>
         public object InvokeCallback(string callback)
         {
@@ -103,7 +104,7 @@ namespace SolidWorks.Interop.sldworks
                 args = inner.Trim().Length == 0 ? new string[0] : inner.Split(',');
             }
 
-            MethodInfo method = Callbacks.GetType().GetMethods().First(m => m.Name == name && m.GetParameters().Length == args.Length);
+            MethodInfo method = Callbacks.GetType().GetMethods().First(m => string.Equals(m.Name, name, StringComparison.OrdinalIgnoreCase) && m.GetParameters().Length == args.Length);
             object[] values = method.GetParameters()
                 .Select((p, i) => Convert.ChangeType(args[i].Trim(), p.ParameterType, CultureInfo.InvariantCulture))
                 .ToArray();
