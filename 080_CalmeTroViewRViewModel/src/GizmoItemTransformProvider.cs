@@ -3,6 +3,7 @@ using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Transformation.Gizmo;
+using Transform = CalmeTro.ViewR.Transformation.Transform;
 
 namespace CalmeTro.ViewR.ViewModel {
     public class GizmoItemTransformProvider : IGizmoItemTransformProvider {

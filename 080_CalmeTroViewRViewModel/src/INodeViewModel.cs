@@ -23,12 +23,13 @@ namespace CalmeTro.ViewR.ViewModel
         /// <summary>
         /// These report selection state above and below this node in the hierarchy.
         /// </summary>
-        bool HasSelectedChild { get; }
-        bool HasSelectedParent { get; }
+        bool HasSelectedChild { get; set; }
+        bool HasSelectedParent { get; set; }
 
         ICommand ToggleVisibiltyCommand { get; }
         bool IsSelected { get; }
         bool IsMainRoot { get; }
+        bool IsActive { get; }
         IUser CurrentUser { get; }
 
         IMetaInformationContainer MetaInformation { get; }

@@ -14,7 +14,7 @@ namespace CalmeTro.ViewR.ViewModel
     /// Wraps one scene node for display. Transform edits are pushed back to the node, and selection
     /// flags spread up to the parent and down to the children.
     /// </summary>
-    public class NodeViewModel : ViewModelBase, INodeViewModel
+    public class NodeViewModel : ViewModelBase, INodeViewModel, IComponentComposition
     {
         private IUser m_CurrentUser = null;
 
