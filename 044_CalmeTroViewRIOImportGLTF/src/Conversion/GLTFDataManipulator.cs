@@ -9,7 +9,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
     /// </summary>
     public class GLTFDataManipulator
     {
-        public static Vector3 FlipVector3(Vector3 target, bool flipX, bool flipY, bool flipZ)
+        public static Vector3 FlipVector3(Vector3 target, bool flipX, bool flipY = false, bool flipZ = false)
         {
             target.x *= flipX ? -1.0f : 1.0f;
             target.y *= flipY ? -1.0f : 1.0f;
@@ -21,7 +21,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
         /// <summary>
         /// Changes the given array in place and returns that same array.
         /// </summary>
-        public static Vector3[] FlipVector3Array(Vector3[] vector3array, bool flipX, bool flipY, bool flipZ)
+        public static Vector3[] FlipVector3Array(Vector3[] vector3array, bool flipX, bool flipY = false, bool flipZ = false)
         {
             for (int i = 0; i < vector3array.Length; ++i)
                 vector3array[i] = FlipVector3(vector3array[i], flipX, flipY, flipZ);

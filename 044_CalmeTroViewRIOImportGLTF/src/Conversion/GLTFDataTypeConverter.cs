@@ -11,14 +11,14 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
     /// </summary>
     public static class GLTFDataTypeConverter
     {
-        public static Quaternion ToViewRQuaternion(global::GLTF.Math.Quaternion gltfInput)
+        public static Quaternion ToViewRQuaternion(this global::GLTF.Math.Quaternion gltfInput)
         {
             // Swaps Y and Z and negates Y, Z and W so the rotation matches the axis swap done for
             // vectors; negating all four components would describe the same rotation.
             return new Quaternion(gltfInput.X, -gltfInput.Z, -gltfInput.Y, -gltfInput.W);
         }
 
-        public static Vector3 ToViewRVector3(global::GLTF.Math.Vector3 gltfInput)
+        public static Vector3 ToViewRVector3(this global::GLTF.Math.Vector3 gltfInput)
         {
             // Y and Z are swapped to move from the glTF axes to the ViewR axes, so (1, 2, 3)
             // becomes (1, 3, 2).
@@ -82,7 +82,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
         /// <summary>
         /// Copies the elements one to one with no axis change; Mij maps to m(i-1)(j-1).
         /// </summary>
-        public static Matrix4x4 ToViewRMatrix4x4(global::GLTF.Math.Matrix4x4 gltfMat4X4)
+        public static Matrix4x4 ToViewRMatrix4x4(this global::GLTF.Math.Matrix4x4 gltfMat4X4)
         {
             var viewRMat4X4 = new Matrix4x4
             {
