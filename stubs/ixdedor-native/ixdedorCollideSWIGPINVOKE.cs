@@ -404,8 +404,6 @@ internal static partial class ixdedorCollideSWIGPINVOKE {
   public static void Geometry_addGroup__SWIG_1(HandleRef jarg1, uint jarg2) { }
   public static void Geometry_addGroup__SWIG_2(HandleRef jarg1, byte[] jarg2, bool jarg3) { }
   public static void Geometry_addGroup__SWIG_3(HandleRef jarg1, byte[] jarg2) { }
-  public static bool Geometry_add__SWIG_0(HandleRef jarg1, HandleRef jarg2, global::ixdedor.AffineMatrix4x4 jarg3) => default;
-  public static bool Geometry_add__SWIG_1(HandleRef jarg1, HandleRef jarg2) => default;
   public static IntPtr Geometry_asSerializable(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 Geometry_calculateCenterOfMassOffset(HandleRef jarg1) => default;
   public static IntPtr Geometry_calculateInertia(HandleRef jarg1, double jarg2) => default;
@@ -419,7 +417,6 @@ internal static partial class ixdedorCollideSWIGPINVOKE {
   public static IntPtr Geometry_getBoundingVolume(HandleRef jarg1) => default;
   public static string Geometry_getClassName(HandleRef jarg1) => default;
   public static IntPtr Geometry_getCustomData__SWIG_0(HandleRef jarg1) => default;
-  public static bool Geometry_getEnable(HandleRef jarg1) => default;
   public static bool Geometry_getEnableCollisions__SWIG_0(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Geometry_getEnableCollisions__SWIG_1(HandleRef jarg1) => default;
   public static bool Geometry_getEnableSerialization(HandleRef jarg1) => default;
@@ -438,7 +435,6 @@ internal static partial class ixdedorCollideSWIGPINVOKE {
   public static IntPtr Geometry_getParentFrame__SWIG_0(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 Geometry_getPosition(HandleRef jarg1) => default;
   public static IntPtr Geometry_getPropertyContainer__SWIG_0(HandleRef jarg1) => default;
-  public static IntPtr Geometry_getRigidBody__SWIG_0(HandleRef jarg1) => default;
   public static global::ixdedor.Quat Geometry_getRotation(HandleRef jarg1) => default;
   public static IntPtr Geometry_getShapeTransforms(HandleRef jarg1) => default;
   public static IntPtr Geometry_getShape__SWIG_0(HandleRef jarg1) => default;
@@ -451,7 +447,6 @@ internal static partial class ixdedorCollideSWIGPINVOKE {
   public static bool Geometry_hasGroup__SWIG_0(HandleRef jarg1, uint jarg2) => default;
   public static bool Geometry_hasGroup__SWIG_1(HandleRef jarg1, byte[] jarg2) => default;
   public static bool Geometry_hasPropertyContainer(HandleRef jarg1) => default;
-  public static bool Geometry_isEnabled(HandleRef jarg1) => default;
   public static bool Geometry_isSensor(HandleRef jarg1) => default;
   public static bool Geometry_isSensorGeneratingContactData(HandleRef jarg1) => default;
   public static void Geometry_removeAllGroups__SWIG_0(HandleRef jarg1, bool jarg2) { }
@@ -470,7 +465,6 @@ internal static partial class ixdedorCollideSWIGPINVOKE {
   public static bool Geometry_replace__SWIG_2(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, global::ixdedor.AffineMatrix4x4 jarg4) => default;
   public static bool Geometry_replace__SWIG_3(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3) => default;
   public static void Geometry_setCustomData(HandleRef jarg1, HandleRef jarg2) { }
-  public static void Geometry_setEnable(HandleRef jarg1, bool jarg2) { }
   public static void Geometry_setEnableCollisions__SWIG_0(HandleRef jarg1, HandleRef jarg2, bool jarg3) { }
   public static void Geometry_setEnableCollisions__SWIG_1(HandleRef jarg1, bool jarg2) { }
   public static void Geometry_setEnableSerialization(HandleRef jarg1, bool jarg2) { }

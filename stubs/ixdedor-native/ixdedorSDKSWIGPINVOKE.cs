@@ -828,13 +828,9 @@ internal static partial class ixdedorSDKSWIGPINVOKE {
   public static bool Simulation_add__SWIG_17(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_18(HandleRef jarg1, HandleRef jarg2, int jarg3) => default;
   public static bool Simulation_add__SWIG_19(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_add__SWIG_2(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_20(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_21(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_add__SWIG_3(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
-  public static bool Simulation_add__SWIG_4(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_5(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_add__SWIG_6(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_7(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_add__SWIG_8(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
   public static bool Simulation_add__SWIG_9(HandleRef jarg1, HandleRef jarg2) => default;
@@ -930,9 +926,6 @@ internal static partial class ixdedorSDKSWIGPINVOKE {
   public static IntPtr Simulation_getSpringJoint__SWIG_2(HandleRef jarg1, byte[] jarg2) => default;
   public static IntPtr Simulation_getTerrain(HandleRef jarg1, ulong jarg2) => default;
   public static IntPtr Simulation_getTimeDataSeries__SWIG_0(HandleRef jarg1) => default;
-  public static double Simulation_getTimeStamp(HandleRef jarg1) => default;
-  public static double Simulation_getTimeStep(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 Simulation_getUniformGravity(HandleRef jarg1) => default;
   public static IntPtr Simulation_getUniversalJoint__SWIG_0(HandleRef jarg1, byte[] jarg2) => default;
   public static IntPtr Simulation_getUniversalJoint__SWIG_1(HandleRef jarg1, HandleRef jarg2) => default;
   public static IntPtr Simulation_getUpdateTask(HandleRef jarg1) => default;
@@ -969,12 +962,8 @@ internal static partial class ixdedorSDKSWIGPINVOKE {
   public static bool Simulation_remove__SWIG_17(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_18(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_19(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_remove__SWIG_2(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_20(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_remove__SWIG_3(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
-  public static bool Simulation_remove__SWIG_4(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_5(HandleRef jarg1, HandleRef jarg2) => default;
-  public static bool Simulation_remove__SWIG_6(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_7(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Simulation_remove__SWIG_8(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
   public static bool Simulation_remove__SWIG_9(HandleRef jarg1, HandleRef jarg2) => default;
@@ -1003,11 +992,7 @@ internal static partial class ixdedorSDKSWIGPINVOKE {
   public static void Simulation_setSpace(HandleRef jarg1, HandleRef jarg2) { }
   public static void Simulation_setStatisticsInterval(HandleRef jarg1, double jarg2) { }
   public static void Simulation_setStatisticsPath(HandleRef jarg1, byte[] jarg2) { }
-  public static void Simulation_setTimeStamp(HandleRef jarg1, double jarg2) { }
-  public static bool Simulation_setTimeStep(HandleRef jarg1, double jarg2) => default;
-  public static bool Simulation_setUniformGravity(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => default;
   public static void Simulation_setUseComplexImpactStage(HandleRef jarg1, bool jarg2) { }
-  public static void Simulation_stepForward(HandleRef jarg1) { }
   public static double Simulation_stepTo(HandleRef jarg1, double jarg2) => default;
   public static void Simulation_updateActionManager(HandleRef jarg1) { }
   public static void Simulation_updateRenderManager(HandleRef jarg1) { }

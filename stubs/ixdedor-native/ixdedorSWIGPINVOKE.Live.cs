@@ -1,7 +1,6 @@
 // Stand-in for the native ixdedor physics engine, module ixdedor: the members written by hand
 // (regen.py leaves them out of the generated ixdedorSWIGPINVOKE.cs).
 using System;
-using System.Collections.Concurrent;
 using System.Runtime.InteropServices;
 using static ixdedor.NativeHandle;
 
@@ -9,7 +8,6 @@ namespace ixdedor {
 
 internal static partial class ixdedorSWIGPINVOKE {
   static readonly IntPtr s_runtime = New();
-  static readonly ConcurrentDictionary<IntPtr, IntPtr> s_massProperties = new ConcurrentDictionary<IntPtr, IntPtr>();
 
   // The engine's runtime singleton exists, but holds no licence: every unlock and check refuses.
   public static IntPtr Runtime_instance() => s_runtime;
@@ -17,9 +15,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static bool Runtime_verifyAndUnlock(HandleRef jarg1, string jarg2) => false;
   public static bool Runtime_isValid(HandleRef jarg1) => false;
   public static bool Runtime_isModuleEnabled(HandleRef jarg1, string jarg2) => false;
-
-  // Each body has one mass-properties object of its own.
-  public static IntPtr RigidBody_getMassProperties__SWIG_0(HandleRef jarg1) => s_massProperties.GetOrAdd(jarg1.Handle, _ => New());
 }
 
 }

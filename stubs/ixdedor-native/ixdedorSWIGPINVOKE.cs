@@ -708,13 +708,10 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static IntPtr Constraint_getAttachment__SWIG_0(HandleRef jarg1, HandleRef jarg2) => default;
   public static IntPtr Constraint_getAttachment__SWIG_1(HandleRef jarg1, ulong jarg2) => default;
   public static IntPtr Constraint_getBodyAt__SWIG_0(HandleRef jarg1, ulong jarg2) => default;
-  public static double Constraint_getCompliance(HandleRef jarg1, ulong jarg2) => default;
   public static double Constraint_getCurrentForce(HandleRef jarg1, ulong jarg2) => default;
-  public static double Constraint_getDamping(HandleRef jarg1, ulong jarg2) => default;
   public static double Constraint_getElasticity(HandleRef jarg1, ulong jarg2) => default;
   public static IntPtr Constraint_getElementaryConstraint(HandleRef jarg1, ulong jarg2) => default;
   public static IntPtr Constraint_getElementaryConstraintGivenName(HandleRef jarg1, byte[] jarg2) => default;
-  public static bool Constraint_getEnable(HandleRef jarg1) => default;
   public static bool Constraint_getEnableComputeForces(HandleRef jarg1) => default;
   public static bool Constraint_getEnableDebugRendering(HandleRef jarg1) => default;
   public static uint Constraint_getEntityId(HandleRef jarg1) => default;
@@ -737,22 +734,14 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static IntPtr Constraint_getSecondaryConstraint(HandleRef jarg1, ulong jarg2) => default;
   public static IntPtr Constraint_getSecondaryConstraintGivenName(HandleRef jarg1, byte[] jarg2) => default;
   public static int Constraint_getSolveType(HandleRef jarg1) => default;
-  public static bool Constraint_getValid(HandleRef jarg1) => default;
-  public static bool Constraint_isEnabled(HandleRef jarg1) => default;
-  public static bool Constraint_rebind(HandleRef jarg1) => default;
   public static bool Constraint_removeElementaryConstraint__SWIG_0(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Constraint_removeElementaryConstraint__SWIG_1(HandleRef jarg1, byte[] jarg2) => default;
   public static bool Constraint_removeSecondaryConstraint__SWIG_0(HandleRef jarg1, HandleRef jarg2) => default;
   public static bool Constraint_removeSecondaryConstraint__SWIG_1(HandleRef jarg1, byte[] jarg2) => default;
   public static void Constraint_render(HandleRef jarg1, HandleRef jarg2, float jarg3) { }
   public static void Constraint_restoreLightData(HandleRef jarg1, HandleRef jarg2) { }
-  public static void Constraint_setCompliance__SWIG_0(HandleRef jarg1, double jarg2, long jarg3) { }
-  public static void Constraint_setCompliance__SWIG_1(HandleRef jarg1, double jarg2) { }
-  public static void Constraint_setDamping__SWIG_0(HandleRef jarg1, double jarg2, long jarg3) { }
-  public static void Constraint_setDamping__SWIG_1(HandleRef jarg1, double jarg2) { }
   public static void Constraint_setElasticity__SWIG_0(HandleRef jarg1, double jarg2, long jarg3) { }
   public static void Constraint_setElasticity__SWIG_1(HandleRef jarg1, double jarg2) { }
-  public static void Constraint_setEnable(HandleRef jarg1, bool jarg2) { }
   public static void Constraint_setEnableComputeForces(HandleRef jarg1, bool jarg2) { }
   public static void Constraint_setEnableDebugRendering(HandleRef jarg1, bool jarg2) { }
   public static void Constraint_setForceRange__SWIG_0(HandleRef jarg1, HandleRef jarg2) { }
@@ -1464,33 +1453,20 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static bool Frame_getEnableSerialization(HandleRef jarg1) => default;
   public static uint Frame_getIndex(HandleRef jarg1) => default;
   public static global::ixdedor.AffineMatrix4x4 Frame_getLocalMatrix(HandleRef jarg1) => default;
-  public static global::ixdedor.Quat Frame_getLocalRotate(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 Frame_getLocalTranslate(HandleRef jarg1) => default;
   public static global::ixdedor.AffineMatrix4x4 Frame_getMatrix(HandleRef jarg1) => default;
-  public static IntPtr Frame_getParent__SWIG_0(HandleRef jarg1) => default;
   public static IntPtr Frame_getRigidBody__SWIG_0(HandleRef jarg1) => default;
-  public static global::ixdedor.Quat Frame_getRotate(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 Frame_getTranslate(HandleRef jarg1) => default;
   public static IntPtr Frame_getUuid(HandleRef jarg1) => default;
   public static bool Frame_hasChildren(HandleRef jarg1) => default;
-  public static bool Frame_hasParent(HandleRef jarg1) => default;
   public static bool Frame_isFinite(HandleRef jarg1) => default;
   public static void Frame_removeAllChildren(HandleRef jarg1) { }
   public static bool Frame_removeChild(HandleRef jarg1, HandleRef jarg2) => default;
   public static void Frame_setAllowTransferIntoChildren(HandleRef jarg1, bool jarg2) { }
   public static void Frame_setEnableSerialization(HandleRef jarg1, bool jarg2) { }
   public static void Frame_setLocalMatrix(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2) { }
-  public static void Frame_setLocalRotate__SWIG_0(HandleRef jarg1, global::ixdedor.Quat jarg2) { }
   public static void Frame_setLocalRotate__SWIG_1(HandleRef jarg1, HandleRef jarg2) { }
-  public static void Frame_setLocalTranslate__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void Frame_setLocalTranslate__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void Frame_setMatrix(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2) { }
-  public static bool Frame_setParent(HandleRef jarg1, HandleRef jarg2) => default;
-  public static void Frame_setRotate__SWIG_0(HandleRef jarg1, global::ixdedor.Quat jarg2) { }
   public static void Frame_setRotate__SWIG_1(HandleRef jarg1, HandleRef jarg2) { }
   public static void Frame_setRotate__SWIG_2(HandleRef jarg1, HandleRef jarg2) { }
-  public static void Frame_setTranslate__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void Frame_setTranslate__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void Frame_setUuid(HandleRef jarg1, HandleRef jarg2) { }
   public static void Frame_transferChildren(HandleRef jarg1, HandleRef jarg2) { }
   public static void Frame_transferDataIntoLeaves__SWIG_0(HandleRef jarg1, bool jarg2, bool jarg3) { }
@@ -2228,7 +2204,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static IntPtr MassProperties_Assign(HandleRef jarg1, HandleRef jarg2) => default;
   public static IntPtr MassProperties_SWIGUpcast(IntPtr jarg1) => jarg1;
   public static IntPtr MassProperties_calculateOffsetTensor(HandleRef jarg1, global::ixdedor.Vec3 jarg2, double jarg3) => default;
-  public static uint MassProperties_getAutoGenerateMask(HandleRef jarg1) => default;
   public static IntPtr MassProperties_getEffectiveInertiaTensor(HandleRef jarg1) => default;
   public static IntPtr MassProperties_getEffectiveInvMassMatrix(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 MassProperties_getEffectiveInvMassVector(HandleRef jarg1) => default;
@@ -2236,13 +2211,10 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static global::ixdedor.Vec3 MassProperties_getEffectiveMassTransformDiagonal(HandleRef jarg1) => default;
   public static IntPtr MassProperties_getInertiaTensor(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 MassProperties_getInertiaTensorCoefficients(HandleRef jarg1) => default;
-  public static double MassProperties_getInvMass(HandleRef jarg1) => default;
   public static IntPtr MassProperties_getInvMassMatrix(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 MassProperties_getInvMassVector(HandleRef jarg1) => default;
-  public static double MassProperties_getMass(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 MassProperties_getMassCoefficients(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 MassProperties_getPrincipalInertiae(HandleRef jarg1) => default;
-  public static void MassProperties_setAutoGenerateMask(HandleRef jarg1, uint jarg2) { }
   public static void MassProperties_setDefaultValues(HandleRef jarg1) { }
   public static void MassProperties_setEffectiveMassTransformDiagonal(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
   public static bool MassProperties_setInertiaTensorCoefficients(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => default;
@@ -2251,8 +2223,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static bool MassProperties_setInertiaTensor__SWIG_2(HandleRef jarg1, global::ixdedor.Vec3 jarg2, bool jarg3) => default;
   public static bool MassProperties_setInertiaTensor__SWIG_3(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => default;
   public static bool MassProperties_setMassCoefficients(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => default;
-  public static bool MassProperties_setMass__SWIG_0(HandleRef jarg1, double jarg2, bool jarg3) => default;
-  public static bool MassProperties_setMass__SWIG_1(HandleRef jarg1, double jarg2) => default;
   public static IntPtr Material_SWIGUpcast(IntPtr jarg1) => jarg1;
   public static IntPtr Material_asSerializable(HandleRef jarg1) => default;
   public static void Material_copy(HandleRef jarg1, HandleRef jarg2) { }
@@ -3918,16 +3888,8 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static void RigidBody_addForceAtLocalPosition__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4, double jarg5, double jarg6, double jarg7) { }
   public static void RigidBody_addForceAtPosition__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2, global::ixdedor.Vec3 jarg3) { }
   public static void RigidBody_addForceAtPosition__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4, double jarg5, double jarg6, double jarg7) { }
-  public static void RigidBody_addForce__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_addForce__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void RigidBody_addLocalTorque__SWIG_0(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void RigidBody_addLocalTorque__SWIG_1(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_addTorque__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_addTorque__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
-  public static bool RigidBody_add__SWIG_0(HandleRef jarg1, HandleRef jarg2, global::ixdedor.AffineMatrix4x4 jarg3, bool jarg4) => default;
-  public static bool RigidBody_add__SWIG_1(HandleRef jarg1, HandleRef jarg2, global::ixdedor.AffineMatrix4x4 jarg3) => default;
-  public static bool RigidBody_add__SWIG_2(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
-  public static bool RigidBody_add__SWIG_3(HandleRef jarg1, HandleRef jarg2) => default;
   public static IntPtr RigidBody_asSerializable(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_calculateCenterOfMassOffset__SWIG_0(HandleRef jarg1, double jarg2) => default;
   public static global::ixdedor.Vec3 RigidBody_calculateCenterOfMassOffset__SWIG_1(HandleRef jarg1) => default;
@@ -3937,7 +3899,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static global::ixdedor.Vec3 RigidBody_getAcceleration(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_getAngularAcceleration(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_getAngularMomentum(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 RigidBody_getAngularVelocity(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3f RigidBody_getAngularVelocityDamping(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3f RigidBody_getAngularVelocityZeroDamping(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getAttachment(HandleRef jarg1, byte[] jarg2) => default;
@@ -3948,10 +3909,8 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static global::ixdedor.Quat RigidBody_getCmRotation(HandleRef jarg1) => default;
   public static global::ixdedor.AffineMatrix4x4 RigidBody_getCmTransform(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getCustomData(HandleRef jarg1) => default;
-  public static bool RigidBody_getEnable(HandleRef jarg1) => default;
   public static bool RigidBody_getEnableSerialization(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_getForce(HandleRef jarg1) => default;
-  public static IntPtr RigidBody_getFrame__SWIG_0(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getGeometries(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getGeometry__SWIG_0(HandleRef jarg1, byte[] jarg2) => default;
   public static bool RigidBody_getHandleAsParticle(HandleRef jarg1) => default;
@@ -3970,15 +3929,12 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static global::ixdedor.Vec3 RigidBody_getModelAcceleration__SWIG_1(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_getModelVelocity__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => default;
   public static global::ixdedor.Vec3 RigidBody_getModelVelocity__SWIG_1(HandleRef jarg1) => default;
-  public static int RigidBody_getMotionControl(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getName(HandleRef jarg1) => default;
   public static ushort RigidBody_getNumConstraints(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getOriginalGeometries(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getParentFrame__SWIG_0(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 RigidBody_getPosition(HandleRef jarg1) => default;
   public static double RigidBody_getPotentialEnergy(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getPropertyContainer(HandleRef jarg1) => default;
-  public static global::ixdedor.Quat RigidBody_getRotation(HandleRef jarg1) => default;
   public static double RigidBody_getRotationalEnergy(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getSystem__SWIG_0(HandleRef jarg1) => default;
   public static global::ixdedor.Vec3 RigidBody_getTorque(HandleRef jarg1) => default;
@@ -3986,23 +3942,17 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static global::ixdedor.AffineMatrix4x4 RigidBody_getTransform(HandleRef jarg1) => default;
   public static double RigidBody_getTranslationalEnergy(HandleRef jarg1) => default;
   public static IntPtr RigidBody_getUuid(HandleRef jarg1) => default;
-  public static global::ixdedor.Vec3 RigidBody_getVelocity(HandleRef jarg1) => default;
   public static bool RigidBody_hasBodyStorage(HandleRef jarg1) => default;
   public static bool RigidBody_hasConstraints(HandleRef jarg1) => default;
   public static bool RigidBody_hasPropertyContainer(HandleRef jarg1) => default;
-  public static bool RigidBody_isEnabled(HandleRef jarg1) => default;
   public static bool RigidBody_isMerged(HandleRef jarg1) => default;
   public static bool RigidBody_isPowerlineBody(HandleRef jarg1) => default;
   public static void RigidBody_moveTo__SWIG_0(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2, double jarg3) { }
   public static void RigidBody_moveTo__SWIG_1(HandleRef jarg1, global::ixdedor.Vec3 jarg2, global::ixdedor.Quat jarg3, double jarg4) { }
   public static bool RigidBody_removeAttachment(HandleRef jarg1, byte[] jarg2) => default;
-  public static bool RigidBody_remove__SWIG_0(HandleRef jarg1, HandleRef jarg2, bool jarg3) => default;
-  public static bool RigidBody_remove__SWIG_1(HandleRef jarg1, HandleRef jarg2) => default;
   public static void RigidBody_setAngularVelocityDamping__SWIG_0(HandleRef jarg1, float jarg2) { }
   public static void RigidBody_setAngularVelocityDamping__SWIG_1(HandleRef jarg1, global::ixdedor.Vec3f jarg2) { }
   public static void RigidBody_setAngularVelocityZeroDamping(HandleRef jarg1, global::ixdedor.Vec3f jarg2) { }
-  public static void RigidBody_setAngularVelocity__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_setAngularVelocity__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void RigidBody_setCmLocalTranslate(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
   public static void RigidBody_setCmPosition__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2, bool jarg3) { }
   public static void RigidBody_setCmPosition__SWIG_1(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
@@ -4012,7 +3962,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static void RigidBody_setCmTransform__SWIG_0(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2, bool jarg3) { }
   public static void RigidBody_setCmTransform__SWIG_1(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2) { }
   public static void RigidBody_setCustomData(HandleRef jarg1, HandleRef jarg2) { }
-  public static void RigidBody_setEnable(HandleRef jarg1, bool jarg2) { }
   public static void RigidBody_setEnableSerialization(HandleRef jarg1, bool jarg2) { }
   public static void RigidBody_setForce__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
   public static void RigidBody_setForce__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
@@ -4034,13 +3983,9 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static void RigidBody_setLocalRotation__SWIG_0(HandleRef jarg1, global::ixdedor.Quat jarg2) { }
   public static void RigidBody_setLocalRotation__SWIG_1(HandleRef jarg1, HandleRef jarg2) { }
   public static void RigidBody_setLocalTransform(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2) { }
-  public static void RigidBody_setMotionControl(HandleRef jarg1, int jarg2) { }
   public static void RigidBody_setName(HandleRef jarg1, byte[] jarg2) { }
   public static bool RigidBody_setParentFrame(HandleRef jarg1, HandleRef jarg2) => default;
-  public static void RigidBody_setPosition__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_setPosition__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void RigidBody_setPropertyContainer(HandleRef jarg1, HandleRef jarg2) { }
-  public static void RigidBody_setRotation__SWIG_0(HandleRef jarg1, global::ixdedor.Quat jarg2) { }
   public static void RigidBody_setRotation__SWIG_1(HandleRef jarg1, HandleRef jarg2) { }
   public static void RigidBody_setRotation__SWIG_2(HandleRef jarg1, HandleRef jarg2) { }
   public static void RigidBody_setTorque__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
@@ -4048,8 +3993,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static void RigidBody_setTransform(HandleRef jarg1, global::ixdedor.AffineMatrix4x4 jarg2) { }
   public static void RigidBody_setUuid(HandleRef jarg1, HandleRef jarg2) { }
   public static void RigidBody_setVelocityDamping(HandleRef jarg1, float jarg2) { }
-  public static void RigidBody_setVelocity__SWIG_0(HandleRef jarg1, global::ixdedor.Vec3 jarg2) { }
-  public static void RigidBody_setVelocity__SWIG_1(HandleRef jarg1, double jarg2, double jarg3, double jarg4) { }
   public static void RigidBody_updateMassProperties__SWIG_0(HandleRef jarg1) { }
   public static void RigidBody_updateMassProperties__SWIG_1(HandleRef jarg1, uint jarg2) { }
   public static IntPtr RigidParticleSystem_SWIGUpcast(IntPtr jarg1) => jarg1;
@@ -5095,13 +5038,6 @@ internal static partial class ixdedorSWIGPINVOKE {
   public static IntPtr new_Journal__SWIG_3(byte[] jarg1) => New();
   public static IntPtr new_Journal__SWIG_4() => New();
   public static IntPtr new_LockController(HandleRef jarg1) => New();
-  public static IntPtr new_LockJoint__SWIG_0(HandleRef jarg1, HandleRef jarg2) => New();
-  public static IntPtr new_LockJoint__SWIG_1(HandleRef jarg1) => New();
-  public static IntPtr new_LockJoint__SWIG_2(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3, HandleRef jarg4) => New();
-  public static IntPtr new_LockJoint__SWIG_3(HandleRef jarg1, HandleRef jarg2, HandleRef jarg3) => New();
-  public static IntPtr new_LockJoint__SWIG_4(HandleRef jarg1, HandleRef jarg2) => New();
-  public static IntPtr new_LockJoint__SWIG_5(HandleRef jarg1, HandleRef jarg2, global::ixdedor.Vec3 jarg3) => New();
-  public static IntPtr new_LockJoint__SWIG_6(HandleRef jarg1, global::ixdedor.Vec3 jarg2) => New();
   public static IntPtr new_LookupTableRef__SWIG_0() => New();
   public static IntPtr new_LookupTableRef__SWIG_1(HandleRef jarg1) => New();
   public static IntPtr new_LookupTableRef__SWIG_2(HandleRef jarg1) => New();
