@@ -11,8 +11,6 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-
     public class Object
     {
         static int s_NextId;
@@ -21,8 +19,6 @@ namespace UnityEngine
         internal bool m_Destroyed;
 
         public virtual string name { get => m_Name; set => m_Name = value ?? ""; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_InstanceID;
 
         internal bool IsAlive => !m_Destroyed;
         static bool IsNull(Object o) => ReferenceEquals(o, null) || o.m_Destroyed;
@@ -52,30 +48,17 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             obj.DestroyNow();
         }
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go == null) return;
-            go.transform.root.gameObject.MoveToScene(SceneManager.DontDestroyScene);
-        }
 
         // Called when the object is actually destroyed (end of frame or DestroyImmediate).
         internal virtual void DestroyNow() { m_Destroyed = true; }
 
         // ---- instantiate ----
-        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object => (T)Instantiate((Object)original, parent, instantiateInWorldSpace);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
+        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, false);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false);
+        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object => (T)Clone(original, parent, instantiateInWorldSpace);
 
-        public static Object Instantiate(Object original) => Clone(original, null, false, null, null);
-        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Clone(original, parent, instantiateInWorldSpace, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, true, position, rotation);
-
-        static Object Clone(Object original, Transform parent, bool worldSpace, Vector3? position, Quaternion? rotation)
+        // A GameObject (or a component's GameObject) is copied with its whole hierarchy into the scene.
+        static Object Clone(Object original, Transform parent, bool worldSpace)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
@@ -93,14 +76,9 @@ namespace UnityEngine
                 clone = HierarchyCloner.Clone(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 Transform t = clone.transform, s = srcGo.transform;
-                if (parent != null)
-                {
-                    if (worldSpace && !position.HasValue) { t.SetParentInternal(parent); t.position = s.position; t.rotation = s.rotation; }
-                    else t.SetParentInternal(parent);
-                }
-                else clone.MoveToScene(SceneManager.ActiveSceneData);
-                if (position.HasValue) t.position = position.Value;
-                if (rotation.HasValue) t.rotation = rotation.Value;
+                if (parent == null) clone.MoveToScene(SceneManager.ActiveSceneData);
+                else if (worldSpace) { t.SetParentInternal(parent); t.position = s.position; t.rotation = s.rotation; }
+                else t.SetParentInternal(parent);
                 Lifecycle.RequestTree(clone);
             }
             finally { Lifecycle.EndBatch(); }
@@ -118,7 +96,6 @@ namespace UnityEngine
 
         // ---- find ----
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-        public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
         public static Object[] FindObjectsOfType(Type type)
         {
@@ -138,10 +115,9 @@ namespace UnityEngine
     {
         internal static readonly List<ScriptableObject> s_Live = new List<ScriptableObject>();
         public ScriptableObject() { lock (s_Live) s_Live.Add(this); }
-        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-        public static ScriptableObject CreateInstance(Type type)
+        public static T CreateInstance<T>() where T : ScriptableObject
         {
-            var so = (ScriptableObject)Activator.CreateInstance(type, true);
+            var so = (T)Activator.CreateInstance(typeof(T), true);
             Engine.CallMessage(so, "Awake");
             Engine.CallMessage(so, "OnEnable");
             return so;
@@ -172,7 +148,6 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name, src.transform.GetType(), true);
             go.layer = src.layer;
-            go.tag = src.tag;
             go.m_ActiveSelf = src.m_ActiveSelf;
             map[src] = go;
             map[src.transform] = go.transform;
@@ -261,37 +236,26 @@ namespace UnityEngine
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class TooltipAttribute : PropertyAttribute { public readonly string tooltip; public TooltipAttribute(string tooltip) { this.tooltip = tooltip; } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : PropertyAttribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
-    [AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int minLines, int maxLines) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class MultilineAttribute : PropertyAttribute { public MultilineAttribute() { } public MultilineAttribute(int lines) { } }
-    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Method)] public class ContextMenuItemAttribute : PropertyAttribute { public ContextMenuItemAttribute(string name, string function) { } }
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)] public sealed class ContextMenu : Attribute { public ContextMenu(string itemName) { } }
-    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public abstract class PropertyAttribute : Attribute { }
+    public abstract class PropertyAttribute : Attribute { }
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
+    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
+    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } public int order { get; set; } }
+    // AddComponent adds the required components first, as Unity does.
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
-        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
+        internal readonly Type[] m_Types;
+        public RequireComponent(Type requiredComponent) { m_Types = new[] { requiredComponent }; }
+        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Types = new[] { requiredComponent, requiredComponent2 }; }
     }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
+    // Scripts of a loading scene wake up in this order (Zenject's SceneContext goes first).
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class DefaultExecutionOrder : Attribute { public int order { get; } public DefaultExecutionOrder(int order) { this.order = order; } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } public int order { get; set; } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class SelectionBaseAttribute : Attribute { }
 }
 
 namespace UnityEngine.Serialization
 {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class FormerlySerializedAsAttribute : Attribute { public string oldName { get; } public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; } }
+    public class FormerlySerializedAsAttribute : Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
 }

@@ -1,6 +1,6 @@
 // Stands in for Zenject's fluent binding syntax (Bind<T>().WithId().To<T>().From...().As...()
-// .WithArguments().When...().NonLazy()), the factory bindings and the attributes, interfaces and
-// helpers (InjectAttribute, IFactory, PlaceholderFactory, LazyInject, ITickable ...).
+// .WithArguments().WhenInjectedInto<T>().NonLazy()), the factory bindings and the attributes,
+// interfaces and helpers (InjectAttribute, IFactory, PlaceholderFactory, LazyInject, ITickable ...).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -12,16 +12,17 @@ namespace Zenject
         internal readonly BindInfo Info;
         internal NonLazyBinder(BindInfo info) { Info = info; }
         public void NonLazy() => Info.NonLazy = true;
-        public void Lazy() => Info.NonLazy = false;
     }
 
     public class ConditionCopyNonLazyBinder : NonLazyBinder
     {
         internal ConditionCopyNonLazyBinder(BindInfo info) : base(info) { }
-        public ConditionCopyNonLazyBinder When(Func<InjectContext, bool> condition) { Info.Condition = condition; return this; }
-        public ConditionCopyNonLazyBinder WhenInjectedInto<T>() => WhenInjectedInto(typeof(T));
-        public ConditionCopyNonLazyBinder WhenInjectedInto(params Type[] targets) => When(c => c.ObjectType != null && targets.Any(t => t.IsAssignableFrom(c.ObjectType)));
-        public ConditionCopyNonLazyBinder WhenNotInjectedInto<T>() => When(c => c.ObjectType == null || !typeof(T).IsAssignableFrom(c.ObjectType));
+        // Only injections into T (or a type derived from it) see this binding.
+        public ConditionCopyNonLazyBinder WhenInjectedInto<T>()
+        {
+            Info.Condition = c => c.ObjectType != null && typeof(T).IsAssignableFrom(c.ObjectType);
+            return this;
+        }
     }
 
     public class ArgConditionCopyNonLazyBinder : ConditionCopyNonLazyBinder
@@ -36,7 +37,6 @@ namespace Zenject
         public ArgConditionCopyNonLazyBinder WithArguments<T1, T2, T3, T4, T5, T6>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6) => WithArguments(a1, a2, a3, a4, a5).Arg(typeof(T6), a6);
         public ArgConditionCopyNonLazyBinder WithArguments<T1, T2, T3, T4, T5, T6, T7>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7) => WithArguments(a1, a2, a3, a4, a5, a6).Arg(typeof(T7), a7);
         public ArgConditionCopyNonLazyBinder WithArguments<T1, T2, T3, T4, T5, T6, T7, T8>(T1 a1, T2 a2, T3 a3, T4 a4, T5 a5, T6 a6, T7 a7, T8 a8) => WithArguments(a1, a2, a3, a4, a5, a6, a7).Arg(typeof(T8), a8);
-        public ArgConditionCopyNonLazyBinder WithArgumentsExplicit(IEnumerable<TypeValuePair> args) { Info.Arguments.AddRange(args); return this; }
     }
 
     public class ConcreteIdArgConditionCopyNonLazyBinder : ArgConditionCopyNonLazyBinder
@@ -50,12 +50,6 @@ namespace Zenject
         public ScopeConcreteIdArgConditionCopyNonLazyBinder AsSingle() { Info.Scope = ScopeTypes.Single; return this; }
         public ScopeConcreteIdArgConditionCopyNonLazyBinder AsCached() { Info.Scope = ScopeTypes.Cached; return this; }
         public ScopeConcreteIdArgConditionCopyNonLazyBinder AsTransient() { Info.Scope = ScopeTypes.Transient; return this; }
-    }
-
-    public class IdScopeConcreteIdArgConditionCopyNonLazyBinder : ScopeConcreteIdArgConditionCopyNonLazyBinder
-    {
-        internal IdScopeConcreteIdArgConditionCopyNonLazyBinder(BindInfo info) : base(info) { }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder WithId(object identifier) { Info.Identifier = identifier; return this; }
     }
 
     public class FromBinder : ScopeConcreteIdArgConditionCopyNonLazyBinder
@@ -76,14 +70,7 @@ namespace Zenject
             var type = Concrete;
             return Provide(ctx => ctx.Container.Resolve(ctx.With(type, subIdentifier)));
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromResolveAll() => FromResolveAll(null);
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromResolveAll(object subIdentifier)
-        {
-            var type = Concrete;
-            return Provide(ctx => ctx.Container.Resolve(ctx.With(typeof(List<>).MakeGenericType(type), subIdentifier)));
-        }
-        public SubContainerBinder FromSubContainerResolve() => FromSubContainerResolve(null);
-        public SubContainerBinder FromSubContainerResolve(object subIdentifier) => new SubContainerBinder(Info, Concrete, subIdentifier);
+        public SubContainerBinder FromSubContainerResolve() => new SubContainerBinder(Info, Concrete);
     }
 
     public class FromBinderGeneric<TContract> : FromBinder
@@ -92,32 +79,18 @@ namespace Zenject
         public ScopeConcreteIdArgConditionCopyNonLazyBinder FromInstance(TContract instance) => Instance(instance);
         public ScopeConcreteIdArgConditionCopyNonLazyBinder FromMethod(Func<TContract> method) => Provide(_ => method());
         public ScopeConcreteIdArgConditionCopyNonLazyBinder FromMethod(Func<InjectContext, TContract> method) => Provide(ctx => method(ctx));
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromMethodMultiple(Func<InjectContext, IEnumerable<TContract>> method) => Provide(ctx => method(ctx).FirstOrDefault());
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromFactory<TFactory>() where TFactory : IFactory<TContract>
-        {
-            object factory = null;
-            return Provide(ctx => ((IFactory<TContract>)(factory ?? (factory = ctx.Container.Instantiate(typeof(TFactory))))).Create());
-        }
     }
 
     public class FromBinderNonGeneric : FromBinder
     {
         internal FromBinderNonGeneric(BindInfo info) : base(info) { }
         public ScopeConcreteIdArgConditionCopyNonLazyBinder FromInstance(object instance) => Instance(instance);
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder FromMethod(Func<InjectContext, object> method) => Provide(method);
     }
 
     public class ConcreteBinderGeneric<TContract> : FromBinderGeneric<TContract>
     {
         internal ConcreteBinderGeneric(BindInfo info) : base(info) { }
         public FromBinderGeneric<TConcrete> To<TConcrete>() where TConcrete : TContract { Info.ConcreteType = typeof(TConcrete); return new FromBinderGeneric<TConcrete>(Info); }
-        public FromBinderNonGeneric To(params Type[] concreteTypes)
-        {
-            if (concreteTypes.Length != 1) throw new ZenjectException("The stand-in binds one concrete type per binding.");
-            Info.ConcreteType = concreteTypes[0];
-            return new FromBinderNonGeneric(Info);
-        }
-        public FromBinderGeneric<TContract> ToSelf() => this;
     }
 
     public class ConcreteIdBinderGeneric<TContract> : ConcreteBinderGeneric<TContract>
@@ -126,20 +99,11 @@ namespace Zenject
         public ConcreteBinderGeneric<TContract> WithId(object identifier) { Info.Identifier = identifier; return this; }
     }
 
-    public class ConcreteIdBinderNonGeneric : FromBinderNonGeneric
-    {
-        internal ConcreteIdBinderNonGeneric(BindInfo info) : base(info) { }
-        public ConcreteIdBinderNonGeneric WithId(object identifier) { Info.Identifier = identifier; return this; }
-        public FromBinderNonGeneric To(Type concreteType) { Info.ConcreteType = concreteType; return this; }
-        public FromBinderNonGeneric To<TConcrete>() => To(typeof(TConcrete));
-        public FromBinderNonGeneric ToSelf() => this;
-    }
-
     // FromSubContainerResolve().ByMethod(install): a child container installed once, asked for the contract.
     public class SubContainerBinder
     {
-        readonly BindInfo m_Info; readonly Type m_Type; readonly object m_Id;
-        internal SubContainerBinder(BindInfo info, Type type, object id) { m_Info = info; m_Type = type; m_Id = id; }
+        readonly BindInfo m_Info; readonly Type m_Type;
+        internal SubContainerBinder(BindInfo info, Type type) { m_Info = info; m_Type = type; }
         public ScopeConcreteIdArgConditionCopyNonLazyBinder ByMethod(Action<DiContainer> installerMethod)
         {
             DiContainer sub = null;
@@ -151,11 +115,10 @@ namespace Zenject
                     installerMethod(sub);
                     sub.ResolveRoots();
                 }
-                return sub.Resolve(new InjectContext(sub, m_Type, m_Id) { ObjectType = ctx.ObjectType, ParentContext = ctx });
+                return sub.Resolve(new InjectContext(sub, m_Type) { ObjectType = ctx.ObjectType, ParentContext = ctx });
             };
             return new ScopeConcreteIdArgConditionCopyNonLazyBinder(m_Info);
         }
-        public ScopeConcreteIdArgConditionCopyNonLazyBinder ByInstaller<TInstaller>() where TInstaller : InstallerBase => ByMethod(c => c.Install<TInstaller>());
     }
 
     // BindFactory<TParam, TContract, TFactory>(): the placeholder factory creates TContract itself, or
@@ -168,7 +131,6 @@ namespace Zenject
             m_Make = c => p => (TContract)c.InstantiateExplicit(typeof(TContract), new List<TypeValuePair> { new TypeValuePair(typeof(TParam), p) }, null);
         }
         internal Func<TParam, TContract> MakeCreate(DiContainer c) => m_Make(c);
-        public FactoryToChoiceIdBinder<TParam, TContract> WithId(object identifier) { Info.Identifier = identifier; return this; }
         public ArgConditionCopyNonLazyBinder FromFactory<TSubFactory>() where TSubFactory : IFactory<TParam, TContract>
         {
             m_Make = c =>
@@ -178,40 +140,22 @@ namespace Zenject
             };
             return this;
         }
-        public ArgConditionCopyNonLazyBinder FromMethod(Func<DiContainer, TParam, TContract> method)
-        {
-            m_Make = c => p => method(c, p);
-            return this;
-        }
     }
 
     // ---- attributes ----
+    // [Inject] on fields, properties, methods, constructors and parameters; Id picks a binding made WithId.
     [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field)]
-    public abstract class InjectAttributeBase : Attribute
+    public class InjectAttribute : Attribute
     {
         public bool Optional { get; set; }
         public object Id { get; set; }
-        public InjectSources Source { get; set; }
     }
-    [AttributeUsage(AttributeTargets.Constructor | AttributeTargets.Method | AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field)]
-    public class InjectAttribute : InjectAttributeBase { }
-    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field)]
-    public class InjectOptionalAttribute : InjectAttributeBase { public InjectOptionalAttribute() { Optional = true; } }
-    [AttributeUsage(AttributeTargets.Parameter | AttributeTargets.Property | AttributeTargets.Field)]
-    public class InjectLocalAttribute : InjectAttributeBase { public InjectLocalAttribute() { Source = InjectSources.Local; } }
 
-    // ---- kernel interfaces ----
+    // ---- kernel interfaces (run by SceneContext/GameObjectContext) ----
     public interface IInitializable { void Initialize(); }
     public interface ITickable { void Tick(); }
-    public interface ILateTickable { void LateTick(); }
-    public interface IFixedTickable { void FixedTick(); }
-    public interface ILateDisposable { void LateDispose(); }
 
-    // ---- factories ----
-    public interface IFactory { }
-    public interface IFactory<TValue> : IFactory { TValue Create(); }
-    public interface IFactory<TParam1, TValue> : IFactory { TValue Create(TParam1 param); }
-    public interface IFactory<TParam1, TParam2, TValue> : IFactory { TValue Create(TParam1 param1, TParam2 param2); }
+    public interface IFactory<TParam1, TValue> { TValue Create(TParam1 param); }
 
     public abstract class PlaceholderFactory<TParam1, TValue> : IFactory<TParam1, TValue>
     {
@@ -251,8 +195,4 @@ namespace Zenject
         public abstract void InstallBindings();
     }
     public abstract class Installer : InstallerBase { }
-    public abstract class Installer<TDerived> : InstallerBase where TDerived : Installer<TDerived>
-    {
-        public static void Install(DiContainer container) => container.Install<TDerived>();
-    }
 }

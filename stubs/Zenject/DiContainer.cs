@@ -15,8 +15,6 @@ namespace Zenject
         public ZenjectException(string message, Exception inner) : base(message, inner) { }
     }
 
-    public enum InjectSources { Any = 0, Local = 1, Parent = 2, AnyParent = 3 }
-
     public class InjectContext
     {
         public DiContainer Container { get; set; }
@@ -26,17 +24,17 @@ namespace Zenject
         public object ObjectInstance { get; set; }
         public string MemberName { get; set; } = "";
         public bool Optional { get; set; }
-        public InjectSources SourceType { get; set; }
         public InjectContext ParentContext { get; set; }
+        internal bool LocalOnly;
         public InjectContext() { }
         public InjectContext(DiContainer container, Type memberType) : this(container, memberType, null) { }
         public InjectContext(DiContainer container, Type memberType, object identifier) { Container = container; MemberType = memberType; Identifier = identifier; }
         internal InjectContext With(Type memberType, object id)
-            => new InjectContext { Container = Container, MemberType = memberType, Identifier = id, ObjectType = ObjectType, ObjectInstance = ObjectInstance, MemberName = MemberName, Optional = Optional, ParentContext = ParentContext };
+            => new InjectContext { Container = Container, MemberType = memberType, Identifier = id, ObjectType = ObjectType, ObjectInstance = ObjectInstance, MemberName = MemberName, Optional = Optional, ParentContext = ParentContext, LocalOnly = LocalOnly };
         public override string ToString() => MemberType?.Name + (Identifier != null ? $" (id '{Identifier}')" : "") + (ObjectType != null ? $" while building {ObjectType.Name}" : "");
     }
 
-    public enum ScopeTypes { Unset, Transient, Single, Cached }
+    internal enum ScopeTypes { Unset, Transient, Single, Cached }
 
     // One binding: its contracts, how it makes its value, its scope, arguments and condition.
     internal sealed class BindInfo
@@ -90,9 +88,7 @@ namespace Zenject
     public interface IInstantiator
     {
         T Instantiate<T>();
-        T Instantiate<T>(IEnumerable<object> extraArgs);
         object Instantiate(Type concreteType);
-        object Instantiate(Type concreteType, IEnumerable<object> extraArgs);
     }
 
     public class DiContainer : IInstantiator
@@ -110,8 +106,6 @@ namespace Zenject
             Bind<IInstantiator>().FromInstance(this);
         }
 
-        public DiContainer ParentContainer => m_Parent;
-        public DiContainer[] ParentContainers => m_Parent == null ? new DiContainer[0] : new[] { m_Parent };
         public DiContainer CreateSubContainer() => new DiContainer(this);
 
         // ---- binding ----
@@ -123,27 +117,17 @@ namespace Zenject
             return info;
         }
         public ConcreteIdBinderGeneric<TContract> Bind<TContract>() => new ConcreteIdBinderGeneric<TContract>(NewBinding(typeof(TContract)));
-        public ConcreteIdBinderNonGeneric Bind(params Type[] contractTypes) => new ConcreteIdBinderNonGeneric(NewBinding(contractTypes));
-        public FromBinderNonGeneric BindInterfacesTo<T>() => BindInterfacesTo(typeof(T));
-        public FromBinderNonGeneric BindInterfacesTo(Type type)
+        public FromBinderNonGeneric BindInterfacesTo<T>()
         {
-            var info = NewBinding(type.GetInterfaces());
-            info.ConcreteType = type;
+            var info = NewBinding(typeof(T).GetInterfaces());
+            info.ConcreteType = typeof(T);
             return new FromBinderNonGeneric(info);
         }
-        public FromBinderNonGeneric BindInterfacesAndSelfTo<T>() => BindInterfacesAndSelfTo(typeof(T));
-        public FromBinderNonGeneric BindInterfacesAndSelfTo(Type type)
+        public FromBinderNonGeneric BindInterfacesAndSelfTo<T>()
         {
-            var info = NewBinding(type.GetInterfaces().Concat(new[] { type }).ToArray());
-            info.ConcreteType = type;
+            var info = NewBinding(typeof(T).GetInterfaces().Concat(new[] { typeof(T) }).ToArray());
+            info.ConcreteType = typeof(T);
             return new FromBinderNonGeneric(info);
-        }
-        public IdScopeConcreteIdArgConditionCopyNonLazyBinder BindInstance<TContract>(TContract instance)
-        {
-            var info = NewBinding(typeof(TContract));
-            info.Provider = _ => instance;
-            info.InjectsInstance = true;
-            return new IdScopeConcreteIdArgConditionCopyNonLazyBinder(info);
         }
         public FactoryToChoiceIdBinder<TParam, TContract> BindFactory<TParam, TContract, TFactory>() where TFactory : PlaceholderFactory<TParam, TContract>
         {
@@ -159,29 +143,18 @@ namespace Zenject
             };
             return binder;
         }
-        public void Unbind<TContract>() => m_Bindings.RemoveAll(b => b.Contracts.Remove(typeof(TContract)) && b.Contracts.Count == 0);
-        public ConcreteIdBinderGeneric<TContract> Rebind<TContract>() { Unbind<TContract>(); return Bind<TContract>(); }
-        public bool HasBinding<TContract>() => HasBindingId(typeof(TContract), null);
-        public bool HasBindingId<TContract>(object identifier) => HasBindingId(typeof(TContract), identifier);
-        public bool HasBindingId(Type contractType, object identifier) => FindMatches(new InjectContext(this, contractType, identifier), InjectSources.Any).Count > 0;
 
         // ---- installers ----
-        public void Install<TInstaller>() where TInstaller : InstallerBase => Install<TInstaller>(new object[0]);
-        public void Install<TInstaller>(object[] extraArgs) where TInstaller : InstallerBase
-            => ((InstallerBase)InstantiateExplicit(typeof(TInstaller), Args(extraArgs), null)).InstallBindings();
+        public void Install<TInstaller>() where TInstaller : InstallerBase
+            => ((InstallerBase)InstantiateExplicit(typeof(TInstaller), new List<TypeValuePair>(), null)).InstallBindings();
 
         // ---- resolving ----
-        public TContract Resolve<TContract>() => (TContract)Resolve(typeof(TContract));
-        public object Resolve(Type contractType) => Resolve(new InjectContext(this, contractType));
-        public TContract ResolveId<TContract>(object identifier) => (TContract)ResolveId(typeof(TContract), identifier);
-        public object ResolveId(Type contractType, object identifier) => Resolve(new InjectContext(this, contractType, identifier));
-        public TContract TryResolve<TContract>() where TContract : class => (TContract)TryResolve(typeof(TContract));
-        public object TryResolve(Type contractType) => Resolve(new InjectContext(this, contractType) { Optional = true });
-        public TContract TryResolveId<TContract>(object identifier) where TContract : class => (TContract)Resolve(new InjectContext(this, typeof(TContract), identifier) { Optional = true });
-        public List<TContract> ResolveAll<TContract>() => ResolveAll(typeof(TContract)).Cast<TContract>().ToList();
-        public IList ResolveAll(Type contractType) => ResolveList(new InjectContext(this, contractType), contractType, InjectSources.Any);
-        public List<TContract> ResolveIdAll<TContract>(object identifier) => ResolveList(new InjectContext(this, typeof(TContract), identifier), typeof(TContract), InjectSources.Any).Cast<TContract>().ToList();
-        internal IList ResolveAllLocal(Type contractType) => ResolveList(new InjectContext(this, contractType) { Optional = true }, contractType, InjectSources.Local);
+        public TContract Resolve<TContract>() => (TContract)Resolve(new InjectContext(this, typeof(TContract)));
+        public TContract ResolveId<TContract>(object identifier) => (TContract)Resolve(new InjectContext(this, typeof(TContract), identifier));
+        public TContract TryResolve<TContract>() where TContract : class => (TContract)Resolve(new InjectContext(this, typeof(TContract)) { Optional = true });
+        // Every matching binding of this container and its parents.
+        public List<TContract> ResolveAll<TContract>() => ResolveList(new InjectContext(this, typeof(TContract)), typeof(TContract)).Cast<TContract>().ToList();
+        internal IList ResolveAllLocal(Type contractType) => ResolveList(new InjectContext(this, contractType) { LocalOnly = true }, contractType);
 
         public object Resolve(InjectContext ctx)
         {
@@ -190,18 +163,18 @@ namespace Zenject
             {
                 var def = type.GetGenericTypeDefinition();
                 if (def == typeof(List<>) || def == typeof(IEnumerable<>) || def == typeof(IList<>) || def == typeof(IReadOnlyList<>))
-                    return ResolveList(ctx, type.GetGenericArguments()[0], ctx.SourceType);
+                    return ResolveList(ctx, type.GetGenericArguments()[0]);
                 if (def == typeof(LazyInject<>))
                     return Activator.CreateInstance(type, this, ctx.With(type.GetGenericArguments()[0], ctx.Identifier));
             }
             if (type.IsArray && type.GetArrayRank() == 1)
             {
-                var list = ResolveList(ctx, type.GetElementType(), ctx.SourceType);
+                var list = ResolveList(ctx, type.GetElementType());
                 var arr = Array.CreateInstance(type.GetElementType(), list.Count);
                 list.CopyTo(arr, 0);
                 return arr;
             }
-            var matches = FindMatches(ctx, ctx.SourceType);
+            var matches = FindMatches(ctx);
             if (matches.Count == 0)
             {
                 if (ctx.Optional) return type.IsValueType ? Activator.CreateInstance(type) : null;
@@ -212,26 +185,24 @@ namespace Zenject
             return matches[0].GetInstance(ctx);
         }
 
-        IList ResolveList(InjectContext ctx, Type element, InjectSources source)
+        // A list takes every match of this container and its parents (none gives an empty list).
+        IList ResolveList(InjectContext ctx, Type element)
         {
             var list = (IList)Activator.CreateInstance(typeof(List<>).MakeGenericType(element));
             var elementCtx = ctx.With(element, ctx.Identifier);
-            for (var c = source == InjectSources.Parent || source == InjectSources.AnyParent ? m_Parent : this; c != null; c = c.m_Parent)
-            {
+            for (var c = this; c != null; c = ctx.LocalOnly ? null : c.m_Parent)
                 foreach (var b in c.m_Bindings.ToArray())
                     if (b.Contracts.Contains(element) && b.Matches(elementCtx)) list.Add(b.GetInstance(elementCtx));
-                if (source == InjectSources.Local || source == InjectSources.Parent) break;
-            }
             return list;
         }
 
         // The nearest container that has a matching binding answers.
-        List<BindInfo> FindMatches(InjectContext ctx, InjectSources source)
+        List<BindInfo> FindMatches(InjectContext ctx)
         {
-            for (var c = source == InjectSources.Parent || source == InjectSources.AnyParent ? m_Parent : this; c != null; c = c.m_Parent)
+            for (var c = this; c != null; c = c.m_Parent)
             {
                 var found = c.m_Bindings.Where(b => b.Contracts.Contains(ctx.MemberType) && b.Matches(ctx)).ToList();
-                if (found.Count > 0 || source == InjectSources.Local || source == InjectSources.Parent) return found;
+                if (found.Count > 0) return found;
             }
             return new List<BindInfo>();
         }
@@ -244,12 +215,7 @@ namespace Zenject
 
         // ---- instantiating and injecting ----
         public T Instantiate<T>() => (T)Instantiate(typeof(T));
-        public T Instantiate<T>(IEnumerable<object> extraArgs) => (T)Instantiate(typeof(T), extraArgs);
-        public object Instantiate(Type concreteType) => Instantiate(concreteType, new object[0]);
-        public object Instantiate(Type concreteType, IEnumerable<object> extraArgs) => InstantiateExplicit(concreteType, Args(extraArgs), null);
-        public T InstantiateExplicit<T>(List<TypeValuePair> extraArgs) => (T)InstantiateExplicit(typeof(T), extraArgs, null);
-
-        internal static List<TypeValuePair> Args(IEnumerable<object> args) => (args ?? new object[0]).Select(a => new TypeValuePair(a?.GetType() ?? typeof(object), a)).ToList();
+        public object Instantiate(Type concreteType) => InstantiateExplicit(concreteType, new List<TypeValuePair>(), null);
 
         internal object InstantiateExplicit(Type type, List<TypeValuePair> args, InjectContext parent)
         {
@@ -280,27 +246,25 @@ namespace Zenject
             return pool.OrderBy(c => c.GetParameters().Length).FirstOrDefault();
         }
 
-        static InjectAttributeBase Attr(ICustomAttributeProvider p) => p.GetCustomAttributes(typeof(InjectAttributeBase), true).Cast<InjectAttributeBase>().FirstOrDefault();
+        static InjectAttribute Attr(ICustomAttributeProvider p) => p.GetCustomAttributes(typeof(InjectAttribute), true).Cast<InjectAttribute>().FirstOrDefault();
 
-        object ResolveMember(Type memberType, InjectAttributeBase attr, string name, Type objectType, object instance, List<TypeValuePair> args, InjectContext parent, bool hasDefault, object defaultValue)
+        object ResolveMember(Type memberType, InjectAttribute attr, string name, Type objectType, object instance, List<TypeValuePair> args, InjectContext parent, bool hasDefault, object defaultValue)
         {
             int i = args.FindIndex(a => memberType.IsAssignableFrom(a.Type));
             if (i >= 0) { var v = args[i].Value; args.RemoveAt(i); return v; }
             var ctx = new InjectContext
             {
                 Container = this, MemberType = memberType, Identifier = attr?.Id, ObjectType = objectType, ObjectInstance = instance, MemberName = name,
-                Optional = (attr?.Optional ?? false) || hasDefault, SourceType = attr?.Source ?? InjectSources.Any, ParentContext = parent
+                Optional = (attr?.Optional ?? false) || hasDefault, ParentContext = parent
             };
             var value = Resolve(ctx);
             return value == null && hasDefault ? defaultValue : value;
         }
 
-        public void Inject(object injectable) => Inject(injectable, new object[0]);
-        public void Inject(object injectable, IEnumerable<object> extraArgs)
+        public void Inject(object injectable)
         {
             m_Injected.Add(injectable);
-            var pending = Args(extraArgs);
-            InjectMembers(injectable, pending, null);
+            InjectMembers(injectable, new List<TypeValuePair>(), null);
         }
         // FromInstance values (and a context's objects) are injected once, on first use.
         internal void LazyInjectInstance(object instance)
