@@ -16,17 +16,19 @@ namespace UnityEngine
     public static class Application
     {
         static string s_DataPath, s_StreamingAssetsPath, s_PersistentDataPath;
+        static string Product => Path.GetFileNameWithoutExtension(System.Reflection.Assembly.GetEntryAssembly()?.Location ?? "Player");
 
-        /// <summary>Host side: the folders a player build would have; defaults beside the program.</summary>
+        /// <summary>Host side: the folders a player build has. Defaults: &lt;program&gt;_Data beside the
+        /// program, its StreamingAssets, and a folder named after the program in local app data.</summary>
         public static string dataPath
         {
-            get => s_DataPath ?? (s_DataPath = Path.Combine(AppContext.BaseDirectory, "ViewR_Data"));
+            get => s_DataPath ?? Path.Combine(AppContext.BaseDirectory, Product + "_Data");
             set => s_DataPath = value;
         }
         public static string streamingAssetsPath { get => s_StreamingAssetsPath ?? Path.Combine(dataPath, "StreamingAssets"); set => s_StreamingAssetsPath = value; }
         public static string persistentDataPath
         {
-            get => s_PersistentDataPath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "ViewR");
+            get => s_PersistentDataPath ?? Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), Product);
             set => s_PersistentDataPath = value;
         }
 

@@ -1,6 +1,6 @@
 // Stands in for Unity's player loop. Not a Unity type: the host calls Engine.RunFrame(deltaTime)
-// once per frame; it loads pending scenes, calls Start/Update/LateUpdate, resumes coroutines and
-// Invoke calls, runs continuations posted to the main thread, and carries out Destroy.
+// once per frame; it loads pending scenes, calls Start/Update/LateUpdate, resumes coroutines, runs
+// continuations that async code posted to the main thread, and carries out Destroy.
 // Engine.AddScene registers a scene (build index -> setup action), Engine.CreatePrefab makes a
 // GameObject outside every scene that Instantiate copies.
 using System;
@@ -26,15 +26,11 @@ namespace UnityEngine
         static readonly FrameSynchronizationContext s_Context = new FrameSynchronizationContext();
         static Thread s_MainThread;
 
-        /// <summary>Registers a scene of the build: LoadScene(buildIndex or name) runs setup to create its objects.</summary>
+        /// <summary>Registers a scene of the build: LoadScene(buildIndex) runs setup, which creates its objects.</summary>
         public static void AddScene(int buildIndex, string name, Action setup) => SceneManager.Register(buildIndex, name, setup);
 
         /// <summary>A GameObject that belongs to no scene (as a prefab asset): its scripts do not run, Instantiate copies it into the scene.</summary>
-        public static GameObject CreatePrefab(string name)
-        {
-            var go = new GameObject(name, typeof(Transform), true);
-            return go;
-        }
+        public static GameObject CreatePrefab(string name) => new GameObject(name, typeof(Transform), true);
 
         /// <summary>Makes the calling thread Unity's main thread: async continuations posted there run inside RunFrame.</summary>
         public static void UseThisThread()
@@ -48,6 +44,7 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime)
         {
             if (s_MainThread != Thread.CurrentThread || SynchronizationContext.Current != s_Context) UseThisThread();
+            s_Behaviours.RemoveAll(mb => !mb.IsAlive);
             Time.Advance(deltaTime);
             SceneManager.ProcessPendingLoads();
 
@@ -73,8 +70,7 @@ namespace UnityEngine
             Input.EndFrame();
         }
 
-        internal static void Register(MonoBehaviour mb) { if (!s_Behaviours.Contains(mb)) s_Behaviours.Add(mb); }
-        internal static void Unregister(MonoBehaviour mb) => s_Behaviours.Remove(mb);
+        internal static void Register(MonoBehaviour mb) => s_Behaviours.Add(mb);
 
         // ---- messages ----
         // Unity's messages: the most derived parameterless method of that name, of any visibility.

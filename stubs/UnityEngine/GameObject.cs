@@ -327,7 +327,6 @@ namespace UnityEngine
             s_Pending.Remove(mb);
             Deactivate(mb, true);
             if (mb.m_Awoken) Engine.CallMessage(mb, "OnDestroy");
-            Engine.Unregister(mb);
         }
     }
 }

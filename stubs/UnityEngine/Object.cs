@@ -42,8 +42,7 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             Engine.QueueDestroy(obj, t);
         }
-        public static void DestroyImmediate(Object obj) => DestroyImmediate(obj, false);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
+        public static void DestroyImmediate(Object obj)
         {
             if (IsNull(obj)) return;
             obj.DestroyNow();
@@ -94,7 +93,7 @@ namespace UnityEngine
             return copy;
         }
 
-        // ---- find ----
+        // ---- find (active objects of the loaded scenes) ----
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
         public static Object[] FindObjectsOfType(Type type)
@@ -106,15 +105,12 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(go)) result.Add(go);
                 foreach (var c in go.m_Components) if (type.IsInstanceOfType(c)) result.Add(c);
             }
-            foreach (var so in ScriptableObject.s_Live) if (type.IsInstanceOfType(so) && so.IsAlive) result.Add(so);
             return result.ToArray();
         }
     }
 
     public class ScriptableObject : Object
     {
-        internal static readonly List<ScriptableObject> s_Live = new List<ScriptableObject>();
-        public ScriptableObject() { lock (s_Live) s_Live.Add(this); }
         public static T CreateInstance<T>() where T : ScriptableObject
         {
             var so = (T)Activator.CreateInstance(typeof(T), true);
@@ -127,7 +123,6 @@ namespace UnityEngine
             if (m_Destroyed) return;
             Engine.CallMessage(this, "OnDisable");
             Engine.CallMessage(this, "OnDestroy");
-            lock (s_Live) s_Live.Remove(this);
             base.DestroyNow();
         }
     }
@@ -204,33 +199,41 @@ namespace UnityEngine
             return t.Assembly == s_Engine && t.IsValueType || t.IsSerializable;
         }
 
-        static object Remap(object v, Dictionary<Object, Object> map, bool deep)
+        // Containers are copied (the copy must not share them); serializable plain objects are copied
+        // field by field for scripts (deep), down to Unity's depth limit of 10.
+        static object Remap(object v, Dictionary<Object, Object> map, bool deep, int depth = 0)
         {
             if (v == null) return null;
             if (v is Object o) return map.TryGetValue(o, out var m) ? m : o;
             var type = v.GetType();
-            if (type.IsPrimitive || type.IsEnum || v is string) return v;
-            if (v is Array arr && (deep || typeof(Object).IsAssignableFrom(type.GetElementType())))
+            if (type.IsPrimitive || type.IsEnum || v is string || depth > 10) return v;
+            if (v is Array arr)
             {
                 var copy = Array.CreateInstance(type.GetElementType(), arr.Length);
-                for (int i = 0; i < arr.Length; i++) copy.SetValue(Remap(arr.GetValue(i), map, deep), i);
+                for (int i = 0; i < arr.Length; i++) copy.SetValue(Remap(arr.GetValue(i), map, deep, depth + 1), i);
                 return copy;
             }
-            if (!deep) return v;
             if (v is IList list && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var copy = (IList)Activator.CreateInstance(type);
-                foreach (var e in list) copy.Add(Remap(e, map, true));
+                foreach (var e in list) copy.Add(Remap(e, map, deep, depth + 1));
                 return copy;
             }
-            if (type.Assembly == s_Engine && type.IsValueType || !type.IsSerializable) return v;
+            if (v is IDictionary dict && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+            {
+                var copy = (IDictionary)Activator.CreateInstance(type, type.GetProperty("Comparer").GetValue(v));
+                foreach (DictionaryEntry e in dict) copy[e.Key] = Remap(e.Value, map, deep, depth + 1);
+                return copy;
+            }
+            bool engineClass = type.Assembly == s_Engine && !type.IsValueType;   // UnityEvent, AnimationCurve
+            if (!type.IsSerializable || !(deep || engineClass) || type.Assembly == s_Engine && type.IsValueType) return v;
             object clone;
             try { clone = Activator.CreateInstance(type, true); }
             catch (MissingMethodException) { clone = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type); }
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (IsSerialized(f) || (f.IsPublic == false && type.Assembly == s_Engine && !f.IsDefined(typeof(NonSerializedAttribute))))
-                        f.SetValue(clone, Remap(f.GetValue(v), map, true));
+                    if (IsSerialized(f) || (!f.IsPublic && type.Assembly == s_Engine && !f.IsDefined(typeof(NonSerializedAttribute))))
+                        f.SetValue(clone, Remap(f.GetValue(v), map, true, depth + 1));
             return clone;
         }
     }

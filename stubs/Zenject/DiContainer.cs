@@ -236,14 +236,14 @@ namespace Zenject
             return obj;
         }
 
+        // As Zenject: an [Inject] constructor, else the only public one, else the one with fewest parameters.
         static ConstructorInfo PickConstructor(Type type)
         {
             var all = type.GetConstructors(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic);
-            var marked = all.Where(c => c.IsDefined(typeof(InjectAttribute), true)).ToArray();
-            if (marked.Length > 0) return marked[0];
+            var chosen = all.FirstOrDefault(c => c.IsDefined(typeof(InjectAttribute), true));
+            if (chosen != null) return chosen;
             var pub = all.Where(c => c.IsPublic).ToArray();
-            var pool = pub.Length > 0 ? pub : all;
-            return pool.OrderBy(c => c.GetParameters().Length).FirstOrDefault();
+            return pub.Length == 1 ? pub[0] : all.OrderBy(c => c.GetParameters().Length).FirstOrDefault();
         }
 
         static InjectAttribute Attr(ICustomAttributeProvider p) => p.GetCustomAttributes(typeof(InjectAttribute), true).Cast<InjectAttribute>().FirstOrDefault();

@@ -1,7 +1,7 @@
 // Stands in for Zenject's Unity side: MonoInstaller, SceneContext and GameObjectContext (install,
-// inject the scene's or the object's MonoBehaviours, IInitializable in Start, ITickable and
-// ILateTickable every frame from the stand-in's frame loop, IDisposable on destroy), and the
-// container's component and prefab members (components are injected before their Awake).
+// inject the scene's or the object's MonoBehaviours, IInitializable in Start, ITickable every
+// frame from the stand-in's frame loop, IDisposable on destroy), and the container's component
+// and prefab members (components are injected before their Awake).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -73,6 +73,7 @@ namespace Zenject
     {
         [SerializeField] List<MonoInstaller> _monoInstallers = new List<MonoInstaller>();
         List<ITickable> m_Tickables = new List<ITickable>();
+        List<IDisposable> m_Disposables = new List<IDisposable>();
         bool m_Initialized;
 
         /// <summary>Host side: the MonoInstallers the scene lists on this context, run in this order.</summary>
@@ -102,13 +103,13 @@ namespace Zenject
             m_Initialized = true;
             foreach (IInitializable i in Container.ResolveAllLocal(typeof(IInitializable))) i.Initialize();
             m_Tickables = Container.ResolveAllLocal(typeof(ITickable)).Cast<ITickable>().ToList();
+            m_Disposables = Container.ResolveAllLocal(typeof(IDisposable)).Cast<IDisposable>().ToList();
         }
         protected virtual void Update() { foreach (var t in m_Tickables.ToArray()) t.Tick(); }
         // Objects bound as IDisposable are disposed when the context goes, last bound first.
         protected virtual void OnDestroy()
         {
-            if (Container == null || !m_Initialized) return;
-            foreach (IDisposable d in Container.ResolveAllLocal(typeof(IDisposable)).Cast<object>().Reverse()) d.Dispose();
+            foreach (var d in Enumerable.Reverse(m_Disposables)) d.Dispose();
         }
     }
 
