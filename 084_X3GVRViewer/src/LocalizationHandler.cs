@@ -13,7 +13,7 @@ namespace X3G_VR_Viewer
 	{
 		#region Constants
 
-		private const string LocalePath = "/locale/";
+		private const string LocalePath = @"\locale\";
 		private const string LocaleFileName = @"general_locale_{0}.gsr";
 
 		#endregion
