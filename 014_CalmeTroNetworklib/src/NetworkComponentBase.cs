@@ -43,7 +43,7 @@ namespace CalmeTro.Networklib
 
             // DisconnectTimeout is copied once here; later changes to the settings do not reach
             // the NetManager.
-            NetManager = new NetManager(EventBasedNetListener) { DisconnectTimeout = connectionSettings.DisconnectTimeout };
+            NetManager = new NetManager(EventBasedNetListener) { DisconnectTimeout = connectionSettings.DisconnectTimeout, MtuDiscovery = true };
 
             EventBasedNetListener.NetworkReceiveEvent += NetworkDataReceived;
             EventBasedNetListener.PeerConnectedEvent += OnPeerConnected;

@@ -99,7 +99,7 @@ namespace X3G_VR_Viewer.Tests
 
         // The transform message is 1.2 KB; LiteNetLib 2.1.5 sends at most 1020 bytes ReliableSequenced
         // unless MTU discovery is on, which LiteNetLib 0.9 (the version 014 was written for) always did.
-        [Test, Ignore("Needs 014 NetworkComponentBase to create its NetManager with MtuDiscovery = true")]
+        [Test]
         public void MovingAnArticleSendsItsTransform()
         {
             var mark = m_ViewR.Mark;
