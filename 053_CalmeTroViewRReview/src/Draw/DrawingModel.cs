@@ -13,7 +13,12 @@ namespace CalmeTro.ViewR.Review.Draw {
             Draw,
             Highlight,
             Stamp,
-            Erase
+            Erase,
+            // The modes 054's DrawingView switches on; Drawing is Draw under its name there.
+            Drawing = Draw,
+            Anchoring = 4,
+            DrawingSequence = 5,
+            Selection = 6
         }
 
         /// <summary>
