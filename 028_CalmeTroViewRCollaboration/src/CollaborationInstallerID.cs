@@ -19,6 +19,29 @@ namespace CalmeTro.ViewR.Collaboration
         ViewportInterface = 11,
         ViewportPrefab = 12,
         VrPointerLeft = 13,
-        VrPointerRight = 14
+        VrPointerRight = 14,
+
+        // Names 030 and 031 use for the same ids; Zenject compares ids with Equals, so a binding
+        // made under one name is found under the other.
+        LocalControllerCamera = ControllerCamera,
+        HmdCamera = ControllerCamera,
+        LocalControllerInterfaceLeft = ControllerLeftInterface,
+        LocalControllerInterfaceRight = ControllerRightInterface,
+        AVATARCONTAINER = CollaborationGameObject,
+        UserAvatar = CollaborationGameObject,
+        LocalCutPlane = Cutplane,
+        CutplaneRoot = Cutplane,
+        LocalUser = DefaultUser,
+        User = DefaultUser,
+        IndependentCamera = IndependantCamera,
+        LookAtViewport = IndependantCamera,
+        TCP_RECEIVERCLIENT = TcpReceiverClient,
+        TCP_RECEIVERSERVER = TcpReceiverServer,
+        LocalAvatarFeetControl = UserFeetControl,
+        UserFeet = UserFeetControl,
+        LocalViewportInterface = ViewportInterface,
+        ViewportMenu = ViewportPrefab,
+        InstantiatedVrPointerLeft = VrPointerLeft,
+        InstantiatedVrPointerRight = VrPointerRight
     }
 }

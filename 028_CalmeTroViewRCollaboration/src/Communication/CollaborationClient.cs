@@ -5,6 +5,7 @@ using CalmeTro.Networklib.Processes;
 using CalmeTro.ViewR.Collaboration.Payloads;
 using LiteNetLib;
 using Zenject;
+using ClientProcesses = CalmeTro.ViewR.Collaboration.Communication.ProcessID;
 
 namespace CalmeTro.ViewR.Collaboration.Communication
 {
@@ -152,10 +153,10 @@ namespace CalmeTro.ViewR.Collaboration.Communication
         /// </summary>
         public void Synchronize()
         {
-            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestAllNodes));
-            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestCutplane));
-            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestParticipants));
-            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestDissonanceLookup));
+            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestAllNodes), target: Target.Self);
+            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestCutplane), target: Target.Self);
+            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestParticipants), target: Target.Self);
+            m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestDissonanceLookup), target: Target.Self);
         }
 
         private void HandleConnection()
@@ -167,7 +168,7 @@ namespace CalmeTro.ViewR.Collaboration.Communication
             else
             {
                 m_GetPeersTimer = 0;
-                m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestDissonanceLookup));
+                m_Client.ProcessSystem.CallProcess(nameof(ClientProcesses.RequestDissonanceLookup), target: Target.Self);
             }
         }
 

@@ -76,7 +76,7 @@ public class CollaborationServer : ICollaborationServer
                 {
                     HandleMainUpdate();
                 }; 
-                m_SceneViewModel.NodeViewModels.CollectionChanged += (sender, args) =>
+                ((System.Collections.Specialized.INotifyCollectionChanged)m_SceneViewModel.NodeViewModels).CollectionChanged += (sender, args) =>
                 {
                     HandleMainUpdate();
                 };
@@ -152,7 +152,7 @@ public class CollaborationServer : ICollaborationServer
         
         //Get all connected peers
         List<NetPeer> peers = new List<NetPeer>();
-        m_Server.NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+        m_Server.NetManager.GetPeers(peers, ConnectionState.Connected);
 
         foreach(var peer in peers)
         {
@@ -178,7 +178,7 @@ public class CollaborationServer : ICollaborationServer
     {
         //Get all connected peers
         List<NetPeer> peers = new List<NetPeer>();
-        m_Server.NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+        m_Server.NetManager.GetPeers(peers, ConnectionState.Connected);
 
         return peers.Count;
     }

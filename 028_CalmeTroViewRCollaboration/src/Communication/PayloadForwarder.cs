@@ -2,6 +2,7 @@ using CalmeTro.Networklib;
 using CalmeTro.ViewR.Collaboration.Payloads;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.NetworkServices.Payloads.Data;
+using ViewportPayload = CalmeTro.ViewR.Collaboration.Payloads.ViewportPayload;
 
 namespace CalmeTro.ViewR.Collaboration.Communication
 {
