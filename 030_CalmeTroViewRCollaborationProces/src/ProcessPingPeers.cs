@@ -19,7 +19,7 @@ namespace CalmeTro.ViewR.Collaboration.Processes
                 Data = new List<string>()
             };
             var peers = new List<NetPeer>();
-            processor.NetManager.GetPeersNonAlloc(peers, ConnectionState.Connected);
+            processor.NetManager.GetPeers(peers, ConnectionState.Connected);
             foreach (var peer1 in peers) {
                 list.Data.Clear();
                 foreach (var peer2 in peers) {

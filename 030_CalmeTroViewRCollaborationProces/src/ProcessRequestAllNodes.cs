@@ -10,6 +10,7 @@ using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.ViewModel;
 using ProtoBuf;
+using Transform = CalmeTro.ViewR.Transformation.Transform;
 
 namespace CalmeTro.ViewR.Collaboration.Processes
 {

@@ -1,6 +1,4 @@
 using CalmeTro.Networklib;
-using CalmeTro.Networklib.Logging;
-using CalmeTro.Networklib.Serialization;
 using CalmeTro.ViewR.Collaboration.Communication;
 using CalmeTro.ViewR.Collaboration.TCP;
 using ProtoBuf;
