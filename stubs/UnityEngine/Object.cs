@@ -11,8 +11,6 @@ using UnityEngine.SceneManagement;
 
 namespace UnityEngine
 {
-    public enum HideFlags { None = 0, HideInHierarchy = 1, HideInInspector = 2, DontSaveInEditor = 4, NotEditable = 8, DontSaveInBuild = 16, DontUnloadUnusedAsset = 32, DontSave = 52, HideAndDontSave = 61 }
-
     public class Object
     {
         static int s_NextId;
@@ -21,8 +19,6 @@ namespace UnityEngine
         internal bool m_Destroyed;
 
         public virtual string name { get => m_Name; set => m_Name = value ?? ""; }
-        public HideFlags hideFlags { get; set; }
-        public int GetInstanceID() => m_InstanceID;
 
         internal bool IsAlive => !m_Destroyed;
         static bool IsNull(Object o) => ReferenceEquals(o, null) || o.m_Destroyed;
@@ -46,36 +42,22 @@ namespace UnityEngine
             if (IsNull(obj)) return;
             Engine.QueueDestroy(obj, t);
         }
-        public static void DestroyImmediate(Object obj) => DestroyImmediate(obj, false);
-        public static void DestroyImmediate(Object obj, bool allowDestroyingAssets)
+        public static void DestroyImmediate(Object obj)
         {
             if (IsNull(obj)) return;
             obj.DestroyNow();
-        }
-        public static void DontDestroyOnLoad(Object target)
-        {
-            GameObject go = target as GameObject ?? (target as Component)?.gameObject;
-            if (go == null) return;
-            go.transform.root.gameObject.MoveToScene(SceneManager.DontDestroyScene);
         }
 
         // Called when the object is actually destroyed (end of frame or DestroyImmediate).
         internal virtual void DestroyNow() { m_Destroyed = true; }
 
         // ---- instantiate ----
-        public static T Instantiate<T>(T original) where T : Object => (T)Instantiate((Object)original);
-        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Instantiate((Object)original, parent, false);
-        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object => (T)Instantiate((Object)original, parent, instantiateInWorldSpace);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation) where T : Object => (T)Instantiate((Object)original, position, rotation);
-        public static T Instantiate<T>(T original, Vector3 position, Quaternion rotation, Transform parent) where T : Object => (T)Instantiate((Object)original, position, rotation, parent);
+        public static T Instantiate<T>(T original) where T : Object => (T)Clone(original, null, false);
+        public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Clone(original, parent, false);
+        public static T Instantiate<T>(T original, Transform parent, bool instantiateInWorldSpace) where T : Object => (T)Clone(original, parent, instantiateInWorldSpace);
 
-        public static Object Instantiate(Object original) => Clone(original, null, false, null, null);
-        public static Object Instantiate(Object original, Transform parent) => Clone(original, parent, false, null, null);
-        public static Object Instantiate(Object original, Transform parent, bool instantiateInWorldSpace) => Clone(original, parent, instantiateInWorldSpace, null, null);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation) => Clone(original, null, true, position, rotation);
-        public static Object Instantiate(Object original, Vector3 position, Quaternion rotation, Transform parent) => Clone(original, parent, true, position, rotation);
-
-        static Object Clone(Object original, Transform parent, bool worldSpace, Vector3? position, Quaternion? rotation)
+        // A GameObject (or a component's GameObject) is copied with its whole hierarchy into the scene.
+        static Object Clone(Object original, Transform parent, bool worldSpace)
         {
             if (IsNull(original)) throw new ArgumentException("The Object you want to instantiate is null.");
             GameObject srcGo = original as GameObject ?? (original as Component)?.gameObject;
@@ -93,14 +75,9 @@ namespace UnityEngine
                 clone = HierarchyCloner.Clone(srcGo, map);
                 clone.name = srcGo.name + "(Clone)";
                 Transform t = clone.transform, s = srcGo.transform;
-                if (parent != null)
-                {
-                    if (worldSpace && !position.HasValue) { t.SetParentInternal(parent); t.position = s.position; t.rotation = s.rotation; }
-                    else t.SetParentInternal(parent);
-                }
-                else clone.MoveToScene(SceneManager.ActiveSceneData);
-                if (position.HasValue) t.position = position.Value;
-                if (rotation.HasValue) t.rotation = rotation.Value;
+                if (parent == null) clone.MoveToScene(SceneManager.ActiveSceneData);
+                else if (worldSpace) { t.SetParentInternal(parent); t.position = s.position; t.rotation = s.rotation; }
+                else t.SetParentInternal(parent);
                 Lifecycle.RequestTree(clone);
             }
             finally { Lifecycle.EndBatch(); }
@@ -116,9 +93,8 @@ namespace UnityEngine
             return copy;
         }
 
-        // ---- find ----
+        // ---- find (active objects of the loaded scenes) ----
         public static T FindObjectOfType<T>() where T : Object => FindObjectsOfType<T>().FirstOrDefault();
-        public static Object FindObjectOfType(Type type) => FindObjectsOfType(type).FirstOrDefault();
         public static T[] FindObjectsOfType<T>() where T : Object => FindObjectsOfType(typeof(T)).Cast<T>().ToArray();
         public static Object[] FindObjectsOfType(Type type)
         {
@@ -129,19 +105,15 @@ namespace UnityEngine
                 if (type.IsInstanceOfType(go)) result.Add(go);
                 foreach (var c in go.m_Components) if (type.IsInstanceOfType(c)) result.Add(c);
             }
-            foreach (var so in ScriptableObject.s_Live) if (type.IsInstanceOfType(so) && so.IsAlive) result.Add(so);
             return result.ToArray();
         }
     }
 
     public class ScriptableObject : Object
     {
-        internal static readonly List<ScriptableObject> s_Live = new List<ScriptableObject>();
-        public ScriptableObject() { lock (s_Live) s_Live.Add(this); }
-        public static T CreateInstance<T>() where T : ScriptableObject => (T)CreateInstance(typeof(T));
-        public static ScriptableObject CreateInstance(Type type)
+        public static T CreateInstance<T>() where T : ScriptableObject
         {
-            var so = (ScriptableObject)Activator.CreateInstance(type, true);
+            var so = (T)Activator.CreateInstance(typeof(T), true);
             Engine.CallMessage(so, "Awake");
             Engine.CallMessage(so, "OnEnable");
             return so;
@@ -151,7 +123,6 @@ namespace UnityEngine
             if (m_Destroyed) return;
             Engine.CallMessage(this, "OnDisable");
             Engine.CallMessage(this, "OnDestroy");
-            lock (s_Live) s_Live.Remove(this);
             base.DestroyNow();
         }
     }
@@ -172,7 +143,6 @@ namespace UnityEngine
         {
             var go = new GameObject(src.name, src.transform.GetType(), true);
             go.layer = src.layer;
-            go.tag = src.tag;
             go.m_ActiveSelf = src.m_ActiveSelf;
             map[src] = go;
             map[src.transform] = go.transform;
@@ -229,69 +199,66 @@ namespace UnityEngine
             return t.Assembly == s_Engine && t.IsValueType || t.IsSerializable;
         }
 
-        static object Remap(object v, Dictionary<Object, Object> map, bool deep)
+        // Containers are copied (the copy must not share them); serializable plain objects are copied
+        // field by field for scripts (deep), down to Unity's depth limit of 10.
+        static object Remap(object v, Dictionary<Object, Object> map, bool deep, int depth = 0)
         {
             if (v == null) return null;
             if (v is Object o) return map.TryGetValue(o, out var m) ? m : o;
             var type = v.GetType();
-            if (type.IsPrimitive || type.IsEnum || v is string) return v;
-            if (v is Array arr && (deep || typeof(Object).IsAssignableFrom(type.GetElementType())))
+            if (type.IsPrimitive || type.IsEnum || v is string || depth > 10) return v;
+            if (v is Array arr)
             {
                 var copy = Array.CreateInstance(type.GetElementType(), arr.Length);
-                for (int i = 0; i < arr.Length; i++) copy.SetValue(Remap(arr.GetValue(i), map, deep), i);
+                for (int i = 0; i < arr.Length; i++) copy.SetValue(Remap(arr.GetValue(i), map, deep, depth + 1), i);
                 return copy;
             }
-            if (!deep) return v;
             if (v is IList list && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
             {
                 var copy = (IList)Activator.CreateInstance(type);
-                foreach (var e in list) copy.Add(Remap(e, map, true));
+                foreach (var e in list) copy.Add(Remap(e, map, deep, depth + 1));
                 return copy;
             }
-            if (type.Assembly == s_Engine && type.IsValueType || !type.IsSerializable) return v;
+            if (v is IDictionary dict && type.IsGenericType && type.GetGenericTypeDefinition() == typeof(Dictionary<,>))
+            {
+                var copy = (IDictionary)Activator.CreateInstance(type, type.GetProperty("Comparer").GetValue(v));
+                foreach (DictionaryEntry e in dict) copy[e.Key] = Remap(e.Value, map, deep, depth + 1);
+                return copy;
+            }
+            bool engineClass = type.Assembly == s_Engine && !type.IsValueType;   // UnityEvent, AnimationCurve
+            if (!type.IsSerializable || !(deep || engineClass) || type.Assembly == s_Engine && type.IsValueType) return v;
             object clone;
             try { clone = Activator.CreateInstance(type, true); }
             catch (MissingMethodException) { clone = System.Runtime.Serialization.FormatterServices.GetUninitializedObject(type); }
             for (Type t = type; t != null && t != typeof(object); t = t.BaseType)
                 foreach (var f in t.GetFields(BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.DeclaredOnly))
-                    if (IsSerialized(f) || (f.IsPublic == false && type.Assembly == s_Engine && !f.IsDefined(typeof(NonSerializedAttribute))))
-                        f.SetValue(clone, Remap(f.GetValue(v), map, true));
+                    if (IsSerialized(f) || (!f.IsPublic && type.Assembly == s_Engine && !f.IsDefined(typeof(NonSerializedAttribute))))
+                        f.SetValue(clone, Remap(f.GetValue(v), map, true, depth + 1));
             return clone;
         }
     }
 
     [AttributeUsage(AttributeTargets.Field)] public sealed class SerializeField : Attribute { }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class HeaderAttribute : PropertyAttribute { public readonly string header; public HeaderAttribute(string header) { this.header = header; } }
-    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class TooltipAttribute : PropertyAttribute { public readonly string tooltip; public TooltipAttribute(string tooltip) { this.tooltip = tooltip; } }
-    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : PropertyAttribute { public readonly float min, max; public RangeAttribute(float min, float max) { this.min = min; this.max = max; } }
-    [AttributeUsage(AttributeTargets.Field)] public class SpaceAttribute : PropertyAttribute { public SpaceAttribute() { } public SpaceAttribute(float height) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class TextAreaAttribute : PropertyAttribute { public TextAreaAttribute() { } public TextAreaAttribute(int minLines, int maxLines) { } }
-    [AttributeUsage(AttributeTargets.Field)] public class HideInInspector : Attribute { }
-    [AttributeUsage(AttributeTargets.Field)] public class MultilineAttribute : PropertyAttribute { public MultilineAttribute() { } public MultilineAttribute(int lines) { } }
-    [AttributeUsage(AttributeTargets.Field | AttributeTargets.Method)] public class ContextMenuItemAttribute : PropertyAttribute { public ContextMenuItemAttribute(string name, string function) { } }
-    [AttributeUsage(AttributeTargets.Method, AllowMultiple = true)] public sealed class ContextMenu : Attribute { public ContextMenu(string itemName) { } }
-    [AttributeUsage(AttributeTargets.Field, Inherited = true, AllowMultiple = false)] public abstract class PropertyAttribute : Attribute { }
+    public abstract class PropertyAttribute : Attribute { }
+    [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)] public class HeaderAttribute : PropertyAttribute { public HeaderAttribute(string header) { } }
+    [AttributeUsage(AttributeTargets.Field)] public class TooltipAttribute : PropertyAttribute { public TooltipAttribute(string tooltip) { } }
+    [AttributeUsage(AttributeTargets.Field)] public class RangeAttribute : PropertyAttribute { public RangeAttribute(float min, float max) { } }
+    [AttributeUsage(AttributeTargets.Class)] public sealed class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } public int order { get; set; } }
+    // AddComponent adds the required components first, as Unity does.
     [AttributeUsage(AttributeTargets.Class, AllowMultiple = true)]
     public sealed class RequireComponent : Attribute
     {
-        public Type m_Type0, m_Type1, m_Type2;
-        public RequireComponent(Type requiredComponent) { m_Type0 = requiredComponent; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; }
-        public RequireComponent(Type requiredComponent, Type requiredComponent2, Type requiredComponent3) { m_Type0 = requiredComponent; m_Type1 = requiredComponent2; m_Type2 = requiredComponent3; }
+        internal readonly Type[] m_Types;
+        public RequireComponent(Type requiredComponent) { m_Types = new[] { requiredComponent }; }
+        public RequireComponent(Type requiredComponent, Type requiredComponent2) { m_Types = new[] { requiredComponent, requiredComponent2 }; }
     }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class DisallowMultipleComponent : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteInEditMode : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class ExecuteAlways : Attribute { }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class AddComponentMenu : Attribute { public AddComponentMenu(string menuName) { } public AddComponentMenu(string menuName, int order) { } }
+    // Scripts of a loading scene wake up in this order (Zenject's SceneContext goes first).
     [AttributeUsage(AttributeTargets.Class)]
     public sealed class DefaultExecutionOrder : Attribute { public int order { get; } public DefaultExecutionOrder(int order) { this.order = order; } }
-    [AttributeUsage(AttributeTargets.Class)]
-    public sealed class CreateAssetMenuAttribute : Attribute { public string menuName { get; set; } public string fileName { get; set; } public int order { get; set; } }
-    [AttributeUsage(AttributeTargets.Class)] public sealed class SelectionBaseAttribute : Attribute { }
 }
 
 namespace UnityEngine.Serialization
 {
     [AttributeUsage(AttributeTargets.Field, AllowMultiple = true)]
-    public class FormerlySerializedAsAttribute : Attribute { public string oldName { get; } public FormerlySerializedAsAttribute(string oldName) { this.oldName = oldName; } }
+    public class FormerlySerializedAsAttribute : Attribute { public FormerlySerializedAsAttribute(string oldName) { } }
 }
