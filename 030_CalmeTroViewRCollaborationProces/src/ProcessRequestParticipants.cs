@@ -26,9 +26,9 @@ namespace CalmeTro.ViewR.Collaboration.Processes
 
                 foreach (var user in users) {
                     var participant = user.Value;
-                    m_CollaborationParticipants.MoveAvatar(participant.AvatarData);
-                    m_CollaborationParticipants.MoveViewport(participant.ViewportData);
-                    m_CollaborationParticipants.ChangeNodeHighlights(participant.HighlightData);
+                    if (participant.AvatarData != null) m_CollaborationParticipants.MoveAvatar(participant.AvatarData);
+                    if (participant.ViewportData != null) m_CollaborationParticipants.MoveViewport(participant.ViewportData);
+                    if (participant.HighlightData != null) m_CollaborationParticipants.ChangeNodeHighlights(participant.HighlightData);
                 }
             }, Target.Server);
         }
