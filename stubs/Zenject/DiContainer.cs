@@ -257,6 +257,7 @@ namespace Zenject
                 Container = this, MemberType = memberType, Identifier = attr?.Id, ObjectType = objectType, ObjectInstance = instance, MemberName = name,
                 Optional = (attr?.Optional ?? false) || hasDefault, ParentContext = parent
             };
+            if (hasDefault && !memberType.IsArray && FindMatches(ctx).Count == 0) return defaultValue;
             var value = Resolve(ctx);
             return value == null && hasDefault ? defaultValue : value;
         }

@@ -203,9 +203,7 @@ namespace CalmeTro.ViewR.Collaboration.Tests
             container.Bind<ICollaborationSender>().To<AvatarContainerRequestHandler>().AsCached().NonLazy();
             container.Bind<ICollaborationSender>().To<AvatarContainerSender>().AsCached().NonLazy();
             container.Bind<ICollaborationSender>().To<NodeSender>().AsCached().NonLazy();
-            // Zenject passes PingSender's default interval (135) for the unbound uint; the stand-in
-            // passes 0 (a ping every frame), so the default is given here.
-            container.Bind<ICollaborationSender>().To<PingSender>().AsCached().WithArguments(135u).NonLazy();
+            container.Bind<ICollaborationSender>().To<PingSender>().AsCached().NonLazy();
             container.BindInterfacesAndSelfTo<VoiceChatSender>().AsCached().NonLazy();
             container.Bind<ICollaborationSender>().To<CutplaneSender>().AsCached().NonLazy();
             container.Bind<ICollaborationSender>().To<ViewportSender>().AsCached().NonLazy();
