@@ -27,7 +27,7 @@ namespace CalmeTro.SOFramework.Events
     /// <summary>
     /// Event asset that many listeners can share without direct references to each other.
     /// </summary>
-    public abstract class SOEvent<TArg> : ScriptableObject
+    public abstract class SOEvent<TArg> : SOEvent
     {
         /// <summary>
         /// Not serialized, so listeners must register again after every reload.
@@ -55,6 +55,45 @@ namespace CalmeTro.SOFramework.Events
         {
             if (eventListeners.Contains(listener))
                 eventListeners.Remove(listener);
+        }
+
+        public override void RegisterListener(IEventListener listener)
+        {
+            RegisterListener(new ArgumentlessListener(listener));
+        }
+
+        public override void UnregisterListener(IEventListener listener)
+        {
+            UnregisterListener(new ArgumentlessListener(listener));
+        }
+
+        /// <summary>
+        /// Hands a raise on to a listener without argument; two wrappers of one listener are equal,
+        /// so the duplicate and unregister rules hold for it.
+        /// </summary>
+        private sealed class ArgumentlessListener : IEventListener<TArg>
+        {
+            private readonly IEventListener m_Listener;
+
+            public ArgumentlessListener(IEventListener listener)
+            {
+                m_Listener = listener;
+            }
+
+            public void OnEventRaised(TArg arg)
+            {
+                m_Listener.OnEventRaised();
+            }
+
+            public override bool Equals(object obj)
+            {
+                return obj is ArgumentlessListener other && Equals(other.m_Listener, m_Listener);
+            }
+
+            public override int GetHashCode()
+            {
+                return m_Listener.GetHashCode();
+            }
         }
     }
     /// <summary>
