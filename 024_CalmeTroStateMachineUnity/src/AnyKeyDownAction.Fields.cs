@@ -1,0 +1,7 @@
+namespace CalmeTro.StateMachine.Unity
+{
+    public partial class AnyKeyDownAction
+    {
+        private bool m_ShouldIgnoreFirstKeyDown;
+    }
+}

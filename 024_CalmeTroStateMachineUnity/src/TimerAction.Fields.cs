@@ -1,0 +1,8 @@
+namespace CalmeTro.StateMachine.Unity
+{
+    public partial class TimerAction
+    {
+        private readonly float m_TimeToWait;
+        private float m_TimeSinceLastStateChange;
+    }
+}
