@@ -33,17 +33,17 @@ namespace CalmeTro.Unity.BaseEngine.Adapters
 
         public bool GetKeyDown(InputGesture.KeyCode keycode)
         {
-            return Input.GetKeyDown(keycode);
+            return Input.GetKeyDown((KeyCode)keycode);
         }
 
         public bool GetKeyUp(InputGesture.KeyCode keycode)
         {
-            return Input.GetKeyUp(keycode);
+            return Input.GetKeyUp((KeyCode)keycode);
         }
 
         public bool GetKey(InputGesture.KeyCode keycode)
         {
-            return Input.GetKey(keycode);
+            return Input.GetKey((KeyCode)keycode);
         }
 
         /// <summary>

@@ -2,6 +2,7 @@ using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.BaseEngine.Interfaces;
 using UnityEngine;
 using Vector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
+using Transform = UnityEngine.Transform;
 
 namespace CalmeTro.Unity.BaseEngine.Adapters
 {
