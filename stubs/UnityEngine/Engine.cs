@@ -150,15 +150,18 @@ namespace UnityEngine
         }
 
         // ---- destroy ----
-        internal static void QueueDestroy(Object obj, float t) => s_Destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t));
+        // Locked: code may queue a Destroy off the main thread (e.g. from a finalizer).
+        internal static void QueueDestroy(Object obj, float t) { lock (s_Destroys) s_Destroys.Add(new KeyValuePair<Object, float>(obj, Time.time + t)); }
         static void RunDestroys()
         {
-            foreach (var d in s_Destroys.ToArray())
+            KeyValuePair<Object, float>[] due;
+            lock (s_Destroys)
             {
-                if (d.Value > Time.time) continue;
-                s_Destroys.Remove(d);
-                if (d.Key.IsAlive) d.Key.DestroyNow();
+                due = s_Destroys.Where(d => d.Value <= Time.time).ToArray();
+                foreach (var d in due) s_Destroys.Remove(d);
             }
+            foreach (var d in due)
+                if (d.Key.IsAlive) d.Key.DestroyNow();
         }
 
         // Runs continuations that async code posts to the main thread (Unity's UnitySynchronizationContext).

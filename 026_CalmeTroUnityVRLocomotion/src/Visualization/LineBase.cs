@@ -113,8 +113,8 @@ namespace CalmeTro.Unity.VR.Locomotion.Visualization
 
         ~LineBase()
         {
-            m_lineRenderer = null;
             UnityEngine.Object.Destroy(m_lineRenderer.gameObject);
+            m_lineRenderer = null;
         }
     }
 }
