@@ -1,7 +1,6 @@
 using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.User;
-using CalmeTro.ViewR.Configuration.DeviceConfiguration;
 using CalmeTro.ViewR.Unity.VR.HmdConfiguration;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using UnityEngine;

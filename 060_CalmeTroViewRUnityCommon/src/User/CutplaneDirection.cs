@@ -6,5 +6,5 @@ namespace CalmeTro.ViewR.Unity.Common.User
     /// Axis used to orient a cut plane.
     /// </summary>
     [System.Serializable]
-    public enum CutplaneDirection {ClosestXorZ,X,Z,PerpendicularToUser}
+    public enum CutplaneDirection {ClosestXorZ,X,Z,PerpendicularToUser,OverTwoHands,OnAnchorCollinear,OnAnchorPerpendicularX,OnAnchorPerpendicularY,OnAnchorPerpendicularZ}
 }

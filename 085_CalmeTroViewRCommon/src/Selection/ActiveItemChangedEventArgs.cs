@@ -3,7 +3,7 @@ using System;
 namespace CalmeTro.ViewR.Common.Selection
 {
     /// <summary>
-    /// Raised by a selector after its ActiveItem changed; the new item is read from the selector.
+    /// Raised by a selector after its ActiveItem changed.
     /// </summary>
     public class ActiveItemChangedEventArgs : EventArgs
     {
@@ -12,6 +12,16 @@ namespace CalmeTro.ViewR.Common.Selection
             Kind = kind;
         }
 
+        public ActiveItemChangedEventArgs(SelectionKind kind, ISelectable newActiveItem) : this(kind)
+        {
+            NewActiveItem = newActiveItem;
+        }
+
         public SelectionKind Kind { get; }
+
+        /// <summary>
+        /// The active item after the change (null: none).
+        /// </summary>
+        public ISelectable NewActiveItem { get; }
     }
 }

@@ -10,8 +10,10 @@ namespace CalmeTro.ViewR.Common.Selection
     public interface ISelector
     {
         event EventHandler<ActiveItemChangedEventArgs> ActiveItemChanged;
+        event EventHandler<SelectedItemsChangedEventArgs> SelectedItemsChanged;
 
-        IObservableList<ISelectable> SelectedItems { get; }
+        ObservableList<ISelectable> SelectedItems { get; }
+        ISelectorColors SelectorColors { get; }
         ISelectable ActiveItem { get; }
         bool HasTraversingHistory { get; }
 

@@ -9,6 +9,6 @@ namespace CalmeTro.ViewR.Common.User
     {
         string Username { get; }
         bool FreeTransformEnabled { get; }
-        Axis[] ConstrainedAxis { get; }
+        Axis[] ConstrainedAxis { get; set; }
     }
 }

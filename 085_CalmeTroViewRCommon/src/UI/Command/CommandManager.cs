@@ -54,6 +54,14 @@ namespace CalmeTro.ViewR.Common.UI.Command
             InvalidateRequerySuggested();
         }
 
+        /// <summary>
+        /// Runs the source's command with the source's parameter, as ExecuteCommand does.
+        /// </summary>
+        public static void ExecuteCommandSource(ICommandSource commandSource)
+        {
+            ExecuteCommand(commandSource?.Command, commandSource?.CommandParameter);
+        }
+
         public static bool CanUndoCommandForObject(object sender)
         {
             lock (s_Lock)

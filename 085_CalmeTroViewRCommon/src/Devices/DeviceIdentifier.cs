@@ -1,0 +1,11 @@
+namespace CalmeTro.ViewR.Common.Devices
+{
+    /// <summary>
+    /// The hand a controller is held in.
+    /// </summary>
+    public enum DeviceIdentifier
+    {
+        Left,
+        RightHand
+    }
+}

@@ -1,0 +1,9 @@
+namespace CalmeTro.ViewR.Common.Modules
+{
+    /// <summary>
+    /// A module's configuration.
+    /// </summary>
+    public interface IConfig
+    {
+    }
+}
