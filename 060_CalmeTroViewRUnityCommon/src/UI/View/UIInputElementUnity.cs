@@ -15,7 +15,7 @@ namespace CalmeTro.ViewR.Unity.Common.UI.View
     {
         public event PropertyChangedEventHandler PropertyChanged;
 
-        public abstract bool IsEnabled { get; set; }
+        public virtual bool IsEnabled { get; set; }
 
         public void SetBinding(DataBinding pDataBinding, string pTargetProperty)
         {
