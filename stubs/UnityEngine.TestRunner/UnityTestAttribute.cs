@@ -1,6 +1,7 @@
 // Stands in for Unity's UnityEngine.TestTools.UnityTestAttribute: an NUnit test whose method
-// returns IEnumerator runs as a coroutine, one Engine.RunFrame per step, as Unity's play-mode
-// test runner does. An exception or failed assertion in the test body fails the test.
+// returns IEnumerator runs as a coroutine, one Engine.RunFrame per step (60 frames a second of
+// wall-clock time), as Unity's play-mode test runner does. An exception or failed assertion in
+// the test body fails the test.
 using System;
 using System.Collections;
 using System.Runtime.ExceptionServices;
@@ -33,10 +34,14 @@ namespace UnityEngine.TestTools
                 var routine = (IEnumerator)Test.Method.Invoke(context.TestObject, ((TestMethod)Test).Arguments);
                 var runner = new GameObject("UnityTestRunner").AddComponent<Runner>();
                 runner.StartCoroutine(runner.Run(routine));
+                var clock = System.Diagnostics.Stopwatch.StartNew();
                 for (int frame = 0; !runner.Done; frame++)
                 {
                     if (frame > MaxFrames) throw new TimeoutException($"The test ran more than {MaxFrames} frames.");
                     Engine.RunFrame(FrameTime);
+                    // Frames keep to the clock, as in Unity's player, for code that reads the wall clock.
+                    double ahead = (frame + 1) * FrameTime - clock.Elapsed.TotalSeconds;
+                    if (ahead > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(ahead));
                 }
                 Object.DestroyImmediate(runner.gameObject);
                 if (runner.Error != null) ExceptionDispatchInfo.Capture(runner.Error).Throw();
