@@ -129,7 +129,9 @@ namespace CalmeTro.ViewR.Collaboration.Tests
     public class FakeSelector : ISelector
     {
         public event EventHandler<ActiveItemChangedEventArgs> ActiveItemChanged { add { } remove { } }
-        public IObservableList<ISelectable> SelectedItems { get; } = new ObservableList<ISelectable>();
+        public event EventHandler<SelectedItemsChangedEventArgs> SelectedItemsChanged { add { } remove { } }
+        public ObservableList<ISelectable> SelectedItems { get; } = new ObservableList<ISelectable>();
+        public ISelectorColors SelectorColors => null;
         public ISelectable ActiveItem { get; private set; }
         public bool HasTraversingHistory => false;
 
