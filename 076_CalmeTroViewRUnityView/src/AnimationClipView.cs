@@ -338,7 +338,7 @@ namespace CalmeTro.ViewR.Unity.View
         /// </summary>
         private void SetActive(INodeViewModel target, float value)
         {
-            target.IsActive = System.Math.Abs(value - 1.0f) < 0.0001f;
+            ((NodeViewModel)target).IsActive = System.Math.Abs(value - 1.0f) < 0.0001f;
         }
         #endregion
     }

@@ -85,7 +85,7 @@ namespace CalmeTro.ViewR.Unity.View
         /// default onclick event handler to notify/invoke all components where clicked
         /// </summary>
         /// <param name="e">VR background click event-data</param>
-        void OnClick(VREvents.VRPointerEventData e);
+        void OnClick(VR.VREvents.VRPointerEventData e);
 
         /// <summary>
         /// Refreshes the child node views of this node.

@@ -15,6 +15,7 @@ using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.Unity.View.Components;
 using CalmeTro.ViewR.ViewModel;
 using UnityEngine;
+using Transform = UnityEngine.Transform;
 
 namespace CalmeTro.ViewR.Unity.View
 {

@@ -1,5 +1,4 @@
 using CalmeTro.ViewR.Common.Component;
-using CalmeTro.ViewR.Common.VRController;
 using CalmeTro.ViewR.Unity.Common;
 using CalmeTro.ViewR.Unity.View.Components;
 using CalmeTro.ViewR.ViewModel;

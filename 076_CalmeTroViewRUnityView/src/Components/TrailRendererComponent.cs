@@ -1,20 +1,10 @@
 using System;
 using CalmeTro.ViewR.Common.Component;
-using TransformationType = CalmeTro.ViewR.Transformation.TransformationType;
 using CalmeTro.ViewR.Unity.Common;
 using UnityEngine;
-using CalmeTro.ViewR.Unity.Common.VR;
-using TransformationMode = CalmeTro.ViewR.Common.InputController.TransformationMode;
-using EventStatus = CalmeTro.ViewR.Common.InputController.EventStatus;
-using EventState = CalmeTro.ViewR.Common.InputController.EventState;
-using MouseButtons = CalmeTro.ViewR.Common.InputController.MouseButtons;
 using CalmeTro.ViewR.Unity.Common.UI.View;
-using Math3D = CalmeTro.ViewR.Unity.VR.Math3D;
-using CalmeTro.ViewR.Common.Messaging;
-using CalmeTro.ViewR.Common.InputController;
 using CalmeTro.ViewR.Data.Geometry;
 using Quaternion = CalmeTro.ViewR.Data.Geometry.Quaternion;
-using CalmeTro.ViewR.Data.EntityStates;
 using Vector3 = UnityEngine.Vector3;
 using TrailRenderer = CalmeTro.ViewR.Data.Geometry.TrailRenderer;
 
@@ -40,6 +30,8 @@ namespace CalmeTro.ViewR.Unity.View.Components
         public event EventHandler TrialRendererUpdated;
 
         public UnityEngine.TrailRenderer UnityTrailRenderer { get => m_UnityTrailRenderer; }
+
+        public override bool IsEnabled { get; set; }
         
         public TrailRenderer TrailRenderer
         {

@@ -38,7 +38,7 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
                     dragArgs.Origin = hitPoint;
                     dragArgs.HitPosition = MaintainStartHitPosition(target, dragArgs);
                     Quaternion deltaRotationWs = CalculateDeltaRotationWs(target, dragArgs);
-                    Vector3 deltaPosition = CalculateDeltaPosition(target, dragArgs, Space.Ws);
+                    Vector3 deltaPosition = CalculateDeltaPosition(target, dragArgs, Space.World);
                     target.Transform.Translate(
                         m_RestrictedCalculator.CalculateRestrictedTranslation(target, deltaPosition,
                             TransformConstraint));
@@ -65,9 +65,9 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
             {
                 switch (axe)
                 {
-                    case Axis.XAxis:
-                    case Axis.YAxis:
-                    case Axis.ZAxis:
+                    case Axis.x:
+                    case Axis.y:
+                    case Axis.z:
                     {
                         translationalAxes++;
                         continue;
@@ -134,11 +134,11 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
             {
                 switch (singleAxis)
                 {
-                    case Axis.XAxis:
+                    case Axis.x:
                         return new Vector3(1, 0, 0);
-                    case Axis.YAxis:
+                    case Axis.y:
                         return new Vector3(0, 1, 0);
-                    case Axis.ZAxis:
+                    case Axis.z:
                         return new Vector3(0, 0, 1);
                     default:
                         break;
@@ -162,7 +162,7 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
         protected readonly bool m_ApplicableSelectionState;
 
         protected TransformConstraint TransformConstraint { get; private set; }
-        protected virtual Space SpaceToUse { get; } = Space.Ws;
+        protected virtual Space SpaceToUse { get; } = Space.World;
 
         public ConstrainedTransform(IRestrictedCalculator restrictedCalculator, bool applicableSelectionState)
         {
@@ -187,7 +187,7 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
         {
             dragArgs.HitPosition = MaintainStartHitPosition(target, dragArgs);
             Quaternion deltaRotationWs = CalculateDeltaRotationWs(target, dragArgs);
-            Vector3 deltaPosition = CalculateDeltaPosition(target, dragArgs, Space.Ws);
+            Vector3 deltaPosition = CalculateDeltaPosition(target, dragArgs, Space.World);
             // Includes the translation caused by rotating the hit point around the controller
             // origin, so a constrained rotation still moves the object.
             Vector3 restrictedPosition =

@@ -51,9 +51,9 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
             return deltaRotation;
         }
 
-        protected Vector3 CalculateDeltaPosition(ITransformable target, DragArgs dragArgs, Space targetSpace = Space.Os)
+        protected Vector3 CalculateDeltaPosition(ITransformable target, DragArgs dragArgs, Space targetSpace = Space.Local)
         {
-            Vector3 position = target.Transform.TransformPosition(dragArgs.Origin, Space.Ws, targetSpace);
+            Vector3 position = target.Transform.TransformPosition(dragArgs.Origin, Space.World, targetSpace);
             // The first call returns a zero delta.
             if (m_lastPosition == null) m_lastPosition = position;
             Vector3 delta = position - m_lastPosition.Value;
@@ -69,8 +69,8 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
         {
             if (m_startHitPosition == null)
                 m_startHitPosition =
-                    target.Transform.TransformPosition(dragArgs.HitPosition, Space.Ws, Space.Cs);
-            return target.Transform.TransformPosition(m_startHitPosition.Value, Space.Cs, Space.Ws);
+                    target.Transform.TransformPosition(dragArgs.HitPosition, Space.World, Space.Object);
+            return target.Transform.TransformPosition(m_startHitPosition.Value, Space.Object, Space.World);
         }
     }
 
@@ -103,7 +103,7 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
             // Rotation is applied before the translation. The translation is measured in object
             // space after that rotation.
             target.Transform.RotateAround(deltaRotationWs, dragArgs.Origin);
-            target.Transform.Translate(CalculateDeltaPosition(target, dragArgs, Space.Os), Space.Os);
+            target.Transform.Translate(CalculateDeltaPosition(target, dragArgs, Space.Local), Space.Local);
         }
     }
 
@@ -134,12 +134,12 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
         private Vector3 RestrictTranslationInObjectSpace(ITransformable target, Vector3 vectorToRestrict, TransformConstraint transformConstraint)
         {
             Vector3 vectorInObjectSpace =
-                target.Transform.TransformVector(vectorToRestrict, Space.Ws, Space.Cs);
+                target.Transform.TransformVector(vectorToRestrict, Space.World, Space.Object);
 
             return
                 target.Transform.TransformVector(
                     transformConstraint.RestrictDeltaTranslation(vectorInObjectSpace),
-                    Space.Cs, Space.Ws);
+                    Space.Object, Space.World);
         }
 
         private Vector3 CalculateRotationBasedTranslation(Quaternion deltaRotationWs, DragArgs dragArgs)
