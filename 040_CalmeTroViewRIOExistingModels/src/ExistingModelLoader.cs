@@ -5,7 +5,6 @@ using UnityEngine;
 using CalmeTro.ViewR.Data.Hierarchy;
 using System.Collections.Generic;
 using CalmeTro.ViewR.Unity.SDK.Interfaces;
-using CalmeTro.ViewR.Data.BuildingBlocks;
 using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Data.Component;
 using CalmeTro.ViewR.Common.UI.Data;

@@ -67,7 +67,7 @@ public static class ExistingNodeCreator {
 
         // The view model and node view later find the GameObject by this exact key; renaming it
         // breaks both lookups.
-        node.MetaInformation.Add(new StaticMetaInformation("ExistingGameObject", item.gameObject));
+        node.MetaInformation.Add(new StaticMetaInformation("ExistingGameObject", item.gameObject, false));
         return node;
     }
 }

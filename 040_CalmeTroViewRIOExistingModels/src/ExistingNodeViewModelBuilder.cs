@@ -1,7 +1,6 @@
 using System.IO;
 using System.Linq;
 using CalmeTro.ViewR.Data;
-using CalmeTro.ViewR.Data.BuildingBlocks;
 using CalmeTro.ViewR.Data.Component;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Transformation;
@@ -10,7 +9,6 @@ using CalmeTro.ViewR.Unity.Common.ViewModel;
 using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.ViewModel;
 using CalmeTro.ViewR.ViewModel.Components;
-using CalmeTro.ViewR.ViewModel.Diff;
 using UnityEngine;
 
 namespace CalmeTro.ViewR.IO.ExistingModels
