@@ -5,12 +5,13 @@ using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Common.User;
 using CalmeTro.ViewR.Transformation;
-using CalmeTro.ViewR.Unity.Common.UI.Element;
+using TransformVM = CalmeTro.ViewR.Transformation.Transform;
 using CalmeTro.ViewR.Unity.Common.UI.View;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.ViewModel;
 using UnityEngine;
+using Transform = UnityEngine.Transform;
 using UnityEngine.UI;
 
 namespace CalmeTro.ViewR.Unity.Scene.Landing
