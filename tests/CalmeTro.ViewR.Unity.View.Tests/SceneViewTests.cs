@@ -1,0 +1,234 @@
+using System.IO;
+using System.Linq;
+using CalmeTro.ViewR.Common.UI.Command;
+using CalmeTro.ViewR.Data.Animation;
+using CalmeTro.ViewR.Data.Hierarchy;
+using CalmeTro.ViewR.IO;
+using CalmeTro.ViewR.IO.Import;
+using CalmeTro.ViewR.IO.Import.AutodeskFBX;
+using CalmeTro.ViewR.IO.Import.AutodeskFBX.Marshalling;
+using CalmeTro.ViewR.Unity.Utils;
+using CalmeTro.ViewR.Unity.View.Components;
+using CalmeTro.ViewR.ViewModel;
+using NUnit.Framework;
+using UnityEngine;
+using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
+using AnimationCurve = CalmeTro.ViewR.Data.Animation.AnimationCurve;
+using Keyframe = CalmeTro.ViewR.Data.Animation.Keyframe;
+
+namespace CalmeTro.ViewR.Unity.View.Tests
+{
+    /// <summary>
+    /// A model file imported into the main scene's Application is shown by SceneView as
+    /// GameObjects; selection, visibility, dragging and animation reach them.
+    /// </summary>
+    public class SceneViewTests
+    {
+        class ReaderFactory : IFileReaderFactory
+        {
+            public IFileReader Make(string filepath) => new ADFileReader(new ADFileReaderMarshaller());
+        }
+
+        class ReaderSettings : IFileReaderSettings
+        {
+            public float Scale => 1;
+            public string[] Settings => new string[0];
+        }
+
+        class Responder : ILoadFileResponder
+        {
+            public bool? Success;
+            public void RespondSuccess() => Success = true;
+            public void RespondFailure() => Success = false;
+            public void ReportProgress(float value) { }
+        }
+
+        MainScene m_Scene;
+        INodeViewModel m_File, m_Assembly, m_Left, m_Right;
+
+        [SetUp]
+        public void SetUp()
+        {
+            CommandManager.ClearUndoHistory();
+            m_Scene = new MainScene();
+            // What 074's ImportCommandFactory makes for an import.
+            var responder = new Responder();
+            var path = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "assembly.dae");
+            new ImportFileCommand(new FileProcessor(new ReaderFactory(), new NodeScaler(new MeshScaler())), m_Scene.Application,
+                new LoadFileRequest(path, new ReaderSettings()), responder).Execute();
+            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 1 && m_Scene.Scene.transform.GetChild(0).childCount == 1
+                && m_Scene.Scene.transform.GetChild(0).GetChild(0).childCount == 2);
+            Assert.That(responder.Success, Is.True);
+            // The import goes under a root named after the file.
+            m_File = m_Scene.SceneViewModel.NodeViewModels.Single();
+            m_Assembly = (INodeViewModel)m_File.Transform.Children.Single();
+            m_Left = (INodeViewModel)m_Assembly.Transform.Children[0];
+            m_Right = (INodeViewModel)m_Assembly.Transform.Children[1];
+        }
+
+        [TearDown]
+        public void TearDown() => m_Scene.Dispose();
+
+        [Test]
+        public void ImportedFileAppearsAsGameObjectsWithItsHierarchyMeshesAndMaterials()
+        {
+            var file = m_Scene.Scene.transform.GetChild(0);
+            Assert.That(file.GetComponent<NodeView>().NodeViewModel.Name, Is.EqualTo("assembly"));
+            var root = file.GetChild(0);
+            Assert.That(root.GetComponent<NodeView>().NodeViewModel.Name, Is.EqualTo("Assembly"));
+            Assert.That(root.name, Is.EqualTo(m_Assembly.ID), "a node's GameObject is named by its node id");
+            var children = Enumerable.Range(0, 2).Select(i => root.GetChild(i).GetComponent<NodeView>()).ToArray();
+            Assert.That(children.Select(v => v.NodeViewModel.Name), Is.EqualTo(new[] { "Left", "Right" }));
+            Assert.That(children.Select(v => v.Parent), Is.All.SameAs(root.GetComponent<NodeView>()));
+
+            var converter = new COSConverter();
+            foreach (var (view, vertices, material, color) in new[] { (children[0], 4, "Green", Color.green), (children[1], 3, "Yellow", new Color(1, 1, 0)) })
+            {
+                Assert.That(view.transform.localPosition, Is.EqualTo(converter.TransformPointToLHS(view.NodeViewModel.Transform.LocalPosition)));
+                Assert.That(view.GetComponent<MeshFilter>().sharedMesh.vertexCount, Is.EqualTo(vertices));
+                Assert.That(view.GetComponent<MeshCollider>().sharedMesh, Is.SameAs(view.GetComponent<MeshFilter>().sharedMesh));
+                var unityMaterial = view.GetComponent<MeshRenderer>().sharedMaterials.Single();
+                Assert.That((unityMaterial.name, unityMaterial.color, unityMaterial.shader.name), Is.EqualTo((material, color, "SYNEVELStandardOpaque")));
+                Assert.That(view.Components.Values.Select(c => c.GetType()),
+                    Is.EquivalentTo(new[] { typeof(MeshComponentView), typeof(DragComponentView), typeof(AppearanceComponentView) }));
+            }
+            Assert.That(children[0].transform.localPosition, Is.Not.EqualTo(children[1].transform.localPosition));
+        }
+
+        [Test]
+        public void SelectionAndVisibilityReachTheGameObjects()
+        {
+            var left = m_Scene.ViewOf(m_Left).GetComponent<MeshRenderer>();
+            var right = m_Scene.ViewOf(m_Right).GetComponent<MeshRenderer>();
+            float Strength(MeshRenderer r) => r.materials[0].GetFloat("_SelectionStrength");
+
+            m_Scene.User.Selector.Select(m_Assembly);
+            Engine.RunFrame(0.02f);
+            Assert.That((Strength(left), Strength(right)), Is.EqualTo((0.75f, 0.75f)), "a selected node tints its subtree");
+            m_Scene.User.Selector.ClearSelection();
+            Engine.RunFrame(0.02f);
+            Assert.That((Strength(left), Strength(right)), Is.EqualTo((0f, 0f)));
+
+            CommandManager.ExecuteCommand(m_Assembly.ToggleVisibiltyCommand);
+            Assert.That((left.enabled, right.enabled, left.GetComponent<MeshCollider>().enabled), Is.EqualTo((false, false, false)));
+            CommandManager.UndoLastCommand();
+            Assert.That((left.enabled, right.enabled, left.GetComponent<MeshCollider>().enabled), Is.EqualTo((true, true, true)));
+        }
+
+        [Test]
+        public void AnimationClipPlaysToItsLastKeyframeAndRewindsToTheStart()
+        {
+            var start = m_Left.Transform.LocalPosition;
+            var clip = new AnimationClip(new[] { new AnimationCurve(m_Left.ID, "localPosition.z", new[] { new Keyframe(0f, 1f), new Keyframe(0.5f, 4f) }) });
+            ((Scene)m_Scene.Application.GetActiveScene()).AddAnimationClips(new[] { clip });
+            Engine.RunFrame(0.02f);
+
+            clip.State = AnimationClipState.Playing;
+            MainScene.RunUntil(() => clip.State == AnimationClipState.Completed);
+            Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(new ViewRVector3(start.x, start.y, 4f)));
+            var view = m_Scene.ViewOf(m_Left).transform;
+            Assert.That(view.localPosition, Is.EqualTo(new COSConverter().TransformPointToLHS(m_Left.Transform.LocalPosition)));
+
+            clip.State = AnimationClipState.PlayingBackwards;
+            MainScene.RunUntil(() => clip.State == AnimationClipState.Rewinded);
+            Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(start), "rewound, the node is where it was before the clip");
+        }
+
+        [Test]
+        public void DraggingWithThePointerMovesTheNodeAsOneUndoableCommand()
+        {
+            var view = m_Scene.ViewOf(m_Right);
+            var drag = view.GetComponent<DragComponentView>();
+            var start = m_Right.Transform.LocalPosition;
+            ((CalmeTro.ViewR.Unity.Common.User.UserData)(m_Scene.User.UserData = new CalmeTro.ViewR.Unity.Common.User.UserData())).FreeTransformEnabled = true;
+            var hand = new GameObject("DragHelper");
+            VR.VREvents.VRPointerEventData At(Vector3 p) => new VR.VREvents.VRPointerEventData(hand, view.gameObject, p, Quaternion.identity, Vector3.forward, 1f, m_Scene.User, null);
+
+            drag.OnVRPointerEnter(At(Vector3.zero));
+            drag.OnBeginDrag(At(Vector3.zero));
+            drag.OnDrag(At(Vector3.zero));
+            drag.OnDrag(At(new Vector3(0.5f, 0f, 0f)));
+            drag.OnEndDrag(At(new Vector3(0.5f, 0f, 0f)));
+
+            var moved = m_Right.Transform.LocalPosition - start;
+            Assert.That(moved.x, Is.EqualTo(0.5f).Within(1e-4f));
+            Assert.That(view.transform.localPosition, Is.EqualTo(new COSConverter().TransformPointToLHS(m_Right.Transform.LocalPosition)));
+            CommandManager.UndoLastCommand();
+            Assert.That(m_Right.Transform.LocalPosition, Is.EqualTo(start));
+            Object.DestroyImmediate(hand);
+        }
+
+        [Test]
+        public void RemovedNodeLeavesTheSceneAndLaterNodesAreAdded()
+        {
+            var scene = m_Scene.Application.GetActiveScene();
+            scene.RemoveNode(m_File.Node);
+            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 0);
+
+            var added = new Node { Name = "Added", LocalPosition = new ViewRVector3(1, 2, 3) };
+            scene.AddNode(added);
+            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 1);
+            Assert.That(m_Scene.Scene.transform.GetChild(0).GetComponent<NodeView>().NodeViewModel.Node, Is.SameAs(added));
+        }
+    
+        [Test]
+        public void MeshesKeepTheirSubmeshesIndexFormatAndFeatureLayer()
+        {
+            var occ = new CalmeTro.ViewR.Data.Geometry.Mesh();
+            occ.Vertices.AddRange(new[] { new ViewRVector3(0, 0, 0), new ViewRVector3(0.01f, 0, 0), new ViewRVector3(0, 0.01f, 0) });
+            occ.Normals.AddRange(Enumerable.Repeat(new ViewRVector3(0, 0, 1), 3));
+            occ.Triangles.Add(new System.Collections.Generic.List<uint> { 0, 1, 2 });
+            occ.Triangles.Add(new System.Collections.Generic.List<uint> { 2, 1, 0 });
+            occ.Materials.Add(new CalmeTro.ViewR.Data.Geometry.Material { Name = "OpenCascadeMaterial" });
+            var big = new CalmeTro.ViewR.Data.Geometry.Mesh();
+            big.Vertices.AddRange(Enumerable.Range(0, 70000).Select(i => new ViewRVector3(i * 0.001f, 0, i % 2)));
+            big.Normals.AddRange(Enumerable.Repeat(new ViewRVector3(0, 0, 1), 70000));
+            big.Triangles.Add(new System.Collections.Generic.List<uint> { 0, 1, 69999 });
+            var tiny = new Node { Name = "Tiny" };
+            tiny.Components.Add(new CalmeTro.ViewR.Data.MeshComponent(occ));
+            var large = new Node { Name = "Large" };
+            large.Components.Add(new CalmeTro.ViewR.Data.MeshComponent(big));
+            m_Scene.Application.GetActiveScene().AddNode(tiny);
+            m_Scene.Application.GetActiveScene().AddNode(large);
+            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 3);
+
+            var tinyView = m_Scene.Scene.transform.GetChild(1);
+            var renderer = tinyView.GetComponent<MeshRenderer>();
+            Assert.That(renderer.sharedMaterials.Select(m => m.name), Is.EqualTo(new[] { "OpenCascadeColors", "OpenCascadeColors" }), "one shared colour material per submesh");
+            Assert.That((tinyView.gameObject.layer, renderer.shadowCastingMode), Is.EqualTo((20, UnityEngine.Rendering.ShadowCastingMode.Off)));
+            var largeView = m_Scene.Scene.transform.GetChild(2);
+            Assert.That(largeView.GetComponent<MeshFilter>().sharedMesh.indexFormat, Is.EqualTo(UnityEngine.Rendering.IndexFormat.UInt32));
+            Assert.That(largeView.gameObject.layer, Is.EqualTo(0));
+        }
+
+        [Test]
+        public void ComponentViewsComeFromTheFirstBuilderThatCanCreateThem()
+        {
+            var model = new Model();
+            var first = new Builder(false);
+            var second = new Builder(true);
+            var factory = new ComponentViewFactory(new IComponentViewBuilder[] { first, second, new Builder(true) });
+            Assert.That(factory.Create(model, new ComponentViewBuilderArgs()), Is.SameAs(second.View));
+            Assert.That(new ComponentViewFactory(new IComponentViewBuilder[] { first }).Create(model, new ComponentViewBuilderArgs()), Is.Null);
+        }
+
+        class Builder : IComponentViewBuilder
+        {
+            readonly bool m_CanCreate;
+            public readonly IComponentView View = new View();
+            public Builder(bool canCreate) { m_CanCreate = canCreate; }
+            public bool CanCreate(CalmeTro.ViewR.Common.Component.IComponentViewModel componentViewModel) => m_CanCreate;
+            public IComponentView Create(CalmeTro.ViewR.Common.Component.IComponentViewModel componentViewModel, ComponentViewBuilderArgs args) => View;
+        }
+
+        class Model : CalmeTro.ViewR.Common.Component.IComponentViewModel
+        {
+            public bool IsEnabled { get; set; }
+        }
+
+        class View : IComponentView
+        {
+            public void Dispose() { }
+        }
+    }
+}
