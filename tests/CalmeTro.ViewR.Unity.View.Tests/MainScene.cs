@@ -80,6 +80,8 @@ namespace CalmeTro.ViewR.Unity.View.Tests
             User = new GameObject("ViewPortUser").AddComponent<ViewRUser>();
             User.Selector = new Selector(new SelectionData { SelectorColors = new SelectorColors() }, new InputAdapter());
             User.Initialize();
+            // The scene's first frame (SceneView's first build of the still empty scene).
+            Engine.RunFrame(0.02f);
         }
 
         /// <summary>Runs frames of 20 ms until done holds (at most 10 s).</summary>
