@@ -7,6 +7,8 @@ namespace CalmeTro.ViewR.IO.Recorder
     {
         SingleImage = 0,
         ImageSequence = 1,
-        Video = 2
+        Video = 2,
+        // 054's ThumbnailRecorder asks for a single PNG image by this name.
+        PNG = SingleImage
     }
 }
