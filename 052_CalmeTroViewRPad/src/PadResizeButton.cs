@@ -3,6 +3,7 @@ using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using UnityEngine;
 using Plane = UnityEngine.Plane;
+using Transform = UnityEngine.Transform;
 using Vector3 = UnityEngine.Vector3;
 using GeoVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 

@@ -51,7 +51,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
             cameraAnimation.AnimationStopped = attacher.stopAnimation;
 
             // Any value other than PowerWall selects the HMD user.
-            var viewRUser = attacher.cameraToAttach == CameraAttacher.Camera.PowerWall ? m_PowerWall : m_Hmd;
+            var viewRUser = attacher.cameraToAttach == CameraAttacher.Camera.Powerwall ? m_PowerWall : m_Hmd;
             cameraAnimation.UserToAnimate = viewRUser;
 
             // Once set, this is never reset here. The menu entry stays visible for later loads,

@@ -104,7 +104,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.PlayModeTests
         [UnityTest]
         public IEnumerator Should_AttachToHmd_When_Selected()
         {
-            m_CameraAttacher.cameraToAttach = CameraAttacher.Camera.Hmd;
+            m_CameraAttacher.cameraToAttach = CameraAttacher.Camera.HMD;
 
             GameObject converted = m_CameraAttacherConverter.ConvertToViewRObject(m_CameraAttacherGo, "");
 

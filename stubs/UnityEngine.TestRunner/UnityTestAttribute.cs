@@ -32,7 +32,7 @@ namespace UnityEngine.TestTools
             {
                 var routine = (IEnumerator)Test.Method.Invoke(context.TestObject, ((TestMethod)Test).Arguments);
                 var runner = new GameObject("UnityTestRunner").AddComponent<Runner>();
-                runner.StartCoroutine(runner.Run(routine));
+                runner.Test = routine;
                 for (int frame = 0; !runner.Done; frame++)
                 {
                     if (frame > MaxFrames) throw new TimeoutException($"The test ran more than {MaxFrames} frames.");
@@ -49,7 +49,10 @@ namespace UnityEngine.TestTools
         {
             public bool Done;
             public Exception Error;
-            public IEnumerator Run(IEnumerator test)
+            public IEnumerator Test;
+            // The test starts inside the first frame, as in Unity, so what it destroys is gone one frame later.
+            void Start() => StartCoroutine(Run(Test));
+            IEnumerator Run(IEnumerator test)
             {
                 while (true)
                 {
