@@ -1,6 +1,7 @@
 // Stands in for Unity's UnityEngine.TestTools.UnityTestAttribute: an NUnit test whose method
 // returns IEnumerator runs as a coroutine, one Engine.RunFrame per step, as Unity's play-mode
-// test runner does. An exception or failed assertion in the test body fails the test.
+// test runner does, paced to real time (a frame is 1/60 s of the clock, as in a running player).
+// An exception or failed assertion in the test body fails the test.
 using System;
 using System.Collections;
 using System.Runtime.ExceptionServices;
@@ -33,9 +34,12 @@ namespace UnityEngine.TestTools
                 var routine = (IEnumerator)Test.Method.Invoke(context.TestObject, ((TestMethod)Test).Arguments);
                 var runner = new GameObject("UnityTestRunner").AddComponent<Runner>();
                 runner.Test = routine;
+                var clock = System.Diagnostics.Stopwatch.StartNew();
                 for (int frame = 0; !runner.Done; frame++)
                 {
                     if (frame > MaxFrames) throw new TimeoutException($"The test ran more than {MaxFrames} frames.");
+                    var wait = frame * FrameTime - clock.Elapsed.TotalSeconds;
+                    if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
                     Engine.RunFrame(FrameTime);
                 }
                 Object.DestroyImmediate(runner.gameObject);
