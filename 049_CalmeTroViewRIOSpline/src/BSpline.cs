@@ -162,7 +162,7 @@ namespace CalmeTro.ViewR.IO.Spline
                 }
                 else
                 {
-                    m_controlPoints.Add(new ControlPoint(m_tinyBSpline.ctrlp[i], m_tinyBSpline.ctrlp[i + 1], m_tinyBSpline.ctrlp[i + 2]));
+                    m_controlPoints.Add(new ControlPoint(m_tinyBSpline.ctrlp[i], m_tinyBSpline.ctrlp[i + 1], m_tinyBSpline.ctrlp[i + 2], 1f));
                 }
 
             }

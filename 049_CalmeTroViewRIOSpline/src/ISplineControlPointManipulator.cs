@@ -4,6 +4,7 @@ using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.ViewModel;
+using Transform = CalmeTro.ViewR.Transformation.Transform;
 namespace CalmeTro.ViewR.IO.Spline
 {
     /// <summary>

@@ -37,21 +37,21 @@ namespace CalmeTro.ViewR.IO.Spline
         {
             m_ControlPoints = new List<ControlPoint>()
             {
-                new ControlPoint(-3.59f, 3.624f, 0f),
-                new ControlPoint(-8.491f, 0.449f, 0f),
-                new ControlPoint(-5.937f, -2.313f, 0f),
-                new ControlPoint(-2.727f, -0.518f, 0f),
-                new ControlPoint(-2.176f, 6.281f, -3.785f),
-                new ControlPoint(-2.031f, 0f, -0.642f),
-                new ControlPoint(-1.026f, -0.043f, -4.774f),
-                new ControlPoint(-0.585f, 5.768f, -2.582f),
-                new ControlPoint(0f, 1.83f, -0.394f),
-                new ControlPoint(0.265f, -0.833f, -1.934f),
-                new ControlPoint(6.927f, -1.126f, -0.398f),
-                new ControlPoint(1.425f, -0.976f, -0.983f),
-                new ControlPoint(2.628f, 5.297f, -3.445f),
-                new ControlPoint(5.117f, 4.652f, -3.477f),
-                new ControlPoint(4.94f, 2.89f, -0.005f)
+                new ControlPoint(-3.59f, 3.624f, 0f, 1f),
+                new ControlPoint(-8.491f, 0.449f, 0f, 1f),
+                new ControlPoint(-5.937f, -2.313f, 0f, 1f),
+                new ControlPoint(-2.727f, -0.518f, 0f, 1f),
+                new ControlPoint(-2.176f, 6.281f, -3.785f, 1f),
+                new ControlPoint(-2.031f, 0f, -0.642f, 1f),
+                new ControlPoint(-1.026f, -0.043f, -4.774f, 1f),
+                new ControlPoint(-0.585f, 5.768f, -2.582f, 1f),
+                new ControlPoint(0f, 1.83f, -0.394f, 1f),
+                new ControlPoint(0.265f, -0.833f, -1.934f, 1f),
+                new ControlPoint(6.927f, -1.126f, -0.398f, 1f),
+                new ControlPoint(1.425f, -0.976f, -0.983f, 1f),
+                new ControlPoint(2.628f, 5.297f, -3.445f, 1f),
+                new ControlPoint(5.117f, 4.652f, -3.477f, 1f),
+                new ControlPoint(4.94f, 2.89f, -0.005f, 1f)
             };
 
             // 19 knots = 15 control points + degree 3 + 1. The four repeated values at each end

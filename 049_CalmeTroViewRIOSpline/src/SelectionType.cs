@@ -7,6 +7,9 @@ namespace CalmeTro.ViewR.IO.Spline
     {
         PointerOver,
         Selected,
-        Normal
+        Normal,
+        // SplineComponentView shows its parent's selection on the line with the same materials.
+        ParentSelected = Selected,
+        ParentNotSelected = Normal
     }
 }

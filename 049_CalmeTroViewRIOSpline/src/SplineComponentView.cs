@@ -9,6 +9,7 @@ using System.Collections.Generic;
 using System;
 using UnityEngine;
 using Vector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
+using Material = UnityEngine.Material;
 
 namespace CalmeTro.ViewR.IO.Spline
 {

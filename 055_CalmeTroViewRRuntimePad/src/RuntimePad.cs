@@ -38,6 +38,11 @@ namespace CalmeTro.ViewR.RuntimePad
         public IPadBrowserInterface BrowserInterface { get; set; }
 
         /// <summary>
+        /// Gets or sets the enabled state that view bindings set (the pad shows and hides itself).
+        /// </summary>
+        public override bool IsEnabled { get; set; } = true;
+
+        /// <summary>
         /// Gets or sets the transform of the RuntimePad
         /// </summary>
         public Transformation.Transform Transform { get; private set; }

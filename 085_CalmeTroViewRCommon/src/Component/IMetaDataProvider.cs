@@ -7,6 +7,6 @@ namespace CalmeTro.ViewR.Common.Component
     /// </summary>
     public interface IMetaDataProvider
     {
-        MetaData[] MetaData { get; set; }
+        MetaData[] MetaData { get; }
     }
 }
