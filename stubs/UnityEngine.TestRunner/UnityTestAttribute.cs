@@ -1,6 +1,7 @@
 // Stands in for Unity's UnityEngine.TestTools.UnityTestAttribute: an NUnit test whose method
 // returns IEnumerator runs as a coroutine, one Engine.RunFrame per step, as Unity's play-mode
-// test runner does. An exception or failed assertion in the test body fails the test.
+// test runner does, paced to real time (a frame is 1/60 s of the clock, as in a running player).
+// An exception or failed assertion in the test body fails the test.
 using System;
 using System.Collections;
 using System.Runtime.ExceptionServices;
@@ -32,10 +33,13 @@ namespace UnityEngine.TestTools
             {
                 var routine = (IEnumerator)Test.Method.Invoke(context.TestObject, ((TestMethod)Test).Arguments);
                 var runner = new GameObject("UnityTestRunner").AddComponent<Runner>();
-                runner.StartCoroutine(runner.Run(routine));
+                runner.Test = routine;
+                var clock = System.Diagnostics.Stopwatch.StartNew();
                 for (int frame = 0; !runner.Done; frame++)
                 {
                     if (frame > MaxFrames) throw new TimeoutException($"The test ran more than {MaxFrames} frames.");
+                    var wait = frame * FrameTime - clock.Elapsed.TotalSeconds;
+                    if (wait > 0) System.Threading.Thread.Sleep(TimeSpan.FromSeconds(wait));
                     Engine.RunFrame(FrameTime);
                 }
                 Object.DestroyImmediate(runner.gameObject);
@@ -49,7 +53,10 @@ namespace UnityEngine.TestTools
         {
             public bool Done;
             public Exception Error;
-            public IEnumerator Run(IEnumerator test)
+            public IEnumerator Test;
+            // The test starts inside the first frame, as in Unity, so what it destroys is gone one frame later.
+            void Start() => StartCoroutine(Run(Test));
+            IEnumerator Run(IEnumerator test)
             {
                 while (true)
                 {
