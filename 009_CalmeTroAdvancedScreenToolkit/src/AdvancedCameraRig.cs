@@ -62,6 +62,7 @@ namespace CalmeTro.AdvancedScreenToolkit
                     SetCameraState(false, false);
                     break;
                 case AdvancedScreenMode.Mono:
+                case AdvancedScreenMode.Static:
                     // Target displays are 1 plus TargetDisplayOffset. For example, an offset of 0
                     // in DualHead sends camera 0 to display 1 and camera 1 to display 2.
                     SetTargetDisplay(1, 1);
