@@ -9,6 +9,7 @@ using CalmeTro.ViewR.Unity.VR.VREvents;
 using UnityEngine;
 using Vector2 = CalmeTro.ViewR.Data.Geometry.Vector2;
 using Vector3 = UnityEngine.Vector3;
+using Transform = UnityEngine.Transform;
 
 namespace CalmeTro.IndependentViewport.SubControllers
 {
