@@ -1,6 +1,7 @@
 using CalmeTro.AdvancedScreenToolkit.Measuring;
 using CalmeTro.StateMachine;
 using CalmeTro.ViewR.Common.Devices;
+using CalmeTro.ViewR.Unity.VR;
 using CalmeTro.ViewR.Unity.VR.Mode;
 using UnityEngine;
 

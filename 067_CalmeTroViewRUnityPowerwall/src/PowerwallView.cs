@@ -11,6 +11,7 @@ using CalmeTro.ViewR.Unity.Powerwall.Visualization;
 using CalmeTro.ViewR.Unity.Utils;
 using UnityEngine;
 using Vector3 = UnityEngine.Vector3;
+using Quaternion = UnityEngine.Quaternion;
 
 namespace CalmeTro.ViewR.Unity.Powerwall
 {
