@@ -106,7 +106,7 @@ namespace CalmeTro.ViewR.Unity.VR.Mode
             // would both react to one request.
             var changeModeGenericType = changeModeType.MakeGenericType(mode.GetType());
             
-            var changeModeObject = Activator.CreateInstance(changeModeGenericType, this);
+            var changeModeObject = Activator.CreateInstance(changeModeGenericType, new object[] { this });
             
             var changeModeAction = (StateAction) changeModeObject;
             
