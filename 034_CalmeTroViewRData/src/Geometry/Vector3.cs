@@ -9,7 +9,7 @@ namespace CalmeTro.ViewR.Data.Geometry
     /// </summary>
     [Serializable]
     [StructLayout(LayoutKind.Sequential)]
-    public struct Vector3 : IEquatable<Vector3>
+    public partial struct Vector3 : IEquatable<Vector3>
     {
         public float x;
         public float y;
