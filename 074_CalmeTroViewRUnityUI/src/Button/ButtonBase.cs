@@ -9,7 +9,6 @@ using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.UI.View;
 
 using ICommand = CalmeTro.ViewR.Common.UI.Command.ICommand;
-using CalmeTro.ViewR.Common.Extensions;
 using Button = UnityEngine.UI.Button;
 
 namespace CalmeTro.ViewR.Unity.UI.Button

@@ -1,4 +1,3 @@
-using CalmeTro.ViewR.Common.Extensions;
 using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Data.Geometry;
@@ -14,6 +13,7 @@ using CalmeTro.ViewR.Transformation;
 using UnityEngine;
 using Plane = UnityEngine.Plane;
 using Vector3 = UnityEngine.Vector3;
+using Material = UnityEngine.Material;
 
 namespace CalmeTro.ViewR.Unity.UI.Geometry {
     /// <summary>

@@ -9,7 +9,6 @@ using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Transformation.Gizmo;
-using CalmeTro.ViewR.Unity.Common.Extensions;
 using CalmeTro.ViewR.Unity.Common.UI.View;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Gizmo.Helpers;
@@ -254,9 +253,9 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
             {
                 // Needs m_GizmoTransformable to be already set, so this path assumes a gizmo was
                 // shown before.
-                Vector3 handleWorldPosition = m_GizmoTransformable.GizmoTransform.TransformPosition(RelativePosition, Space.Pivot, Space.World);
+                Vector3 handleWorldPosition = m_GizmoTransformable.GizmoTransform.TransformPosition(RelativePosition, Space.Local, Space.World);
                 SetGizmoTransformable(transformable);
-                RelativePosition = m_GizmoTransformable.GizmoTransform.TransformPosition(handleWorldPosition, Space.World, Space.Pivot);
+                RelativePosition = m_GizmoTransformable.GizmoTransform.TransformPosition(handleWorldPosition, Space.World, Space.Local);
 
                 m_Gizmo.Show();
                 UpdatePivotPointOffset();
@@ -269,7 +268,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
         private void RefreshButtons(ITransformable selectable)
         {
             // Returns only when neither the user head nor this transform is available.
-            Transform gizmoParent = this.User != null && this.User.UserHead != null ? this.User.UserHead.transform : this.transform;
+            Transform gizmoParent = this.User != null && this.User.UserHead != null ? ((GameObject)this.User.UserHead).transform : this.transform;
             if (gizmoParent == null) return;
 
             if (selectable is NodeViewModel nodeViewModel)
@@ -320,7 +319,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
 
         private bool GizmoToggleKeyPressed()
         {
-            return m_GizmoData.ToggleGizmoKey != CalmeTro.BaseEngine.Interfaces.InputGesture.KeyCode.None && Input.GetKeyDown(m_GizmoData.ToggleGizmoKey);
+            return m_GizmoData.ToggleGizmoKey != CalmeTro.BaseEngine.Interfaces.InputGesture.KeyCode.None && Input.GetKeyDown((KeyCode)m_GizmoData.ToggleGizmoKey);
         }
 
         /// <summary>
@@ -457,7 +456,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
         private Vector3 CalculateGizmoOffset()
         {
             Vector3 gizmoHandlesPositionOffset =
-                m_GizmoTransformable.CurrentTransformable.Transform.TransformPosition(RelativePosition, Space.Pivot, Space.World);
+                m_GizmoTransformable.CurrentTransformable.Transform.TransformPosition(RelativePosition, Space.Local, Space.World);
             return gizmoHandlesPositionOffset;
         }
 
@@ -576,7 +575,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
             UnityEngine.Vector3 gizmoPosition = m_GizmoPlacer.GetGizmoPosition(lhsPos, userTransform);
 
             //set gizmo transformation to new vector
-            RelativePosition = m_GizmoTransformable.GizmoTransform.TransformPosition(m_COSConverter.TransformPointToRHS(gizmoPosition), Space.World, Space.Pivot);
+            RelativePosition = m_GizmoTransformable.GizmoTransform.TransformPosition(m_COSConverter.TransformPointToRHS(gizmoPosition), Space.World, Space.Local);
         }
 
         /// <summary>
@@ -591,7 +590,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
             //get pivot-point-world-position with selected position-provider (e.g. center-point, vertex of bbox)
             Vector3 worldSpacePosition = m_GizmoItemTransformProvider.GetWorldPositionWithSelectedProvider(m_PositionProviders);
             //transform it in gizmo's local-space
-            m_PivotPointOffset = m_GizmoTransformable.GizmoTransform.TransformPosition(worldSpacePosition, Space.World, Space.Pivot);
+            m_PivotPointOffset = m_GizmoTransformable.GizmoTransform.TransformPosition(worldSpacePosition, Space.World, Space.Local);
         }
 
         private void RegisterTransformChangesEvent()

@@ -2,7 +2,6 @@ using System;
 using System.Linq;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Data.Geometry;
-using CalmeTro.ViewR.Data.Visitor;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Transformation.CommandContainers;
 using CalmeTro.ViewR.Transformation.Commands;

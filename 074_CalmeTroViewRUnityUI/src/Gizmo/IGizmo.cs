@@ -6,6 +6,7 @@ using CalmeTro.ViewR.Transformation.Gizmo;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
 using Vector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
+using Transform = UnityEngine.Transform;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo
 {

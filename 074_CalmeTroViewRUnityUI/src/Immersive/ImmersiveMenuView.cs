@@ -13,7 +13,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 	/// runs it. Starts inactive after Awake.
 	/// </summary>
 	public class ImmersiveMenuView : MonoBehaviour, IImmersiveMenu {
-        private HmdConfiguration.HmdConfig m_HmdConfig;
+        private VR.HmdConfiguration.HmdConfig m_HmdConfig;
 
         [SerializeField]
 		private string m_menuName = "LeftController";		
@@ -45,7 +45,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 		private static readonly string m_directionIndicatorColor = "Highlight";
 
 		[Inject]
-		public void Init(HmdConfiguration.HmdConfig hmdConfig) {
+		public void Init(VR.HmdConfiguration.HmdConfig hmdConfig) {
 			m_HmdConfig = hmdConfig;
 		}
 
@@ -83,7 +83,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 	    {
 	        // In grab mode only the local height is forced to 0.03, keeping x and z; other modes
 	        // use the configured offset.
-	        if (GetComponentInParent<ControllerPresenter>().ModeController.CurrentMode is Mode.GrabMode)
+	        if (GetComponentInParent<ControllerPresenter>().ModeController.CurrentMode is VR.Mode.GrabMode)
 	        {
 	            var position = gameObject.transform.localPosition;
 	            position = new Vector3(position.x, 0.03f, position.z);
@@ -112,7 +112,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 			}
 		}
 
-		private void MenuPresenter_EntriesChanged(Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry>[] entries) {
+		private void MenuPresenter_EntriesChanged(ViewR.Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry>[] entries) {
 			m_selectedButton = null;
 
 			foreach (var vButton in m_buttons)
@@ -152,7 +152,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 				foreach (var vButton in m_buttons) {
 					// A button is selectable when its command is null or can execute; disabled
 					// commands are not highlighted.
-					if (vButton.IsInside(angle) && (vButton.Entry.Element.Command == null || (vButton.Entry.Element.Command != null && vButton.Entry.Element.Command.CanExecute()))) {
+					if (vButton.IsInside(angle) && (vButton.Entry.Element.Command == null || (vButton.Entry.Element.Command != null && vButton.Entry.Element.Command.CanExecute(null)))) {
 						vButton.IsHighlighted = true;
 						m_selectedButton = vButton;
 						m_infoText.text = vButton.Entry.Element.Name;

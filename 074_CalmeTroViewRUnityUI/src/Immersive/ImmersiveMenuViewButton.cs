@@ -19,7 +19,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 
 		private CIData m_ciData;
 
-		public Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry> Entry { get; set; }
+		public ViewR.Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry> Entry { get; set; }
         public float MinAngle { get; private set; }
         public float MaxAngle { get; private set; }
 
@@ -52,7 +52,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 			GetComponent<Image>().color = color;
 		}
 
-		public static ImmersiveMenuViewButton Create(Transform parent, Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry> entry, float fillAmount, float zAngle) {
+		public static ImmersiveMenuViewButton Create(Transform parent, ViewR.Utils.TreeStructureItem<ImmersiveMenuPresenter.ImmersiveMenuEntry> entry, float fillAmount, float zAngle) {
 			var newGameObject = new GameObject("NewButton", typeof(Image));
 			var button = newGameObject.AddComponent<ImmersiveMenuViewButton>();
 

@@ -8,6 +8,7 @@ using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.IO.PointCloud;
 using CalmeTro.ViewR.Unity.AppearanceLibrary;
 using CalmeTro.ViewR.Unity.Common;
+using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Common.ViewModel;
 using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.Utils;

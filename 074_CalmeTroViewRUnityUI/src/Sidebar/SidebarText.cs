@@ -40,5 +40,12 @@ namespace CalmeTro.ViewR.Unity.UI.Sidebar
             m_text.text = text;
             return this;
         }
+
+        /// <summary>
+        /// A text has no enabled or hover look of its own.
+        /// </summary>
+        protected override void UpdateVisualState()
+        {
+        }
     }
 }

@@ -11,7 +11,7 @@ namespace CalmeTro.ViewR.Unity.Common.UI.View
     /// source, and SetProperty reports a changed value through PropertyChanged. The bindings are
     /// dropped when the component is destroyed.
     /// </summary>
-    public abstract class UIInputElementUnity : MonoBehaviour, IInputElement, IDataBindingTarget, INotifyPropertyChanged
+    public abstract partial class UIInputElementUnity : MonoBehaviour, IInputElement, IDataBindingTarget, INotifyPropertyChanged
     {
         public event PropertyChangedEventHandler PropertyChanged;
 

@@ -1,17 +1,15 @@
 using CalmeTro.ViewR.Data.Geometry;
-using CalmeTro.ViewR.Data.Visitor;
 using CalmeTro.ViewR.Unity.Utils;
-using CalmeTro.ViewR.Unity.Utils.Extension;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using UnityEngine;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
 {
-    using CalmeTro.ViewR.Unity.Utils.Helpers;
-
     using UnityVector3 = UnityEngine.Vector3;
     using Quaternion = UnityEngine.Quaternion;
     using Plane = UnityEngine.Plane;
+    using Color = UnityEngine.Color;
+    using Matrix4x4 = UnityEngine.Matrix4x4;
     
     /// <summary>
     /// Abstract class for gizmo components using constrained axis.

@@ -3,6 +3,8 @@ using UnityEngine;
 using UnityEngine.UI;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Unity.UI.Gizmo.Helpers;
+using Image = UnityEngine.UI.Image;
+using Color = UnityEngine.Color;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
 {
@@ -51,7 +53,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
             // Only m_gizmo is checked here, so m_image must have been built whenever m_gizmo is
             // set.
             if (m_gizmo != null)
-                m_image.gameObject.transform.LookAt(m_gizmo.User.UserHead.gameObject.transform, UnityEngine.Vector3.up);
+                m_image.gameObject.transform.LookAt(((GameObject)m_gizmo.User.UserHead).transform, UnityEngine.Vector3.up);
         }
 
         private void BuildElement(Canvas canvas, Color color)

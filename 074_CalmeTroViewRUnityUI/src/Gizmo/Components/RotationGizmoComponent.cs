@@ -2,6 +2,7 @@ using UnityEngine;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.Unity.Utils;
+using Color = UnityEngine.Color;
 
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components

@@ -5,6 +5,8 @@ using UnityEngine.UI;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Data.Geometry;
 using Space = CalmeTro.ViewR.Transformation.Space;
+using Image = UnityEngine.UI.Image;
+using Color = UnityEngine.Color;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
 {
@@ -47,15 +49,15 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
             // The RHS delta is first scaled into LHS, then turned back into an RHS vector in the
             // transformable's own frame, so the number matches the object's local axes.
             var deltaTranslationLHS =  m_Gizmo.GizmoTransformable.CurrentTransformable.Transform.TransformScale(
-                transformationController.CurrentDeltaTranslation,Space.RHS, Space.LHS);
+                transformationController.CurrentDeltaTranslation,Space.World, Space.Local);
 
             var deltaTranslationLHSInSpaceSelf = m_Gizmo.GizmoTransformable.CurrentTransformable.Transform
-                .TransformVector(deltaTranslationLHS, Space.LHS, Space.RHS);
+                .TransformVector(deltaTranslationLHS, Space.Local, Space.World);
 
             var deltaRotationEuler = transformationController.CurrentEulerDeltaRotation;
             switch (m_axisToObserve)
             {
-                case Axis.Translation_X:
+                case Axis.x:
                     // Values of 0.001 or less count as unchanged and hide the readout instead of
                     // showing "0.00 m".
                     if (Math.Abs(deltaTranslationLHSInSpaceSelf.x) > 0.001f)
@@ -66,7 +68,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
                     }
 
                     break;
-                case Axis.Translation_Y:
+                case Axis.y:
                     if (Math.Abs(deltaTranslationLHSInSpaceSelf.y) > 0.001f)
                     {
                         ShowValue(deltaTranslationLHSInSpaceSelf.y, " m");
@@ -74,7 +76,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
                     }
 
                     break;
-                case Axis.Translation_Z:
+                case Axis.z:
                     if (Math.Abs(deltaTranslationLHSInSpaceSelf.z) > 0.001f)
                     {
                         ShowValue(deltaTranslationLHSInSpaceSelf.z, " m");
@@ -82,7 +84,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
                     }
 
                     break;
-                case Axis.Rotation_X:
+                case Axis.rx:
                     if (Math.Abs(deltaRotationEuler.x) > 0.001f)
                     {
                         ShowValue(deltaRotationEuler.x, " °");
@@ -90,7 +92,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
                     }
 
                     break;
-                case Axis.Rotation_Y:
+                case Axis.ry:
                     if (Math.Abs(deltaRotationEuler.y) > 0.001f)
                     {
                         ShowValue(deltaRotationEuler.y, " °");
@@ -98,7 +100,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
                     }
 
                     break;
-                case Axis.Rotation_Z:
+                case Axis.rz:
                     if (Math.Abs(deltaRotationEuler.z) > 0.001f)
                     {
                         ShowValue(deltaRotationEuler.z, " °");
@@ -124,7 +126,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
         {
             if (m_Gizmo != null)
                 m_Image.gameObject.transform.LookAt(m_Image.gameObject.transform.position * 2 -
-                                                    m_Gizmo.User.UserHead.transform.position, UnityEngine.Vector3.up);
+                                                    ((GameObject)m_Gizmo.User.UserHead).transform.position, UnityEngine.Vector3.up);
         }
 
         private void BuildElement()

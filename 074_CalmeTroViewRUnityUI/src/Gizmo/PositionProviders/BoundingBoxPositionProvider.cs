@@ -1,5 +1,4 @@
 using CalmeTro.ViewR.Data.Geometry;
-using CalmeTro.ViewR.Data.Visitor;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Transformation.Gizmo;
 

@@ -1,6 +1,5 @@
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
-using CalmeTro.ViewR.Unity.Common.Visitor.Calculator;
 using CalmeTro.ViewR.Transformation.Gizmo;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.PositionProviders

@@ -1,4 +1,3 @@
-using CalmeTro.ViewR.Data.Visitor;
 using CalmeTro.ViewR.Transformation.Gizmo;
 
 namespace CalmeTro.ViewR.Unity.UI.Gizmo.PositionProviders
