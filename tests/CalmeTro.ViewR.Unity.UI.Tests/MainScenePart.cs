@@ -118,6 +118,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             var s = new MainScenePart();
             new GameObject("Bootstrapper").AddComponent<BootstrapperBase>();
             new GameObject("EventSystem").AddComponent<EventSystem>();
+            new GameObject("ApplicationManager").AddComponent<Window.ApplicationManager>();
             // The scene's point cloud importer (ImporterFactory takes PointCloudImporterBase.Instance).
             new GameObject("PointCloudImporter").AddComponent<PlyPointCloudImporter>();
             s.Scene = new GameObject("Scene");
@@ -146,8 +147,10 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             Set(progressBar, typeof(ProgressBar), "m_innerRing", Child("Inner", progressGo).AddComponent<Image>());
             Set(progressBar, typeof(ProgressBar), "m_percText", Child("Text", progressGo).AddComponent<Text>());
 
+            var resetAll = new GameObject("ResetAll").AddComponent<ResetAll>();
             var mainViewModelGo = new GameObject("MainViewModel");
             s.MainViewModel = mainViewModelGo.AddComponent<MainViewModel>();
+            Set(s.MainViewModel, typeof(MainViewModel), "m_ResetAllController", resetAll);
             Set(s.MainViewModel, typeof(MainViewModel), "m_CutplaneGameObject", cutplaneGo);
             Set(s.MainViewModel, typeof(MainViewModel), "m_UIEventSystem", UnityEngine.Object.FindObjectOfType<EventSystem>());
             Set(s.MainViewModel, typeof(MainViewModel), "m_Sun", sun);

@@ -1,0 +1,41 @@
+using CalmeTro.ViewR.Unity.UI.ViewModel;
+using NUnit.Framework;
+using UnityEngine;
+
+namespace CalmeTro.ViewR.Unity.UI.Tests
+{
+    /// <summary>
+    /// The cut plane switched through the start view model (what the remote interface sets) is
+    /// placed in front of the viewport user's head by its CutplaneSettings (0.5 ahead, across
+    /// the x axis) and handed to the renderers as the shader globals CutplanePosition and
+    /// CutplaneNormal.
+    /// </summary>
+    public class CutplaneTests
+    {
+        static Vector3 Global(string name)
+        {
+            var v = Shader.GetGlobalVector(name);
+            Assert.That(v.w, Is.Zero);
+            return new Vector3(v.x, v.y, v.z);
+        }
+
+        [Test]
+        public void CutPlaneSetThroughStartViewModel_ReachesTheShaderGlobals_AndOffAgain()
+        {
+            var scene = MainScenePart.Load();
+            scene.ViewportHead.transform.position = new Vector3(2, 1.6f, 0);
+            var start = scene.Resolve<IStartViewModel>();
+
+            start.CutPlaneActive = true;
+            MainScenePart.RunUntil(() => start.CutPlaneActive);
+            Engine.RunFrame(0.02f);
+
+            Assert.That(Vector3.Distance(Global("CutplanePosition"), new Vector3(2, 1.6f, 0.5f)), Is.LessThan(1e-4f));
+            Assert.That(Vector3.Distance(Global("CutplaneNormal"), new Vector3(0, 0, 1)), Is.LessThan(1e-4f));
+
+            start.CutPlaneActive = false;
+            MainScenePart.RunUntil(() => !start.CutPlaneActive);
+            Assert.That(Shader.GetGlobalVector("CutplanePosition").y, Is.EqualTo(float.NegativeInfinity), "an inactive plane cuts nothing");
+        }
+    }
+}

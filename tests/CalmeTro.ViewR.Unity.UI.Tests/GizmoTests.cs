@@ -1,0 +1,129 @@
+using System.Linq;
+using CalmeTro.ViewR.Common.UI.Command;
+using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.Gizmo;
+using CalmeTro.ViewR.Unity.UI.Gizmo.Components;
+using CalmeTro.ViewR.Unity.UI.Interactive;
+using CalmeTro.ViewR.Unity.View;
+using CalmeTro.ViewR.Unity.VR;
+using CalmeTro.ViewR.Unity.VR.VREvents;
+using CalmeTro.ViewR.ViewModel;
+using NUnit.Framework;
+using UnityEngine;
+using Zenject;
+using Axis = CalmeTro.ViewR.Data.Geometry.Axis;
+using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
+
+namespace CalmeTro.ViewR.Unity.UI.Tests
+{
+    /// <summary>
+    /// The viewport user's ViewRGizmo (the ViewRGizmo prefab: pivot, button canvas and the x
+    /// translation handle, whose other axes are constrained) injected by the scene's container and
+    /// given the user, as the gizmo instantiator does. The handle is dragged through the scene's
+    /// pointer event system (IVRPointerEventSystem) with pointer rays looking along Unity's forward.
+    /// Right sits at (1, 0, 2) in the model's right-handed space, Unity's (1, 2, 0).
+    /// </summary>
+    public class GizmoTests
+    {
+        MainScenePart m_Scene;
+        INodeViewModel m_Right;
+        GameObject m_Handle;
+        IVRPointerEventSystem m_Pointers;
+
+        [SetUp]
+        public void SetUp()
+        {
+            CommandManager.ClearUndoHistory();
+            MainScenePart.UserConfig.TransformSnapEnabled = false;
+            MainScenePart.UserConfig.SoftRotationSnapEnabled = false;
+            m_Scene = MainScenePart.Load();
+            var file = ImportSaveTests.ImportAssembly(m_Scene);
+            m_Right = ((INodeViewModel)file.Transform.Children[0]).Transform.Children.Cast<INodeViewModel>().Single(n => n.Name == "Right");
+
+            var gizmoGo = new GameObject("ViewRGizmo");
+            var pivot = new GameObject("Pivot");
+            pivot.transform.SetParent(gizmoGo.transform, false);
+            var buttons = new GameObject("Buttons");
+            buttons.transform.SetParent(gizmoGo.transform, false);
+            m_Handle = new GameObject("TranslateX");
+            m_Handle.transform.SetParent(gizmoGo.transform, false);
+            m_Handle.AddComponent<MeshRenderer>();
+            var handle = m_Handle.AddComponent<TranslationGizmoComponent>();
+            MainScenePart.Set(handle, typeof(ConstrainedGizmoComponent), "constrainedAxis", new[] { Axis.y, Axis.z });
+            var gizmo = gizmoGo.AddComponent<ViewRGizmo>();
+            MainScenePart.Set(gizmo, typeof(GizmoBase), "m_PivotPoint", pivot);
+            MainScenePart.Set(gizmo, typeof(GizmoBase), "m_ButtonCanvas", buttons);
+            m_Scene.Container.InjectGameObject(gizmoGo);
+            gizmo.User = m_Scene.ViewPortUser;
+
+            m_Pointers = m_Scene.Resolve<IVRPointerEventSystem>();
+            m_Scene.ViewPortUser.Selector.Select(m_Right);
+        }
+
+        [TearDown]
+        public void TearDown()
+        {
+            MainScenePart.UserConfig.TransformSnapEnabled = false;
+        }
+
+        VRPointerEventData Pointer(Vector3 offset)
+        {
+            var origin = m_Handle.transform.position + new Vector3(0, 0, -1) + offset;
+            return new VRPointerEventData(null, m_Handle, origin, Quaternion.identity, Vector3.forward, 10f, m_Scene.ViewPortUser, null);
+        }
+
+        // Drags the handle by the pointer's sideways (Unity x) and upward (Unity y) movement.
+        void Drag(float right, float up)
+        {
+            m_Pointers.PointerBeginDrag(null, m_Handle, Pointer(Vector3.zero));
+            m_Pointers.PointerDrag(null, m_Handle, Pointer(new Vector3(right, up, 0)));
+            m_Pointers.PointerEndDrag(null, m_Handle, Pointer(new Vector3(right, up, 0)));
+            Engine.RunFrame(0.02f);
+        }
+
+        Vector3 Shown => m_Scene.Scene.GetComponentsInChildren<NodeView>().Single(v => v.NodeViewModel == m_Right).transform.localPosition;
+
+        [Test]
+        public void DraggingTheXHandle_MovesTheSelectionAlongXOnly_UndoAndResetRestoreIt()
+        {
+            Drag(0.26f, 0.3f);
+
+            Assert.That(Vector3.Distance(m_Right.Transform.LocalPosition.ToUnity(), new Vector3(1.26f, 0, 2)), Is.LessThan(1e-4f));
+            Assert.That(Vector3.Distance(Shown, new Vector3(1.26f, 2, 0)), Is.LessThan(1e-4f), "the GameObject follows in Unity's axes");
+
+            UndoStep.Undo();
+            Assert.That(m_Right.Transform.LocalPosition, Is.EqualTo(new ViewRVector3(1, 0, 2)));
+
+            Drag(0.5f, 0);
+            ResetAll.Reset();
+            Assert.That(m_Right.Transform.LocalPosition, Is.EqualTo(new ViewRVector3(1, 0, 2)));
+        }
+
+        [Test]
+        public void WithTranslationSnap_TheDragGoesInWholeIncrements_TowardZero()
+        {
+            MainScenePart.UserConfig.TransformSnapIncrement = 0.25f;
+            MainScenePart.UserConfig.TransformSnapEnabled = true;
+
+            Drag(0.6f, 0);
+            Assert.That(m_Right.Transform.LocalPosition.x, Is.EqualTo(1.5f).Within(1e-4f));
+
+            Drag(-0.2f, 0);
+            Assert.That(m_Right.Transform.LocalPosition.x, Is.EqualTo(1.5f).Within(1e-4f), "less than one increment does not move");
+        }
+
+        [Test]
+        public void SoftRotationSnap_PullsNearMultiplesOf90_AndSmallAnglesToZero()
+        {
+            var snap = new GizmoSnapController();
+
+            Assert.That(snap.SoftSnapRotation(new ViewRVector3(5, 85, -85)), Is.EqualTo(new ViewRVector3(0, 90, -90)));
+            Assert.That(snap.SoftSnapRotation(new ViewRVector3(45, 95, 181)), Is.EqualTo(new ViewRVector3(45, 90, 180)));
+        }
+    }
+
+    static class VectorExtensions
+    {
+        public static Vector3 ToUnity(this ViewRVector3 v) => new Vector3(v.x, v.y, v.z);
+    }
+}
