@@ -1,8 +1,7 @@
 using System.Linq;
 using CalmeTro.ViewR.Common.UI.Command;
-using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.Gizmo.Buttons;
 using CalmeTro.ViewR.Unity.UI.Gizmo;
-using CalmeTro.ViewR.Unity.UI.Gizmo.Components;
 using CalmeTro.ViewR.Unity.UI.Interactive;
 using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.Unity.VR;
@@ -10,16 +9,13 @@ using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.ViewModel;
 using NUnit.Framework;
 using UnityEngine;
-using Zenject;
-using Axis = CalmeTro.ViewR.Data.Geometry.Axis;
 using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 
 namespace CalmeTro.ViewR.Unity.UI.Tests
 {
     /// <summary>
-    /// The viewport user's ViewRGizmo (the ViewRGizmo prefab: pivot, button canvas and the x
-    /// translation handle, whose other axes are constrained) injected by the scene's container and
-    /// given the user, as the gizmo instantiator does. The handle is dragged through the scene's
+    /// The viewport user's ViewRGizmo placed by the gizmo instantiator ViewRUsersInstaller binds
+    /// (from Resources/Prefabs/ViewRGizmo). Its x handle is dragged through the scene's
     /// pointer event system (IVRPointerEventSystem) with pointer rays looking along Unity's forward.
     /// Right sits at (1, 0, 2) in the model's right-handed space, Unity's (1, 2, 0).
     /// </summary>
@@ -40,21 +36,9 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             var file = ImportSaveTests.ImportAssembly(m_Scene);
             m_Right = ((INodeViewModel)file.Transform.Children[0]).Transform.Children.Cast<INodeViewModel>().Single(n => n.Name == "Right");
 
-            var gizmoGo = new GameObject("ViewRGizmo");
-            var pivot = new GameObject("Pivot");
-            pivot.transform.SetParent(gizmoGo.transform, false);
-            var buttons = new GameObject("Buttons");
-            buttons.transform.SetParent(gizmoGo.transform, false);
-            m_Handle = new GameObject("TranslateX");
-            m_Handle.transform.SetParent(gizmoGo.transform, false);
-            m_Handle.AddComponent<MeshRenderer>();
-            var handle = m_Handle.AddComponent<TranslationGizmoComponent>();
-            MainScenePart.Set(handle, typeof(ConstrainedGizmoComponent), "constrainedAxis", new[] { Axis.y, Axis.z });
-            var gizmo = gizmoGo.AddComponent<ViewRGizmo>();
-            MainScenePart.Set(gizmo, typeof(GizmoBase), "m_PivotPoint", pivot);
-            MainScenePart.Set(gizmo, typeof(GizmoBase), "m_ButtonCanvas", buttons);
-            m_Scene.Container.InjectGameObject(gizmoGo);
-            gizmo.User = m_Scene.ViewPortUser;
+            // The viewport user's gizmo, as the gizmo instantiator places it.
+            var gizmo = m_Scene.Resolve<IGizmoPrefabInstantiator>().Instantiate(m_Scene.ViewPortUser);
+            m_Handle = gizmo.transform.Find("TranslateX").gameObject;
 
             m_Pointers = m_Scene.Resolve<IVRPointerEventSystem>();
             m_Scene.ViewPortUser.Selector.Select(m_Right);

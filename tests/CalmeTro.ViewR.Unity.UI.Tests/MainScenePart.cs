@@ -19,6 +19,8 @@ using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.SDK.Converter;
 using CalmeTro.ViewR.Unity.Setup;
 using CalmeTro.ViewR.Unity.UI.Geometry;
+using CalmeTro.ViewR.Unity.UI.Gizmo;
+using CalmeTro.ViewR.Unity.UI.Gizmo.Components;
 using CalmeTro.ViewR.Unity.UI.Interactive;
 using CalmeTro.ViewR.Unity.UI.Manipulator;
 using CalmeTro.ViewR.Unity.UI.User;
@@ -39,12 +41,13 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
 {
     /// <summary>
     /// The part of the main scene (build index 1) that 074 works in, built as the scene holds it: a
-    /// SceneContext running 073's MainInstaller and ViewModelInstaller, the ServicesInstaller,
-    /// ViewRUsersInstaller and ComponentBuilderInstaller bindings of the parts in this build, and
-    /// 073's ViewRUsersInstallerBuilder (three users from StreamingAssets/Config/UsersDataConfig.json);
+    /// SceneContext running 073's MainInstaller, ViewModelInstaller, ViewRUsersInstaller and
+    /// ViewRUsersInstallerBuilder (three users from StreamingAssets/Config/UsersDataConfig.json), and
+    /// the ServicesInstaller and ComponentBuilderInstaller bindings of the parts in this build;
     /// the scene objects MainInstaller and ServicesInstaller are given (Scene, MainViewModel, cut
     /// plane, progress bar, manipulator, focus controller) and the bootstrapper. The "config" bundle
-    /// holds CoreData and UserConfig. Load() loads the scene afresh.
+    /// holds CoreData and UserConfig; Resources hold the ViewRGizmo prefab (pivot, button canvas, the x
+    /// translation handle with y and z constrained). Load() loads the scene afresh.
     /// </summary>
     public sealed class MainScenePart
     {
@@ -86,6 +89,18 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             var users = new UsersDataConfigFile { HMDUser = User("HMD"), ViewPortUser = User("ViewPort"), PowerwallUser = User("Powerwall") };
             File.WriteAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, UsersConfigProvider.UsersConfigFilePath), JsonConvert.SerializeObject(users));
             File.WriteAllText(Path.Combine(UnityEngine.Application.streamingAssetsPath, "Config", "SelectorColorsConfig.json"), JsonConvert.SerializeObject(new SelectorColors()));
+
+            // Resources/Prefabs/ViewRGizmo.
+            var gizmo = Engine.CreatePrefab("ViewRGizmo");
+            var pivot = Child("Pivot", gizmo);
+            var buttons = Child("Buttons", gizmo);
+            var handle = Child("TranslateX", gizmo);
+            handle.AddComponent<MeshRenderer>();
+            Set(handle.AddComponent<TranslationGizmoComponent>(), typeof(ConstrainedGizmoComponent), "constrainedAxis", new[] { Data.Geometry.Axis.y, Data.Geometry.Axis.z });
+            var viewRGizmo = gizmo.AddComponent<ViewRGizmo>();
+            Set(viewRGizmo, typeof(GizmoBase), "m_PivotPoint", pivot);
+            Set(viewRGizmo, typeof(GizmoBase), "m_ButtonCanvas", buttons);
+            Resources.Add("Prefabs/ViewRGizmo", gizmo);
 
             Engine.AddScene(1, "Main", Build);
         }
@@ -175,9 +190,10 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             var viewModelInstaller = contextGo.AddComponent<ViewModelInstaller>();
             viewModelInstaller.SdkObjectHandlerFactory = new GameObject("SdkObjectHandlerFactory").AddComponent<SdkObjectHandlerFactory>();
             contextGo.AddComponent<ComponentBuildersPart>();
-            var users = contextGo.AddComponent<UsersPart>();
-            users.Heads = heads;
-            users.Parents = parents;
+            var users = contextGo.AddComponent<ViewRUsersInstaller>();
+            string[] fields = { "m_HMDUserHead", "m_ViewPortUserHead", "m_PowerwallUserHead", "m_HMDUserParent", "m_ViewPortParent", "m_PowerwallParent" };
+            for (int i = 0; i < 6; i++)
+                Set(users, typeof(ViewRUsersInstaller), fields[i], i < 3 ? heads[i] : parents[i - 3]);
             s.Context = contextGo.AddComponent<SceneContext>();
             s.Context.Installers = new MonoInstaller[] { mainInstaller, services, viewModelInstaller, contextGo.GetComponent<ComponentBuildersPart>(), users, contextGo.AddComponent<ViewRUsersInstallerBuilder>() };
             Loaded = s;
@@ -228,31 +244,6 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
                 Container.Bind<IComponentViewBuilder>().To<TrailRendererComponentViewBuilder>().AsCached();
                 Container.Bind<IComponentViewModelFactory>().To<ComponentViewModelFactory>().AsSingle();
                 Container.Bind<IComponentViewFactory>().To<ComponentViewFactory>().AsSingle();
-            }
-        }
-
-        /// <summary>ViewRUsersInstaller's bindings (the gizmo prefab is placed by the tests).</summary>
-        public class UsersPart : MonoInstaller
-        {
-            public GameObject[] Heads, Parents;
-            [Inject] IJsonFileLoader m_JsonFileLoader;
-
-            public override void InstallBindings()
-            {
-                Container.Bind<object>().WithId("HMDUserHead").FromInstance(Heads[0]);
-                Container.Bind<object>().WithId("ViewPortUserHead").FromInstance(Heads[1]);
-                Container.Bind<object>().WithId("PowerwallUserHead").FromInstance(Heads[2]);
-                Container.Bind<object>().WithId("HMDUserParent").FromInstance(Parents[0]);
-                Container.Bind<object>().WithId("ViewPortUserParent").FromInstance(Parents[1]);
-                Container.Bind<object>().WithId("PowerwallUserParent").FromInstance(Parents[2]);
-                Container.Bind<IUsersConfigProvider>().To<UsersConfigProvider>().AsSingle();
-                Container.BindFactory<UserTypes, ViewRUser, ViewRUserFactory>().FromFactory<CustomViewRUserFactory>();
-                Container.Bind<ISelectionData>().FromMethod(_ => new SelectionData
-                {
-                    SelectorColors = m_JsonFileLoader.Load<SelectorColors>(Path.Combine(UnityEngine.Application.streamingAssetsPath, "Config/SelectorColorsConfig.json"))
-                }).AsSingle().NonLazy();
-                Container.Bind<ICommandInvoker>().To<CommandInvoker>().AsSingle();
-                Container.Bind<IMultipleItemsTransformExecutor>().To<MultipleItemsTransformExecutor>().AsSingle();
             }
         }
 
