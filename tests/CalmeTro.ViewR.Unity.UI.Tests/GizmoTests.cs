@@ -84,6 +84,25 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         }
 
         [Test]
+        public void DraggingTheRotationHandleAroundUp_TurnsTheSelectionAboutThatAxisOnly()
+        {
+            var handle = m_Handle.transform.parent.Find("RotateY").gameObject;
+            var center = handle.transform.position;
+            VRPointerEventData Above(Vector3 offset) =>
+                new VRPointerEventData(null, handle, center + offset + Vector3.up, Quaternion.identity, Vector3.down, 10f, m_Scene.ViewPortUser, null);
+
+            m_Pointers.PointerBeginDrag(null, handle, Above(Vector3.right));
+            m_Pointers.PointerDrag(null, handle, Above(Vector3.forward));
+            m_Pointers.PointerEndDrag(null, handle, Above(Vector3.forward));
+            Engine.RunFrame(0.02f);
+
+            var euler = m_Right.Transform.LocalRotation.ToEuler();
+            Assert.That(new[] { euler.x, euler.y, euler.z }, Is.EqualTo(new[] { 0f, 0f, 90f }).Within(0.01f));
+            var shown = m_Scene.Scene.GetComponentsInChildren<NodeView>().Single(v => v.NodeViewModel == m_Right).transform;
+            Assert.That(Vector3.Distance(shown.localRotation * Vector3.right, Vector3.forward), Is.LessThan(1e-3f), "the GameObject turns from Unity's x toward its z");
+        }
+
+        [Test]
         public void WithTranslationSnap_TheDragGoesInWholeIncrements_TowardZero()
         {
             MainScenePart.UserConfig.TransformSnapIncrement = 0.25f;

@@ -47,7 +47,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// the scene objects MainInstaller and ServicesInstaller are given (Scene, MainViewModel, cut
     /// plane, progress bar, manipulator, focus controller) and the bootstrapper. The "config" bundle
     /// holds CoreData and UserConfig; Resources hold the ViewRGizmo prefab (pivot, button canvas, the x
-    /// translation handle with y and z constrained). Load() loads the scene afresh.
+    /// translation handle with y and z constrained, the handle turning about Unity's up axis). Load() loads the scene afresh.
     /// </summary>
     public sealed class MainScenePart
     {
@@ -97,6 +97,10 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             var handle = Child("TranslateX", gizmo);
             handle.AddComponent<MeshRenderer>();
             Set(handle.AddComponent<TranslationGizmoComponent>(), typeof(ConstrainedGizmoComponent), "constrainedAxis", new[] { Data.Geometry.Axis.y, Data.Geometry.Axis.z });
+            var rotate = Child("RotateY", gizmo);
+            rotate.transform.localRotation = Quaternion.Euler(-90, 0, 0);
+            rotate.AddComponent<MeshRenderer>();
+            Set(rotate.AddComponent<RotationGizmoComponent>(), typeof(ConstrainedGizmoComponent), "constrainedAxis", new[] { Data.Geometry.Axis.rx, Data.Geometry.Axis.ry });
             var viewRGizmo = gizmo.AddComponent<ViewRGizmo>();
             Set(viewRGizmo, typeof(GizmoBase), "m_PivotPoint", pivot);
             Set(viewRGizmo, typeof(GizmoBase), "m_ButtonCanvas", buttons);
