@@ -1,10 +1,10 @@
 namespace CalmeTro.ViewR.Common.User
 {
     /// <summary>
-    /// Something that works for one user (as the gizmo does for the user whose selection it moves).
+    /// Something that belongs to a user (e.g. a user's gizmo).
     /// </summary>
     public interface IUserRef
     {
-        IUser User { get; set; }
+        IUser User { get; }
     }
 }

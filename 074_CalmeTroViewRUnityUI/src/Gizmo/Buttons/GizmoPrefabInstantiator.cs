@@ -27,7 +27,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Buttons
 
         public IGizmo Instantiate(IUser user)
         {
-            var gizmo = m_Instantiator.InstantiatePrefab(Resources.Load<GameObject>(m_PrefabPath)).GetComponent<IGizmo>();
+            var gizmo = m_Instantiator.InstantiatePrefab(Resources.Load<GameObject>(m_PrefabPath)).GetComponent<GizmoBase>();
             gizmo.User = user;
             return gizmo;
         }
