@@ -217,7 +217,7 @@ namespace CalmeTro.ViewR.Unity.Disassembly
 
         private void SubscribeToNodeCollectionOfCurrentScene(bool unsubscribe = false)
         {
-            var nodes = m_Application.GetActiveScene().Nodes;
+            System.Collections.Specialized.INotifyCollectionChanged nodes = m_Application.GetActiveScene().Nodes;
             if (!unsubscribe) nodes.CollectionChanged += OnNodesChanged;
             else nodes.CollectionChanged -= OnNodesChanged;
         }
