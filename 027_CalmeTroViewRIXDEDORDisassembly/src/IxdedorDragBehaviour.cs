@@ -3,6 +3,7 @@ using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Transformation;
 using CalmeTro.ViewR.Unity.View;
+using CalmeTro.ViewR.Unity.VR;
 using CalmeTro.ViewR.Unity.VR.PointerTool;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.ViewModel;

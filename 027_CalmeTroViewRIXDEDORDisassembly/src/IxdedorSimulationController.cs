@@ -191,7 +191,7 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly {
             // Only the first IxdedorComponent counts when there are several.
             if (ixdedorComponents.Length < 1)
             {
-                return ComponentState.NotAdded;
+                return ComponentState.Null;
             }
 
             return ixdedorComponents[0].IsDynamic ? ComponentState.Dynamic : ComponentState.Static;
