@@ -1,7 +1,9 @@
 using CalmeTro.NetworkServices.Executors;
+using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.IXDEDOR.Disassembly;
 using CalmeTro.ViewR.IXDEDOR.Disassembly.Components;
 using CalmeTro.ViewR.IXDEDOR.Disassembly.Elements;
+using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Disassembly;
 using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.Unity.VR.PointerTool;
@@ -41,6 +43,9 @@ namespace CalmeTro.ViewR.Unity.Setup
             container.Bind<IIxdedorEnterExitBehaviour>().To<IxdedorEnterExitBehaviour>().AsSingle();
 
             container.Bind<ISimulationController>().To<IxdedorSimulationController>().AsSingle().WithArguments(Floor);
+            // Parts are picked in the application's selection, that of the viewport user.
+            container.Bind<ISelector>().FromMethod(ctx => ctx.Container.ResolveId<ViewRUser>("ViewPortUser").Selector)
+                .WhenInjectedInto<DisassemblyViewModel>();
             container.Bind<IDisassemblyViewModel>().To<DisassemblyViewModel>().AsSingle();
 
             container.Bind<IComponentViewModelBuilder>().To<IxdedorComponentViewModelBuilder>().AsCached();
