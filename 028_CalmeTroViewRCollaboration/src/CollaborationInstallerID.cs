@@ -42,6 +42,8 @@ namespace CalmeTro.ViewR.Collaboration
         LocalViewportInterface = ViewportInterface,
         ViewportMenu = ViewportPrefab,
         InstantiatedVrPointerLeft = VrPointerLeft,
-        InstantiatedVrPointerRight = VrPointerRight
+        InstantiatedVrPointerRight = VrPointerRight,
+        VRPointerLeft = VrPointerLeft,
+        VRPointerRight = VrPointerRight
     }
 }
