@@ -6,6 +6,7 @@ using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.ViewModel;
 using CalmeTro.ViewR.Transformation;
 using System.Collections.Generic;
+using System.Linq;
 using CalmeTro.NetworkServices.Payloads.Data;
 
 namespace CalmeTro.NetworkServices.Executors
@@ -150,12 +151,30 @@ namespace CalmeTro.NetworkServices.Executors
                     case NodeIdentification.Path:
                         nodeViewModels.Add(m_NodeViewModelLocator.LocateByPath(identifier.Identifier));
                         break;
+                    // The pCon plug-in (084) names an entity's node by the entity's ID (its top-level
+                    // component's ID) and a component below it by "<entity ID>/<component ID>".
+                    case NodeIdentification.Primary:
+                    case NodeIdentification.DbEntityGuid:
+                        nodeViewModels.Add(m_NodeViewModelLocator.LocateById(identifier.Identifier));
+                        break;
+                    case NodeIdentification.Secondary:
+                        nodeViewModels.Add(LocateByIdPath(identifier.Identifier));
+                        break;
                     default:
                         throw new ArgumentOutOfRangeException();
                 }
             }
 
             return nodeViewModels.ToArray();
+        }
+
+        private INodeViewModel LocateByIdPath(string path)
+        {
+            var ids = path.Split('/');
+            var current = m_NodeViewModelLocator.LocateById(ids[0]);
+            for (int i = 1; i < ids.Length && current != null; i++)
+                current = current.Transform.Children.OfType<INodeViewModel>().FirstOrDefault(x => x.ID == ids[i]);
+            return current;
         }
     }
 }

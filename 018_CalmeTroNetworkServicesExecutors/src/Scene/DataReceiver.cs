@@ -11,17 +11,13 @@ using CalmeTro.NetworkServices.Executors.Scene.Unmarshalling;
 using CalmeTro.NetworkServices.General;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Planner;
-using CalmeTro.NetworkServices.Utilities;
 using CalmeTro.Networklib;
 using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.IO;
-using CalmeTro.ViewR.IO.Export.Scene;
 using CalmeTro.ViewR.IO.Import;
-using CalmeTro.ViewR.IO.Recorder.Bookmark;
-using CalmeTro.ViewR.IO.Recorder.SoftBooks;
 using CalmeTro.ViewR.Unity.Environment;
 using CalmeTro.ViewR.ViewModel;
 

@@ -6,18 +6,12 @@ using CalmeTro.NetworkServices.Executors.Scene.Unmarshalling;
 using CalmeTro.NetworkServices.General;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Planner;
-using CalmeTro.NetworkServices.Payloads.ViewR;
-using CalmeTro.NetworkServices.Utilities;
 using CalmeTro.Networklib;
 using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.IO;
-using CalmeTro.ViewR.IO.Export.Scene;
-using CalmeTro.ViewR.IO.Export.Scene.Unmarshalling;
 using CalmeTro.ViewR.IO.Import;
-using CalmeTro.ViewR.IO.Recorder.Bookmark;
-using CalmeTro.ViewR.IO.Recorder.SoftBooks;
 using CalmeTro.ViewR.Unity.Utils;
 
 namespace CalmeTro.NetworkServices.Executors.Scene
@@ -36,7 +30,7 @@ namespace CalmeTro.NetworkServices.Executors.Scene
         private readonly INetworkProcessRegistrator m_Registrator;
         private readonly INetworkSender m_NetworkSender;
         private readonly Stopwatch m_Stopwatch = new Stopwatch();
-        SceneTransferService.ServiceState m_CurrentState = SceneTransferService.ServiceState.Idle;
+        SceneTransferService.ServiceState m_CurrentState = SceneTransferService.ServiceState.Offline;
 
         public SceneTransferServiceExecutor(IProgressBar progress, IUnmarshallingHandler unmarshallingHandler, IDataReceiver dataReceiver, INetworkProcessRegistrator registrator, INetworkSender networkSender)
         {

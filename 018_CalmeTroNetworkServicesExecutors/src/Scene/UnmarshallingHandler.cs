@@ -9,16 +9,12 @@ using CalmeTro.Logger;
 using CalmeTro.NetworkServices.Executors.Scene.Unmarshalling;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Planner;
-using CalmeTro.NetworkServices.Utilities;
 using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Data.Geometry;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.IO;
-using CalmeTro.ViewR.IO.Export.Scene;
-using CalmeTro.ViewR.IO.Export.Scene.Unmarshalling;
 using CalmeTro.ViewR.IO.Import;
-using CalmeTro.ViewR.IO.Recorder.SoftBooks;
 using Transform = CalmeTro.ViewR.Data.Geometry.Transform;
 
 namespace CalmeTro.NetworkServices.Executors.Scene
@@ -166,7 +162,7 @@ namespace CalmeTro.NetworkServices.Executors.Scene
                     // Completion.
                     throw;
                 }
-            }, new ExecutionDataflowBlockOptions { MaxDegreeOfParallelism = Environment.ProcessorCount * 10});
+            }, new ExecutionDataflowBlockOptions { MaxDegreeOfParallelism = System.Environment.ProcessorCount * 10});
 
             var addNodeToScene = new ActionBlock<INode>(async x =>
             {
