@@ -1,7 +1,9 @@
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using CalmeTro.NetworkServices.General;
 using CalmeTro.Networklib;
+using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Hierarchy;
@@ -9,6 +11,7 @@ using CalmeTro.ViewR.Unity.Common;
 using CalmeTro.ViewR.Unity.Common.Selection;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Setup;
+using CalmeTro.ViewR.Unity.Setup.Core;
 using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.Unity.View.Components;
 using CalmeTro.ViewR.Unity.VR;
@@ -39,6 +42,15 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         /// With behindTheLicenceCheck, the disassembly is installed right after LicenseInstallerMain,
         /// as LicenseInstallerMain installs it when the licence holds "Algoryx(IXDEDOR)".
         /// </summary>
+        static MainScene()
+        {
+            // The "config" bundle with CoreData, as the Unity example ships it (ConfigInstaller).
+            var coreData = ScriptableObject.CreateInstance<CoreData>();
+            coreData.ApplicationType = ApplicationType.DeviceDependentVR;
+            AssetBundle.Register(Path.Combine(UnityEngine.Application.streamingAssetsPath, "AssetBundles", "config.default"),
+                new AssetBundle("config").Add("CoreData", coreData));
+        }
+
         public MainScene(bool behindTheLicenceCheck)
         {
             CalmeTro.Networklib.Helper.LocalIPAddressOverride = "127.0.0.1";
@@ -122,9 +134,10 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         }
 
         /// <summary>
-        /// The bindings 073's installers make for the main scene that the disassembly uses
-        /// (MainInstaller, CoreInstaller, ViewModelInstaller, ComponentBuilderInstaller,
-        /// ServicesInstaller, ViewRUsersInstallerBuilder), and the scene's AGXInstaller that
+        /// The bindings 073's installers make for the main scene that the disassembly uses:
+        /// MainInstaller's (installing 073's CoreInstaller), ViewModelInstaller's locator,
+        /// ComponentBuilderInstaller's mesh builders and factories, ServicesInstaller's network
+        /// parts, ViewRUsersInstallerBuilder's viewport user, and the scene's AGXInstaller that
         /// LicenseInstallerMain is given.
         /// </summary>
         /// <summary>
@@ -149,6 +162,7 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
             public override void InstallBindings()
             {
                 var c = Container;
+                c.Install<CoreInstaller>();
                 c.BindInterfacesAndSelfTo<UnityMainThreadDispatcher>().FromInstance(UnityMainThreadDispatcher.Instance());
                 c.BindInterfacesAndSelfTo<Data.Hierarchy.Application>().AsSingle();
                 c.BindInterfacesAndSelfTo<SceneViewModel>().AsSingle();
@@ -157,8 +171,6 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
                 c.Bind<IVRPointerEventSystem>().To<PointerEventSystem>().AsSingle();
                 c.Bind<IZenjectInstantiator>().To<ZenjectInstantiator>().AsSingle();
 
-                c.Bind<INodeViewBuilderFactory>().FromMethod(ctx => new NodeViewBuilderFactory(ctx.Container.Instantiate<NodeViewBuilder>()));
-                c.Bind<INodeViewModelBuilderFactory>().FromMethod(ctx => new NodeViewModelBuilderFactory(ctx.Container.Instantiate<NodeViewModelBuilder>()));
                 c.Bind<INodeViewModelLocator>().To<NodeViewModelLocator>().AsSingle();
 
                 c.Bind<IComponentViewModelBuilder>().To<MeshComponentViewModelBuilder>().AsCached();
