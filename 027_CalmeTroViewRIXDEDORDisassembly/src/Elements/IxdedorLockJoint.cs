@@ -14,8 +14,11 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Elements
         private readonly IxdedorSimulation m_Simulation;
         private readonly ixdedor.Frame m_ReferenceFrame = new ixdedor.Frame();
         private readonly ixdedor.Frame m_ConnectedFrame = new ixdedor.Frame();
-        private readonly float[] m_Compliance = { 1e-8f, 1e-8f };
-        private readonly float[] m_Damping = { 2f / 60f, 2f / 60f };
+        /// <summary>
+        /// Translational and rotational values; null keeps the engine's default.
+        /// </summary>
+        private float[] m_Compliance;
+        private float[] m_Damping;
         private GameObject m_ReferenceObject;
         private GameObject m_ConnectedObject;
         private Vector3 m_ConnectedFramePosition;
@@ -91,15 +94,13 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Elements
 
         public void SetCompliance(float translationalCompliance, float rotationalCompliance)
         {
-            m_Compliance[0] = translationalCompliance;
-            m_Compliance[1] = rotationalCompliance;
+            m_Compliance = new[] { translationalCompliance, rotationalCompliance };
             Apply(m_Native);
         }
 
         public void SetDamping(float translationalDamping, float rotationalDamping)
         {
-            m_Damping[0] = translationalDamping;
-            m_Damping[1] = rotationalDamping;
+            m_Damping = new[] { translationalDamping, rotationalDamping };
             Apply(m_Native);
         }
 
@@ -160,8 +161,14 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Elements
             for (var dof = LockJoint.DOF.TRANSLATIONAL_1; dof <= LockJoint.DOF.ROTATIONAL_3; ++dof)
             {
                 var rotational = dof >= LockJoint.DOF.ROTATIONAL_1 ? 1 : 0;
-                joint.setCompliance(m_Compliance[rotational], (long)dof);
-                joint.setDamping(m_Damping[rotational], (long)dof);
+                if (m_Compliance != null)
+                {
+                    joint.setCompliance(m_Compliance[rotational], (long)dof);
+                }
+                if (m_Damping != null)
+                {
+                    joint.setDamping(m_Damping[rotational], (long)dof);
+                }
             }
         }
 
