@@ -52,7 +52,7 @@ namespace CalmeTro.NetworkServices.Executors
             application.ActiveSceneChanged += (sender, args) => ReadNetworkComponentFromRootNode();
             // Any change to the node list can mean a new root node, so the stored connection data
             // is read again.
-            m_SceneViewModel.NodeViewModels.CollectionChanged +=
+            ((System.Collections.Specialized.INotifyCollectionChanged)m_SceneViewModel.NodeViewModels).CollectionChanged +=
                 (sender, args) => ReadNetworkComponentFromRootNode();
         }
 

@@ -55,15 +55,15 @@ namespace CalmeTro.NetworkServices.Executors
         {
             switch (recordFormat)
             {
-                case RecordFormat.Png:
-                    return ViewR.IO.Recorder.RecordFormat.Png;
-                case RecordFormat.Jpeg:
-                    return ViewR.IO.Recorder.RecordFormat.Jpeg;
-                case RecordFormat.Webm:
-                    return ViewR.IO.Recorder.RecordFormat.Webm;
+                case RecordFormat.SingleImage:
+                    return ViewR.IO.Recorder.RecordFormat.SingleImage;
+                case RecordFormat.ImageSequence:
+                    return ViewR.IO.Recorder.RecordFormat.ImageSequence;
+                case RecordFormat.Video:
+                    return ViewR.IO.Recorder.RecordFormat.Video;
             }
 
-            return ViewR.IO.Recorder.RecordFormat.Png;
+            return ViewR.IO.Recorder.RecordFormat.SingleImage;
         }
     }
 }

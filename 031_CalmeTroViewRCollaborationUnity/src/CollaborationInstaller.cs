@@ -8,13 +8,9 @@ using CalmeTro.ViewR.Collaboration.Truthtables;
 using CalmeTro.ViewR.Collaboration.Interfaces;
 using CalmeTro.ViewR.Collaboration.Processes;
 using CalmeTro.ViewR.Collaboration.Processes.TCP;
-using CalmeTro.ViewR.Collaboration.Processes.UDP;
-
-using CalmeTro.ViewR.Unity.Common.Components;
 
 using System.Collections.Generic;
 using CalmeTro.ViewR.ViewModel;
-using CalmeTro.ViewR.Unity.Common.Listeners;
 using CalmeTro.ViewR.Collaboration.TCP;
 using CalmeTro.ViewR.Collaboration.Nodes;
 

@@ -1,8 +1,6 @@
 using System.Collections.Generic;
 using CalmeTro.ViewR.Collaboration.Nodes;
 using CalmeTro.ViewR.Collaboration.Processes;
-using CalmeTro.ViewR.Collaboration.User;
-using CalmeTro.ViewR.Common.Ids;
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.ViewModel;
 using UnityEngine;

@@ -47,6 +47,14 @@ namespace CalmeTro.NetworkServices.Powerwall
         Mono,
         SideBySide,
         TopDown,
-        DualHead
+        DualHead,
+
+        // The names the viewer's powerwall executor (018) uses, on the same modes as 009's
+        // AdvancedScreenMode: mono 2-D is the one off-axis camera, stereo is side by side, advanced
+        // stereo one display per eye; MONO (009's Static) is a mono picture of its own.
+        MONO_2D = Mono,
+        STEREO = SideBySide,
+        STEREO_ADVANCED = DualHead,
+        MONO = 5
     }
 }
