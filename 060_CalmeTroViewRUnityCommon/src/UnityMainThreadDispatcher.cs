@@ -79,7 +79,9 @@ namespace CalmeTro.ViewR.Unity.Common
 
         public Task MainThreadExecuteAsync(Action action, bool executeInlineOnMainThread)
         {
-            if (executeInlineOnMainThread && Thread.CurrentThread.ManagedThreadId == m_MainThreadId)
+            // A call made on the main thread always runs at once: 048's recorders call with false
+            // from Update and block on the result (TimedRecorderBase, ProgressProvider).
+            if (Thread.CurrentThread.ManagedThreadId == m_MainThreadId)
             {
                 action();
                 return Task.CompletedTask;

@@ -20,9 +20,9 @@ namespace CalmeTro.ViewR.Common.UI.Data
         Task MainThreadExecuteAsync(Func<Task> function);
 
         /// <summary>
-        /// Runs the action on the UI thread; the task ends after it ran. With
-        /// executeInlineOnMainThread a call made on the UI thread runs at once instead of being
-        /// queued.
+        /// Runs the action on the UI thread; the task ends after it ran. A call made on the UI
+        /// thread runs at once instead of being queued (the callers pass false and may block on
+        /// the task there).
         /// </summary>
         Task MainThreadExecuteAsync(Action action, bool executeInlineOnMainThread);
     }
