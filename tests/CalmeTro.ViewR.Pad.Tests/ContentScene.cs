@@ -45,7 +45,7 @@ namespace CalmeTro.ViewR.Content.Tests
             AssetBundle.Register(Path.Combine(UnityEngine.Application.streamingAssetsPath, "AssetBundles", "config.default"), new AssetBundle("config").Add("CoreData", coreData));
         }
 
-        public ContentScene(Action<DiContainer> moreBindings = null)
+        public ContentScene(Action<ContentScene> moreBindings = null)
         {
             Scene = new GameObject("Scene");
             Installers = new GameObject("Installers");
@@ -58,7 +58,7 @@ namespace CalmeTro.ViewR.Content.Tests
             c.Bind<IZenjectInstantiator>().To<ZenjectInstantiator>().AsSingle();
             c.Bind<INodeViewModelLocator>().To<NodeViewModelLocator>().AsSingle();
             Install<ComponentBuilderInstaller>();
-            moreBindings?.Invoke(c);
+            moreBindings?.Invoke(this);
             c.ResolveRoots();
 
             Application = c.Resolve<Application>();
@@ -66,9 +66,10 @@ namespace CalmeTro.ViewR.Content.Tests
         }
 
         /// <summary>Runs a scene MonoInstaller on this container, as the SceneContext does.</summary>
-        public T Install<T>() where T : MonoInstaller
+        public T Install<T>(Action<T> inspectorFields = null) where T : MonoInstaller
         {
             var installer = Installers.AddComponent<T>();
+            inspectorFields?.Invoke(installer);
             Container.Inject(installer);
             installer.InstallBindings();
             return installer;
