@@ -55,6 +55,9 @@ namespace CalmeTro.ViewR.IO.Recorder.Tests
         {
             UnityEngine.Object.DestroyImmediate(m_Rig);
             Directory.Delete(m_Dir, true);
+            // The video recorder keeps its frames in a folder of its own under the temp folder and leaves the (empty) parent.
+            var frames = Path.Combine(Path.GetTempPath(), "Northwind Studio");
+            if (Directory.Exists(frames) && Directory.GetFileSystemEntries(frames).Length == 0) Directory.Delete(frames);
         }
 
         private void Record(RecorderArgs args)
