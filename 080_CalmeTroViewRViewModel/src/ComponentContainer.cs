@@ -58,6 +58,8 @@ namespace CalmeTro.ViewR.ViewModel
                 if (cmpVM != null)
                     m_Components.Add(new MappingData(nodeComponent, cmpVM));
             }
+            ComponentsChanged += Components_CollectionChanged;
+            Components_CollectionChanged(this, EventArgs.Empty);
         }
 
         //pure viewmodel components are only add and remove e.g. (Selection, Highlighting etc.) 
