@@ -20,7 +20,6 @@ using CalmeTro.NetworkServices.Executors.Scene;
 using CalmeTro.NetworkServices.Executors.Scene.Unmarshalling;
 using CalmeTro.NetworkServices.General;
 using CalmeTro.Networklib;
-using CalmeTro.Networklib.Server;
 using CalmeTro.Logger;
 using UnityEngine;
 using Zenject;
