@@ -8,26 +8,21 @@ namespace CalmeTro.NetworkServices.Executors.Tests
     [SetUpFixture]
     public class TestSetup
     {
-        private string m_Home;
-        private string m_TempHome;
-
-        // Servers without a name take the local address: keep them on this machine. ViewR's avatar
-        // importer and the plug-ins keep their files below the user's home: a temporary one.
+        // Servers without a name take the local address: keep them on this machine.
         [OneTimeSetUp]
-        public void KeepToLoopbackAndATemporaryHome()
+        public void KeepLocalAddressOnLoopback()
         {
             Helper.LocalIPAddressOverride = "127.0.0.1";
-            m_Home = System.Environment.GetEnvironmentVariable("HOME");
-            m_TempHome = Path.Combine(Path.GetTempPath(), "ViewRExecutorsTests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_TempHome);
-            System.Environment.SetEnvironmentVariable("HOME", m_TempHome);
         }
 
+        // ViewR's avatar importer and the plug-ins keep their files below the user folder: the test
+        // host's own HOME (test.runsettings), removed afterwards.
         [OneTimeTearDown]
-        public void RemoveTheTemporaryHome()
+        public void RemoveUserFolder()
         {
-            System.Environment.SetEnvironmentVariable("HOME", m_Home);
-            Directory.Delete(m_TempHome, true);
+            var home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
+            if (home.EndsWith("CalmeTro.NetworkServices.Executors.Tests.home") && Directory.Exists(home))
+                Directory.Delete(home, true);
         }
     }
 }

@@ -27,13 +27,15 @@ namespace X3G_VR_Viewer.Lifecycle
         {
             switch (e.Value)
             {
-                case SceneTransferService.ServiceState.Idle:
                 case SceneTransferService.ServiceState.ConnectAndWaitForInitialization:
                     SetCurrentState(PluginState.RemoteOffline);
                     break;
                 case SceneTransferService.ServiceState.SyncAndWaitForAnswer:
                     SetCurrentState(PluginState.Initializing);
                     break;
+                // Idle is ViewR ready for the next transfer (TransmissionRequestAccepted, on which
+                // EntitySender sends what it queued), which ViewR (018) reports after each import.
+                case SceneTransferService.ServiceState.Idle:
                 case SceneTransferService.ServiceState.WaitForInitialSync:
                     if (m_EntitySender.IsInSync)
                         SetCurrentState(PluginState.IsSynchronized);
