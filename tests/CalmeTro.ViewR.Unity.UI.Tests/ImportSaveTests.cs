@@ -94,9 +94,9 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         {
             var factory = m_Scene.Resolve<ImporterFactory>();
 
-            Assert.That(factory.Make("a/B.DAE"), Is.InstanceOf<IO.Import.AutodeskFBX.ADFileReader>());
-            Assert.That(factory.Make("b.aml"), Is.InstanceOf<IO.AutomationML.Reader.AMLSceneFileReader>());
-            Assert.That(factory.Make("c.gltf"), Is.InstanceOf<IO.Import.GLTF.GLTFFileReader>());
+            Assert.That(factory.Make("a/B.DAE"), Is.InstanceOf<ViewR.IO.Import.AutodeskFBX.ADFileReader>());
+            Assert.That(factory.Make("b.aml"), Is.InstanceOf<ViewR.IO.AutomationML.Reader.AMLSceneFileReader>());
+            Assert.That(factory.Make("c.gltf"), Is.InstanceOf<ViewR.IO.Import.GLTF.GLTFFileReader>());
             Assert.That(factory.Make("d.unknown"), Is.Null);
         }
     }

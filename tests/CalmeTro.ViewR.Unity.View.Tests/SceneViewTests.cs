@@ -120,7 +120,7 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         {
             var start = m_Left.Transform.LocalPosition;
             var clip = new AnimationClip(new[] { new AnimationCurve(m_Left.ID, "localPosition.z", new[] { new Keyframe(0f, 1f), new Keyframe(0.5f, 4f) }) });
-            ((Scene)m_Scene.Application.GetActiveScene()).AddAnimationClips(new[] { clip });
+            ((ViewR.Data.Hierarchy.Scene)m_Scene.Application.GetActiveScene()).AddAnimationClips(new[] { clip });
             Engine.RunFrame(0.02f);
 
             clip.State = AnimationClipState.Playing;
