@@ -1,8 +1,9 @@
-// Unity's part for ViewR's start: registers the build's scenes (0 startup, 1 main), loads the
-// startup scene and runs frames, printing what the screen shows. Once the missing-licence window is
-// up, it clicks "copy ID", "send mail" and "load licence": the native file loader (003) opens and
-// the user picks a .lic file (headless: drive the dialog with xdotool); the window copies it into
-// StreamingAssets/License/ and reloads the scene, which checks the licence again.
+// Unity's part for ViewR's start: registers the build's scenes (0 startup, 1 main: StartupScene,
+// MainScene), loads the startup scene and runs frames, printing what the screen shows. Once the
+// missing-licence window is up, it clicks "copy ID", "send mail" and "load licence": the native
+// file loader (003) opens and the user picks a .lic file (headless: drive the dialog with
+// xdotool); the window copies it into StreamingAssets/License/ and reloads the scene, which checks
+// the licence again.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -25,8 +26,8 @@ namespace UnityHost
         {
             Application.streamingAssetsPath = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StreamingAssets");
             Engine.AddScene(0, "Startup", StartupScene.Build);
-            // The main scene: later issues fill it; only a valid licence leads there.
-            Engine.AddScene(1, "Main", () => { });
+            // The main scene: only a valid licence leads there.
+            Engine.AddScene(1, "Main", MainScene.Build);
             SceneManager.LoadScene(0);
 
             var scene = RunUntilWindowShown();

@@ -2,7 +2,8 @@
 // once per frame; it loads pending scenes, calls Start/Update/LateUpdate, resumes coroutines, runs
 // continuations that async code posted to the main thread, and carries out Destroy.
 // Engine.AddScene registers a scene (build index -> setup action), Engine.CreatePrefab makes a
-// GameObject outside every scene that Instantiate copies.
+// GameObject outside every scene that Instantiate copies; Engine.SetExecutionOrder is the project's
+// Script Execution Order setting.
 using System;
 using System.Collections;
 using System.Collections.Concurrent;
@@ -31,6 +32,9 @@ namespace UnityEngine
 
         /// <summary>A GameObject that belongs to no scene (as a prefab asset): its scripts do not run, Instantiate copies it into the scene.</summary>
         public static GameObject CreatePrefab(string name) => new GameObject(name, typeof(Transform), true);
+
+        /// <summary>The project's Script Execution Order setting for a script type (before DefaultExecutionOrder): lower wakes first.</summary>
+        public static void SetExecutionOrder(Type scriptType, int order) => Lifecycle.s_ExecutionOrder[scriptType] = order;
 
         /// <summary>Makes the calling thread Unity's main thread: async continuations posted there run inside RunFrame.</summary>
         public static void UseThisThread()

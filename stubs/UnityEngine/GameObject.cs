@@ -258,8 +258,10 @@ namespace UnityEngine
             if (sortByExecutionOrder) list = list.OrderBy(ExecutionOrder).ToList();
             foreach (var mb in list) Activate(mb);
         }
+        internal static readonly Dictionary<Type, int> s_ExecutionOrder = new Dictionary<Type, int>();
         internal static int ExecutionOrder(MonoBehaviour mb)
         {
+            if (s_ExecutionOrder.TryGetValue(mb.GetType(), out var order)) return order;
             var a = (DefaultExecutionOrder)Attribute.GetCustomAttribute(mb.GetType(), typeof(DefaultExecutionOrder), true);
             return a?.order ?? 0;
         }

@@ -267,10 +267,15 @@ namespace Zenject
             m_Injected.Add(injectable);
             InjectMembers(injectable, new List<TypeValuePair>(), null);
         }
+        // Set by the Unity side: whether an object is another container's to inject (a scene
+        // object under a GameObjectContext is injected by that context only, as in Zenject).
+        internal static Func<object, DiContainer, bool> s_InjectedByOtherContext;
+
         // FromInstance values (and a context's objects) are injected once, on first use.
         internal void LazyInjectInstance(object instance)
         {
             if (instance == null || instance is string || instance.GetType().IsValueType || instance is DiContainer) return;
+            if (s_InjectedByOtherContext != null && s_InjectedByOtherContext(instance, this)) return;
             if (!m_Injected.Add(instance)) return;
             InjectMembers(instance, new List<TypeValuePair>(), null);
         }

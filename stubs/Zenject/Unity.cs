@@ -1,4 +1,4 @@
-// Stands in for Zenject's Unity side: MonoInstaller, SceneContext and GameObjectContext (install,
+// Stands in for Zenject's Unity side: MonoInstaller, SceneContext, GameObjectContext and ZenjectBinding (install,
 // inject the scene's or the object's MonoBehaviours, IInitializable in Start, ITickable every
 // frame from the stand-in's frame loop, IDisposable on destroy), and the container's component
 // and prefab members (components are injected before their Awake).
@@ -127,6 +127,8 @@ namespace Zenject
             if (HasInstalled) return;
             m_Container = new DiContainer();
             m_Container.Bind<SceneContext>().FromInstance(this);
+            foreach (var root in gameObject.scene.GetRootGameObjects())
+                foreach (var binding in root.GetComponentsInChildren<ZenjectBinding>(true)) binding.BindTo(m_Container);
             InstallAndInject(m_Container, () => { foreach (var root in gameObject.scene.GetRootGameObjects()) m_Container.InjectGameObject(root); });
         }
     }
@@ -135,6 +137,22 @@ namespace Zenject
     {
         DiContainer m_Container;
         public override DiContainer Container => m_Container;
+
+        // A FromInstance binding of another container leaves the objects under a GameObjectContext
+        // to that context.
+        static GameObjectContext()
+        {
+            DiContainer.s_InjectedByOtherContext = (instance, container) =>
+            {
+                if (!(instance is Component component) || !component.IsAlive) return false;
+                for (var t = component.transform; t != null; t = t.parent)
+                {
+                    var context = t.GetComponent<GameObjectContext>();
+                    if (context != null) return context.Container != container;
+                }
+                return false;
+            };
+        }
 
         // Called when the parent container injects this object (scene injection or InstantiatePrefab).
         [Inject]
@@ -148,6 +166,32 @@ namespace Zenject
                 foreach (var mb in GetComponents<MonoBehaviour>()) if (!(mb is Context)) m_Container.LazyInjectInstance(mb);
                 foreach (Transform child in transform) m_Container.InjectGameObject(child.gameObject);
             });
+        }
+    }
+
+    // A scene component that binds the given components of the scene to the scene's container
+    // before the installers run, as themselves, as their interfaces, or both.
+    public class ZenjectBinding : MonoBehaviour
+    {
+        public enum BindTypes { Self, AllInterfaces, AllInterfacesAndSelf }
+        [SerializeField] Component[] _components = new Component[0];
+        [SerializeField] string _identifier = string.Empty;
+        [SerializeField] BindTypes _bindType = BindTypes.Self;
+        public Component[] Components { get => _components; set => _components = value; }
+        public string Identifier { get => _identifier; set => _identifier = value; }
+        public BindTypes BindType { get => _bindType; set => _bindType = value; }
+
+        internal void BindTo(DiContainer container)
+        {
+            foreach (var component in _components)
+            {
+                var type = component.GetType();
+                var contracts = _bindType == BindTypes.Self ? new[] { type }
+                    : _bindType == BindTypes.AllInterfaces ? type.GetInterfaces() : type.GetInterfaces().Concat(new[] { type }).ToArray();
+                var info = container.NewBinding(contracts);
+                info.Identifier = string.IsNullOrEmpty(_identifier) ? null : _identifier;
+                new FromBinderNonGeneric(info).FromInstance(component);
+            }
         }
     }
 
