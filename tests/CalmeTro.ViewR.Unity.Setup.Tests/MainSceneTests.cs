@@ -11,6 +11,7 @@ using CalmeTro.ViewR.Common.License;
 using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.UI.Input;
+using CalmeTro.ViewR.IO.PointCloud;
 using CalmeTro.ViewR.Review;
 using CalmeTro.ViewR.Review.Draw;
 using CalmeTro.ViewR.Unity.Common.User;
@@ -117,6 +118,8 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             };
             Assert.That(resolved, Has.None.Null);
             Assert.That(Container.Resolve<ApplicationType>(), Is.EqualTo(ApplicationType.DeviceDependentVR), "from the config bundle's CoreData");
+            Assert.That(Container.Resolve<ImporterFactory>().Make("cloud.ply"), Is.SameAs(UnityEngine.Object.FindObjectOfType<PlyPointCloudImporter>()),
+                "the scene's point cloud importer woke before the SceneContext");
             Assert.That(Container.ResolveAll<INetworkServiceExecutor>().Select(e => e.GetType().Name),
                 Is.SupersetOf(new[] { "StartServiceExecutor", "ImportServiceExecutor", "SaveSceneServiceExecutor", "EnvironmentServiceExecutor", "CollaborationServiceExecutor" }));
 
@@ -209,7 +212,7 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             Assert.That(byRole.Select(u => u.DefaultState),
                 Is.EqualTo(new[] { DefaultLocomotionState.TeleportationState, DefaultLocomotionState.HoverState, DefaultLocomotionState.Touchpad }));
             Assert.That(byRole.Select(u => ((Selector)u.Selector).MultiSelectEnabled), Is.EqualTo(new[] { false, true, false }));
-            Assert.That(Container.Resolve<ISelectionData>().SelectorColors.SelectionColor, Is.EqualTo(new Data.Geometry.Color(1, 0.6f, 0)),
+            Assert.That(Container.Resolve<ISelectionData>().SelectorColors.SelectionColor, Is.EqualTo(new ViewR.Data.Geometry.Color(1, 0.6f, 0)),
                 "SelectorColorsConfig.json");
             Assert.That(m_Scene.HierarchyContent.GetComponentInParent<HierarchyView>().User, Is.SameAs(users.ViewPortUser));
 
