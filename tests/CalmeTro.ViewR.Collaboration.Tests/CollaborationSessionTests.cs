@@ -66,7 +66,8 @@ namespace CalmeTro.ViewR.Collaboration.Tests
             m_B.Camera.Moved = m_B.Viewport.Moved = m_B.Cutplane.CutplaneChanged = false;
             m_B.Resolve<IPayloadForwarder>().SendHighlights("part", null);
 
-            Run(() => m_Host.AvatarMoves.Any(a => a.CameraPosition.Y == 2) && m_Host.ViewportMoves.Any() && m_Host.Highlights.Any() && m_Host.Cutplane.Received.Any());
+            // The highlight reaches the node through the main-thread dispatcher, a frame after it arrives.
+            Run(() => m_Host.AvatarMoves.Any(a => a.CameraPosition.Y == 2) && m_Host.ViewportMoves.Any() && m_Host.Highlights.Any() && m_Host.Cutplane.Received.Any() && m_Host.Nodes["part"].CurrentUser != null);
             var avatar = m_Host.AvatarMoves.Last();
             Assert.That((avatar.ID, avatar.CameraPosition.Z), Is.EqualTo((b, 3f)));
             var viewport = m_Host.ViewportMoves.Last();
