@@ -5,7 +5,7 @@
 // behaviours read: the Scene object, the sun, grid and cut plane, the progress bar, the three users'
 // parents and heads (the HMD head with SteamVR's presence), the viewport user's GameObjectContext
 // with UserInstaller (its viewport, cameras, mode button and the main view model), the bootstrapper,
-// the event system, the application manager, the point cloud importer (set to wake before the
+// the event system, the application manager, the network service executor, the point cloud importer (set to wake before the
 // SceneContext, so ImporterFactory finds it), the hierarchy panel, and the disassembly's
 // AGXInstaller (bound for LicenseInstallerMain, installed only with a licence holding it).
 // The player's Resources (blank shaders and materials, the hierarchy layer prefab) and its "config"
@@ -225,6 +225,8 @@ namespace UnityHost
             foreach (var field in new[] { "m_CameraRig", "m_ControllerLeft", "m_ControllerRight", "m_ControllerCamera", "m_IndependentCamera", "m_ViewportPrefab", "m_CollaborationPrefab", "m_HmdModel" })
                 Set(installer, field, Inactive(field.Substring(2)));
             Set(installer, "m_Cutplane", cutplaneGo);
+            // The scene object that starts the control server (port 31333) and pumps it every frame.
+            Child("NetworkServiceExecutor", objects).AddComponent<CalmeTro.NetworkServices.Executors.NetworkServiceExecutor>();
             return installer;
         }
 
