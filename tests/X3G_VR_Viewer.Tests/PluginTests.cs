@@ -128,25 +128,16 @@ namespace X3G_VR_Viewer.Tests
         [Test]
         public void HidingALayerSendsTheVisibilityOfItsArticles()
         {
-            // The plug-in syncs visibility once the transfer reports WaitForInitialSync, a state of
-            // the newer transfer protocol 084 was written for; 018 as written never reports it.
-            m_ViewR.State = State.WaitForInitialSync;
-            try
-            {
-                var mark = m_ViewR.Mark;
-                Func<bool, string[]> sent = visible => m_ViewR.Commands("Scene_ViewRProcess_UpdateIsVisible", mark)
-                    .Where(c => c.Get<bool>("Scene_Data_IsVisible") == visible)
-                    .SelectMany(c => c.Get<NodeIdentificationPayload[]>("Scene_Data_Identifier").Select(n => n.Identifier)).ToArray();
-                ViewRSide.WaitFor(() => sent(true).Contains("A-1"), "the visibility sent once synchronised");
+            // ViewR reports Idle after the import, as 018 does; the plug-in then counts as synchronised.
+            var mark = m_ViewR.Mark;
+            Func<bool, string[]> sent = visible => m_ViewR.Commands("Scene_ViewRProcess_UpdateIsVisible", mark)
+                .Where(c => c.Get<bool>("Scene_Data_IsVisible") == visible)
+                .SelectMany(c => c.Get<NodeIdentificationPayload[]>("Scene_Data_Identifier").Select(n => n.Identifier)).ToArray();
+            ViewRSide.WaitFor(() => sent(true).Contains("A-1"), "the visibility sent once synchronised");
 
-                m_Plugin.Document.Layers.GetLayer("Furniture").Visible = false;
-                ViewRSide.WaitFor(() => sent(false).Any(), "the hidden layer's articles", m_Plugin.Viewer.RaiseRendering);
-                Assert.That(sent(false), Is.EqualTo(new[] { "A-1" }));
-            }
-            finally
-            {
-                m_ViewR.State = State.Finished;
-            }
+            m_Plugin.Document.Layers.GetLayer("Furniture").Visible = false;
+            ViewRSide.WaitFor(() => sent(false).Any(), "the hidden layer's articles", m_Plugin.Viewer.RaiseRendering);
+            Assert.That(sent(false), Is.EqualTo(new[] { "A-1" }));
         }
     }
 
