@@ -15,7 +15,7 @@ using SolidVRAddin.SolidworksEventHandling;
 using SolidWorks.Interop.sldworks;
 using Traversal.Interfaces;
 using Zenject;
-using State = CalmeTro.NetworkServices.SceneTransferService.ServiceState;
+using X3G_VR_Viewer.Tests;
 
 namespace SolidVRAddin.Tests
 {
@@ -81,10 +81,7 @@ namespace SolidVRAddin.Tests
             assembly.ConfigurationManager.ActiveConfiguration.RootComponent = root;
 
             // ViewR's side on 127.0.0.1 (018 is Unity code): the add-in's client connects to localhost:31333.
-            var server = new Server(new ConnectionSettings { Autostart = false, StandardPort = 31333 });
-            var byteServer = new TCPByteMessengerServer(3124);
-            var viewR = new ViewRSide(new NetworkProcessRegistrator(server), new NetworkSender(server), byteServer);
-            server.Start();
+            var viewR = new ViewRSide();
             try
             {
                 SldWorks sw = Connect();
@@ -96,7 +93,7 @@ namespace SolidVRAddin.Tests
                 m_Container.Resolve<IMyFileHandler>().Initializer(Path.Combine(m_TempHome, "Documents", "SolidVR", "Logs", "SolidVR_Log.txt"));
                 m_Container.Resolve<ISceneSerializer>().Serialize();
 
-                Assert.That(viewR.Imported.Wait(30000), Is.True, "scene not imported; ViewR state " + viewR.State);
+                ViewRSide.WaitFor(() => viewR.Imports > 0, "the scene's import; ViewR state " + viewR.State);
                 Logging.SolidVRLog.ClosefileStream();
 
                 var components = viewR.Received.OfType<ComponentPayload>().ToDictionary(c => c.ID);
@@ -129,8 +126,7 @@ namespace SolidVRAddin.Tests
             }
             finally
             {
-                server.Shutdown();
-                byteServer.Dispose();
+                viewR.Dispose();
             }
         }
 
@@ -148,50 +144,6 @@ namespace SolidVRAddin.Tests
 
             Assert.That(sw.Messages, Has.Exactly(1).StartsWith("Ihre Lizenz ist ungültig").And.Contains("Your license is invalid or has expired"));
             Assert.That(sw.InvokeCallback("EnableStopVR"), Is.EqualTo(0));
-        }
-
-        // ViewR's answers as 018's SceneTransferServiceExecutor gives them (as in the NetworkServices
-        // tests), starting Offline so that the add-in opens the data channel first.
-        private class ViewRSide
-        {
-            public volatile State State = State.Offline;
-            public readonly ConcurrentBag<PayloadBase> Received = new ConcurrentBag<PayloadBase>();
-            public readonly ManualResetEventSlim Imported = new ManualResetEventSlim();
-            private readonly ConcurrentBag<byte[]> m_Bytes = new ConcurrentBag<byte[]>();
-
-            public ViewRSide(INetworkProcessRegistrator registrator, INetworkSender sender, IByteMessengerServer byteServer)
-            {
-                byteServer.ClientConnected += (s, e) => State = State.Finished;
-                byteServer.BytesReceived += (s, e) => m_Bytes.Add(e.ReceivedBytes);
-                registrator.RegisterProcess("SceneTransfer_ViewRProcess_OpenDataChannel", (object s, ProcessEventArgs e) =>
-                {
-                    byteServer.Start();
-                    State = State.Ready;
-                });
-                registrator.RegisterProcess("SceneTransfer_ViewRProcess_SetMessages", (object s, MessageEventArgs e) =>
-                {
-                    var count = e.MessagePayload.Get<int>("SceneTransfer_Data_MessageCount");
-                    State = State.Receiving;
-                    new Thread(() =>
-                    {
-                        if (!SpinWait.SpinUntil(() => m_Bytes.Count == count, 10000)) return;
-                        foreach (var bytes in m_Bytes)
-                            Received.Add(PayloadSerializer.Deserialize(bytes));
-                        State = State.Looking;
-                    }).Start();
-                });
-                registrator.RegisterProcess("SceneTransfer_ViewRProcess_ProcessScene", (object s, MessageEventArgs e) =>
-                {
-                    State = State.Finished;
-                    Imported.Set();
-                });
-                registrator.RegisterProcess("SceneTransfer_Request_CurrentState", (object s, ProcessEventArgs e) =>
-                {
-                    var payload = new MessagePayload();
-                    payload.Add("SceneTransfer_Data_CurrentState", State);
-                    sender.SendDataResponse(e, payload);
-                });
-            }
         }
     }
 }
