@@ -30,8 +30,6 @@ namespace CalmeTro.ViewR.Unity.View.Components
         public event EventHandler TrialRendererUpdated;
 
         public UnityEngine.TrailRenderer UnityTrailRenderer { get => m_UnityTrailRenderer; }
-
-        public override bool IsEnabled { get; set; }
         
         public TrailRenderer TrailRenderer
         {
