@@ -43,7 +43,7 @@ using Zenject;
 
 namespace UnityHost
 {
-    public sealed class MainScene
+    public sealed partial class MainScene
     {
         /// <summary>The objects of the main scene loaded last.</summary>
         public static MainScene Loaded { get; private set; }
@@ -62,6 +62,29 @@ namespace UnityHost
 
         public DiContainer Container => Context.Container;
 
+        // What the scene's parts (MainScene.*.cs) add to: the SceneContext's object and installers,
+        // ServicesInstaller and its objects, the main installer, the viewport user's installer.
+        private GameObject m_ContextObject, m_ServicesObjects, m_CutplaneObject;
+        private EventSystem m_EventSystem;
+        private MainInstaller m_MainInstaller;
+        private ServicesInstaller m_ServicesInstaller;
+        private UserInstaller m_ViewportInstaller;
+        private readonly System.Collections.Generic.List<MonoInstaller> m_Installers = new System.Collections.Generic.List<MonoInstaller>();
+
+        // The parts' own Resources and objects.
+        static partial void AddUIResources();
+        static partial void AddSelectionResources();
+        static partial void AddRigResources();
+        static partial void AddPowerwallResources();
+        static partial void AddContentResources();
+        static partial void AddCollaborationResources();
+        partial void BuildUI();
+        partial void BuildSelection();
+        partial void BuildRig();
+        partial void BuildPowerwall();
+        partial void BuildContent();
+        partial void BuildCollaboration();
+
         // The player's Resources and asset bundles.
         static MainScene()
         {
@@ -79,6 +102,13 @@ namespace UnityHost
             // The project's Script Execution Order: the point cloud importer is the shared instance
             // before the SceneContext installs.
             Engine.SetExecutionOrder(typeof(PlyPointCloudImporter), -10000);
+
+            AddUIResources();
+            AddSelectionResources();
+            AddRigResources();
+            AddPowerwallResources();
+            AddContentResources();
+            AddCollaborationResources();
         }
 
         /// <summary>The scene's setup (Engine.AddScene): creates its objects with the scene's values.</summary>
@@ -87,7 +117,7 @@ namespace UnityHost
             var s = new MainScene();
             new GameObject("PointCloudImporter").AddComponent<PlyPointCloudImporter>();
             new GameObject("Bootstrapper").AddComponent<BootstrapperBase>();
-            var eventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
+            var eventSystem = s.m_EventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
             new GameObject("ApplicationManager").AddComponent<ApplicationManager>();
             s.Scene = new GameObject("Scene");
             s.Sun = new GameObject("Sun").AddComponent<Light>();
@@ -108,7 +138,7 @@ namespace UnityHost
             }
             Bind(s.UserHeads[0].AddComponent<SteamVRHMDActivityLevelProvider>());
 
-            var cutplaneGo = new GameObject("Cutplane");
+            var cutplaneGo = s.m_CutplaneObject = new GameObject("Cutplane");
             s.Cutplane = cutplaneGo.AddComponent<Cutplane>();
             Child("Plane", cutplaneGo).AddComponent<MeshRenderer>().material = new Material(Shader.Find("Standard"));
             Set(s.Cutplane, "m_Head", s.UserHeads[1]);
@@ -126,14 +156,14 @@ namespace UnityHost
             s.HierarchyContent.AddComponent<RectTransform>();
             Set(hierarchy.AddComponent<HierarchyView>(), "m_Content", s.HierarchyContent);
 
-            var context = new GameObject("SceneContext");
+            var context = s.m_ContextObject = new GameObject("SceneContext");
             s.LicenseInstaller = context.AddComponent<LicenseInstallerMain>();
-            var main = context.AddComponent<MainInstaller>();
+            var main = s.m_MainInstaller = context.AddComponent<MainInstaller>();
             main.UIThreadProgressBar = progressBar;
             main.Scene = s.Scene;
             main.MainViewModel = s.MainViewModel;
             main.cutplaneGo = cutplaneGo;
-            var services = s.Services(context, cutplaneGo);
+            var services = s.BuildServices(context, cutplaneGo);
             var viewModels = context.AddComponent<ViewModelInstaller>();
             viewModels.SdkObjectHandlerFactory = new GameObject("SdkObjectHandlerFactory").AddComponent<SdkObjectHandlerFactory>();
             var review = context.AddComponent<ReviewInstaller>();
@@ -144,12 +174,21 @@ namespace UnityHost
             string[] fields = { "m_HMDUserHead", "m_ViewPortUserHead", "m_PowerwallUserHead", "m_HMDUserParent", "m_ViewPortParent", "m_PowerwallParent" };
             for (int i = 0; i < 6; i++)
                 Set(users, fields[i], i < 3 ? s.UserHeads[i] : s.UserParents[i - 3]);
-            s.Context = context.AddComponent<SceneContext>();
-            s.Context.Installers = new MonoInstaller[]
+            s.m_Installers.AddRange(new MonoInstaller[]
             {
                 s.LicenseInstaller, main, services, viewModels, context.AddComponent<ComponentBuilderInstaller>(), review,
                 context.AddComponent<DrawingInstaller>(), users, context.AddComponent<ViewRUsersInstallerBuilder>()
-            };
+            });
+
+            s.BuildUI();
+            s.BuildSelection();
+            s.BuildRig();
+            s.BuildPowerwall();
+            s.BuildContent();
+            s.BuildCollaboration();
+
+            s.Context = context.AddComponent<SceneContext>();
+            s.Context.Installers = s.m_Installers.ToArray();
             Loaded = s;
         }
 
@@ -163,7 +202,7 @@ namespace UnityHost
             var cameras = viewport.AddComponent<IndependentCameras>();
             cameras.Cameras = new[] { Child("Camera", viewport).AddComponent<Camera>() };
             var canvas = Child("Canvas", root);
-            var installer = root.AddComponent<UserInstaller>();
+            var installer = m_ViewportInstaller = root.AddComponent<UserInstaller>();
             installer.IndependentCameras = cameras;
             installer.IndependentViewportTransform = viewport.transform;
             installer.ControllerPresenters = new ControllerPresenter[0];
@@ -188,16 +227,10 @@ namespace UnityHost
         // bloom), the powerwall rig, the start view model's manipulator and focus controller, the 360°
         // recorder's progress bar, application interface and image sensor, and the collaboration's
         // scene objects and prefabs (inactive until a session starts).
-        private ServicesInstaller Services(GameObject context, GameObject cutplaneGo)
+        private ServicesInstaller BuildServices(GameObject context, GameObject cutplaneGo)
         {
-            var objects = new GameObject("Services");
-            GameObject Inactive(string name)
-            {
-                var go = Child(name, objects);
-                go.SetActive(false);
-                return go;
-            }
-            var installer = context.AddComponent<ServicesInstaller>();
+            var objects = m_ServicesObjects = new GameObject("Services");
+            var installer = m_ServicesInstaller = context.AddComponent<ServicesInstaller>();
             var rig = Inactive("Powerwall");
             var controllerGo = Child("Controller", rig);
             Bind(controllerGo.AddComponent<SteamVRController>());
@@ -228,6 +261,14 @@ namespace UnityHost
             // The scene object that starts the control server (port 31333) and pumps it every frame.
             Child("NetworkServiceExecutor", objects).AddComponent<CalmeTro.NetworkServices.Executors.NetworkServiceExecutor>();
             return installer;
+        }
+
+        // An object below Services, inactive until the code starts it.
+        private GameObject Inactive(string name)
+        {
+            var go = Child(name, m_ServicesObjects);
+            go.SetActive(false);
+            return go;
         }
 
         // A post effect switch (ambient occlusion, bloom) with no effects of its own here.
