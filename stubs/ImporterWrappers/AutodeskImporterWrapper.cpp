@@ -179,9 +179,28 @@ namespace
                     if (mesh->mFaces[f].mNumIndices == 3)
                         part.Indices.insert(part.Indices.end(), mesh->mFaces[f].mIndices, mesh->mFaces[f].mIndices + 3);
                 part.Material = ConvertMaterial(m_Scene->mMaterials[mesh->mMaterialIndex]);
+                // A DXF entity's colour comes as vertex colours under assimp's grey default material.
+                if (mesh->HasVertexColors(0) && part.Material.Name == AI_DEFAULT_MATERIAL_NAME)
+                    part.Material.Diffuse = AciColour(mesh->mColors[0][0]);
                 component->Parts.push_back(std::move(part));
             }
             return component;
+        }
+
+        // Assimp's DXF reader turns a colour index (ACI) into its own 16 colours; back to the index's
+        // AutoCAD colour where it is one of the first 15.
+        static Color AciColour(const aiColor4D& colour)
+        {
+            static const float assimp[15][3] = { { 1, 0, 0 }, { 0, 1, 0 }, { 0, 0, 1 }, { .3f, 1, .3f }, { .3f, .3f, 1 },
+                { 1, .3f, .3f }, { 1, 0, 1 }, { 1, .6f, 0 }, { .6f, .3f, 0 }, { 1, 1, 0 }, { .3f, .3f, .3f }, { .8f, .8f, .8f },
+                { 0, 0, 0 }, { 1, 1, 1 }, { .6f, 0, 1 } };
+            static const float aci[15][3] = { { 1, 0, 0 }, { 1, 1, 0 }, { 0, 1, 0 }, { 0, 1, 1 }, { 0, 0, 1 }, { 1, 0, 1 },
+                { 1, 1, 1 }, { .255f, .255f, .255f }, { .502f, .502f, .502f }, { 1, 0, 0 }, { 1, .498f, .498f }, { .8f, 0, 0 },
+                { .8f, .4f, .4f }, { .6f, 0, 0 }, { .6f, .298f, .298f } };
+            for (int i = 0; i < 15; ++i)
+                if (colour.r == assimp[i][0] && colour.g == assimp[i][1] && colour.b == assimp[i][2])
+                    return { aci[i][0], aci[i][1], aci[i][2] };
+            return { colour.r, colour.g, colour.b };
         }
 
         MaterialData ConvertMaterial(const aiMaterial* material) const

@@ -86,6 +86,16 @@ namespace CalmeTro.ViewR.IO.Import.AutodeskFBX.Tests
         }
 
         [Test]
+        public void DxfLayersKeepTheirColours()
+        {
+            var scene = Import("layers.dxf", out var success);
+
+            Assert.That(success, Is.True);
+            Assert.That(scene.Nodes.Select(n => (n.Name, MeshOf(n).Materials.Single().Color)),
+                Is.EquivalentTo(new[] { ("Red", new Color(1, 0, 0)), ("Green", new Color(0, 1, 0)) }));
+        }
+
+        [Test]
         public void MissingFileEndsInFailure()
         {
             Assert.That(Import("missing.obj", out var success), Is.Null);
