@@ -4,6 +4,7 @@ using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Unity.Common;
 using CalmeTro.ViewR.Unity.Common.Selection;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.Gizmo.Buttons;
 using UnityEngine;
 using Zenject;
 
@@ -11,7 +12,7 @@ namespace CalmeTro.ViewR.Unity.Setup
 {
     /// <summary>
     /// Builds a ViewRUser for a display type from that type's config entry, head and parent
-    /// objects.
+    /// objects, with the user's gizmo.
     /// </summary>
     public class CustomViewRUserFactory : IFactory<UserTypes, ViewRUser>
     {
@@ -32,6 +33,9 @@ namespace CalmeTro.ViewR.Unity.Setup
 
         [Inject(Id = "HMDUserParent")]
         internal object HMDUserParent;
+
+        [Inject]
+        IGizmoPrefabInstantiator m_GizmoPrefabInstantiator;
 
         readonly IInstantiator m_Instantiator;
         readonly UsersDataConfigFile m_UsersConfig;
@@ -82,6 +86,7 @@ namespace CalmeTro.ViewR.Unity.Setup
             user.CutplaneSettings = userData.CutplaneSettings;
 
             user.Initialize();
+            m_GizmoPrefabInstantiator.Instantiate(user);
 
             return user;
         }

@@ -247,7 +247,7 @@ namespace UnityHost
             var grabMode = Child("GrabMode", objects).AddComponent<GrabModeActivator>();
             grabMode.controllerPresenter = new System.Collections.Generic.List<ControllerPresenter>();
             Set(installer, "m_GrabModeActivator", grabMode);
-            Set(installer, "m_Manipulator", Inactive("Manipulator").AddComponent<ManipulatorPresenter>());
+            Set(installer, "m_Manipulator", Child("Manipulator", objects).AddComponent<ManipulatorPresenter>());
             Set(installer, "m_FocusController", Child("FocusController", objects).AddComponent<FocusController>());
             var recorderProgress = Inactive("RecorderProgress").AddComponent<TimeProgressBar>();
             Set(recorderProgress, "m_innerRing", Child("Ring", recorderProgress.gameObject).AddComponent<Image>());

@@ -6,9 +6,9 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
 {
     /// <summary>
     /// The cut plane switched through the start view model (what the remote interface sets) is
-    /// placed in front of the viewport user's head by its CutplaneSettings (0.5 ahead, across
-    /// the x axis) and handed to the renderers as the shader globals CutplanePosition and
-    /// CutplaneNormal.
+    /// placed in front of the viewport user's head by its CutplaneSettings (1 ahead,
+    /// OnAnchorPerpendicularZ: facing Unity's -x for a head looking along z) and handed to the
+    /// renderers as the shader globals CutplanePosition and CutplaneNormal.
     /// </summary>
     public class CutplaneTests
     {
@@ -22,19 +22,19 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         [Test]
         public void CutPlaneSetThroughStartViewModel_ReachesTheShaderGlobals_AndOffAgain()
         {
-            var scene = MainScenePart.Load();
-            scene.ViewportHead.transform.position = new Vector3(2, 1.6f, 0);
-            var start = scene.Resolve<IStartViewModel>();
+            var scene = ExampleScene.Load();
+            scene.UserHeads[1].transform.position = new Vector3(2, 1.6f, 0);
+            var start = scene.Container.Resolve<IStartViewModel>();
 
             start.CutPlaneActive = true;
-            MainScenePart.RunUntil(() => start.CutPlaneActive);
+            ExampleScene.RunUntil(() => start.CutPlaneActive);
             Engine.RunFrame(0.02f);
 
-            Assert.That(Vector3.Distance(Global("CutplanePosition"), new Vector3(2, 1.6f, 0.5f)), Is.LessThan(1e-4f));
-            Assert.That(Vector3.Distance(Global("CutplaneNormal"), new Vector3(0, 0, 1)), Is.LessThan(1e-4f));
+            Assert.That(Vector3.Distance(Global("CutplanePosition"), new Vector3(2, 1.6f, 1)), Is.LessThan(1e-4f));
+            Assert.That(Vector3.Distance(Global("CutplaneNormal"), new Vector3(-1, 0, 0)), Is.LessThan(1e-4f));
 
             start.CutPlaneActive = false;
-            MainScenePart.RunUntil(() => !start.CutPlaneActive);
+            ExampleScene.RunUntil(() => !start.CutPlaneActive);
             Assert.That(Shader.GetGlobalVector("CutplanePosition").y, Is.EqualTo(float.NegativeInfinity), "an inactive plane cuts nothing");
         }
     }

@@ -14,13 +14,13 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         [Test]
         public void FitViewport_PutsTheWholeSceneAheadOfTheViewportCamera_AtTheDistanceItsSizeNeeds()
         {
-            var scene = MainScenePart.Load();
+            var scene = ExampleScene.Load();
             ImportSaveTests.ImportAssembly(scene);
-            var camera = scene.ViewportHead.GetComponent<Camera>();
+            var camera = scene.UserHeads[1].GetComponent<Camera>();
             camera.fieldOfView = 60;
-            scene.ViewportHead.transform.localPosition = new Vector3(0, 1.7f, 0);
+            scene.UserHeads[1].transform.localPosition = new Vector3(0, 1.7f, 0);
 
-            scene.Resolve<IStartViewModel>().FitViewport();
+            scene.Container.Resolve<IStartViewModel>().FitViewport();
             Engine.RunFrame(0.02f);
 
             Assert.That(Vector3.Distance(camera.transform.position, new Vector3(0.5f, 1, 0.5f) - 4.5f * camera.transform.forward), Is.LessThan(1e-4f));

@@ -20,7 +20,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         public void SetUp()
         {
             m_Undo = m_F = 0;
-            MainScenePart.Load();
+            ExampleScene.Load();
             ApplicationManager.Instance.AddInputBinding(new InputBinding { Command = new RelayCommand(_ => m_Undo++), InputGesture = new InputGesture(Key.Z, new[] { Key.LeftControl }) });
             ApplicationManager.Instance.AddInputBinding(new InputBinding { Command = new RelayCommand(_ => m_F++), InputGesture = new InputGesture(Key.F, new Key[0]) });
         }

@@ -6,6 +6,7 @@ using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.ViewModel;
 using NUnit.Framework;
 using UnityEngine;
+using UnityHost;
 
 namespace CalmeTro.ViewR.Unity.UI.Tests
 {
@@ -19,27 +20,27 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     {
         static readonly string Dae = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "assembly.dae");
 
-        MainScenePart m_Scene;
+        MainScene m_Scene;
         IImportViewModel m_Import;
         SceneViewModel m_SceneViewModel;
 
         [SetUp]
         public void SetUp()
         {
-            m_Scene = MainScenePart.Load();
-            m_Import = m_Scene.Resolve<IImportViewModel>();
-            m_SceneViewModel = m_Scene.Resolve<SceneViewModel>();
+            m_Scene = ExampleScene.Load();
+            m_Import = m_Scene.Container.Resolve<IImportViewModel>();
+            m_SceneViewModel = m_Scene.Container.Resolve<SceneViewModel>();
         }
 
         /// <summary>Imports assembly.dae through the view model and waits until SceneView shows it.</summary>
-        public static INodeViewModel ImportAssembly(MainScenePart scene)
+        public static INodeViewModel ImportAssembly(MainScene scene)
         {
-            scene.Resolve<IImportViewModel>().ImportFilePath = Dae;
-            MainScenePart.RunUntil(() => Shown(scene).Count(v => v.NodeViewModel.Name == "Left" || v.NodeViewModel.Name == "Right") == 2);
-            return scene.Resolve<SceneViewModel>().NodeViewModels.Last();
+            scene.Container.Resolve<IImportViewModel>().ImportFilePath = Dae;
+            ExampleScene.RunUntil(() => Shown(scene).Count(v => v.NodeViewModel.Name == "Left" || v.NodeViewModel.Name == "Right") == 2);
+            return scene.Container.Resolve<SceneViewModel>().NodeViewModels.Last();
         }
 
-        static NodeView[] Shown(MainScenePart scene) => scene.Scene.GetComponentsInChildren<NodeView>();
+        static NodeView[] Shown(MainScene scene) => scene.Scene.GetComponentsInChildren<NodeView>();
 
         // The scene as shown: each node's name, local position and vertex count, children in order.
         string Describe(Transform t)
@@ -73,16 +74,16 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         {
             ImportAssembly(m_Scene);
             string before = string.Join(";", m_Scene.Scene.transform.Cast<Transform>().Select(Describe));
-            string aml = Path.Combine(MainScenePart.Root, "scene-" + Guid.NewGuid().ToString("N") + ".aml");
-            var save = m_Scene.Resolve<ISaveViewModel>();
+            string aml = Path.Combine(ExampleScene.Root, "scene-" + Guid.NewGuid().ToString("N") + ".aml");
+            var save = m_Scene.Container.Resolve<ISaveViewModel>();
 
             save.FilePath = aml;
-            MainScenePart.RunUntil(() => !save.InProgress);
+            ExampleScene.RunUntil(() => !save.InProgress);
             Assert.That(File.Exists(aml));
 
             var firstRoot = m_SceneViewModel.NodeViewModels.Single();
             m_Import.LoadFilePath = aml;
-            MainScenePart.RunUntil(() => !m_Import.ImportActive && m_SceneViewModel.NodeViewModels.Count == 1 && m_SceneViewModel.NodeViewModels[0] != firstRoot
+            ExampleScene.RunUntil(() => !m_Import.ImportActive && m_SceneViewModel.NodeViewModels.Count == 1 && m_SceneViewModel.NodeViewModels[0] != firstRoot
                                          && Shown(m_Scene).Length == 4);
 
             Assert.That(string.Join(";", m_Scene.Scene.transform.Cast<Transform>().Select(Describe)), Is.EqualTo(before));
@@ -92,7 +93,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         [Test]
         public void ImporterFactory_PicksReaderByExtension_IgnoringCase_NullForUnknown()
         {
-            var factory = m_Scene.Resolve<ImporterFactory>();
+            var factory = m_Scene.Container.Resolve<ImporterFactory>();
 
             Assert.That(factory.Make("a/B.DAE"), Is.InstanceOf<ViewR.IO.Import.AutodeskFBX.ADFileReader>());
             Assert.That(factory.Make("b.aml"), Is.InstanceOf<ViewR.IO.AutomationML.Reader.AMLSceneFileReader>());

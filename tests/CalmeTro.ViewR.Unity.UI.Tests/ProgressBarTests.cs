@@ -15,8 +15,8 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         [Test]
         public void ProgressFromAWorkerThread_AppearsOnTheNextFrame_LatestValueClamped()
         {
-            var scene = MainScenePart.Load();
-            var bar = scene.Resolve<UIThreadSyncedProgressBar>();
+            var scene = ExampleScene.Load();
+            var bar = scene.Container.Resolve<UIThreadSyncedProgressBar>();
 
             Task.Run(() => { bar.IsEnabled = true; bar.Progress = 0.3f; bar.Progress = 1.7f; }).Wait();
             Assert.That(bar.gameObject.activeSelf, Is.False, "nothing changes off the main thread");
