@@ -35,8 +35,8 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         {
             CommandManager.ClearUndoHistory();
             m_Scene = ExampleScene.Load();
-            var interaction = m_Scene.Container.Resolve<IInteractionViewModel>();
-            interaction.IsTransformationSnapEnabled = false;
+            // Snapping is the player's setting (the config bundle's UserConfig): off unless a test turns it on.
+            m_Scene.Container.Resolve<IInteractionViewModel>().IsTransformationSnapEnabled = false;
             var file = ImportSaveTests.ImportAssembly(m_Scene);
             m_Right = ((INodeViewModel)file.Transform.Children[0]).Transform.Children.Cast<INodeViewModel>().Single(n => n.Name == "Right");
             m_User = m_Scene.Container.Resolve<ViewRUsers>().ViewPortUser;
@@ -136,7 +136,6 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
 
             Drag(new Vector3(-0.2f, 0, 0));
             Assert.That(m_Right.Transform.LocalPosition.x, Is.EqualTo(1.5f).Within(1e-4f), "less than one increment does not move");
-            interaction.IsTransformationSnapEnabled = false;
         }
 
         [Test]
