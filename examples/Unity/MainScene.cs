@@ -224,22 +224,13 @@ namespace UnityHost
         }
 
         // ServicesInstaller with its inspector fields: the environment (sun, grid, ambient occlusion,
-        // bloom), the powerwall rig, the start view model's manipulator and focus controller, the 360°
+        // bloom), the start view model's manipulator and focus controller, the 360°
         // recorder's progress bar, application interface and image sensor, and the collaboration's
         // scene objects and prefabs (inactive until a session starts).
         private ServicesInstaller BuildServices(GameObject context, GameObject cutplaneGo)
         {
             var objects = m_ServicesObjects = new GameObject("Services");
             var installer = m_ServicesInstaller = context.AddComponent<ServicesInstaller>();
-            var rig = Inactive("Powerwall");
-            var controllerGo = Child("Controller", rig);
-            Bind(controllerGo.AddComponent<SteamVRController>());
-            var controller = controllerGo.AddComponent<ControllerPresenter>();
-            rig.AddComponent<ControllerHandler>().Controller = controller;
-            rig.AddComponent<GizmoCameraHandler>();
-            var powerwall = rig.AddComponent<PowerwallView>();
-            powerwall.Viewport = Child("Viewport", rig);
-            Set(installer, "m_PowerwallView", powerwall);
             Set(installer, "m_AmbientOcclusionController", Effect<AmbientOcclusionController>(Child("AmbientOcclusion", objects)));
             Set(installer, "m_BloomController", Effect<BloomController>(Child("Bloom", objects)));
             Set(installer, "m_Grid", Grid);

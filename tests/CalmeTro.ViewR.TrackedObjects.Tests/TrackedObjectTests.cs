@@ -1,38 +1,20 @@
-using System;
 using System.IO;
 using System.Linq;
-using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.Data.Hierarchy;
+using CalmeTro.ViewR.Unity.Tests;
+using CalmeTro.ViewR.Unity.UI.ViewModel;
+using CalmeTro.ViewR.Unity.View;
 using NUnit.Framework;
-using SteamVR;
 using UnityEngine;
+using Application = CalmeTro.ViewR.Data.Hierarchy.Application;
 
 namespace CalmeTro.ViewR.TrackedObjects.Tests
 {
-    public class TrackedObjectTests
+    public class TrackedObjectTests : MainSceneFixture
     {
-        private ContentScene m_Scene;
-        private SteamVRHandler m_SteamVR;
-        private string m_Dir;
-
+        // One tracker of the scene's SteamVR switched on.
         [SetUp]
-        public void SetUp()
-        {
-            m_Scene = new ContentScene();
-            // The scene's SteamVR component, with one tracker switched on.
-            m_SteamVR = new GameObject("SteamVR").AddComponent<SteamVRHandler>();
-            m_SteamVR.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
-            m_Dir = Path.Combine(Path.GetTempPath(), "tracked-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_Dir);
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            m_Scene.Dispose();
-            UnityEngine.Object.DestroyImmediate(m_SteamVR.gameObject);
-            Directory.Delete(m_Dir, true);
-        }
+        public void SwitchOnATracker() => Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
         private static Node Tool(string trackerId)
         {
@@ -41,9 +23,16 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
             return node;
         }
 
-        private static void Frames(int n)
+        private NodeView ViewOf(INode node) =>
+            Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
+
+        // Adds a node to the open scene and runs frames until its view and component views are built.
+        private NodeView Show(INode node)
         {
-            for (int i = 0; i < n; i++) Engine.RunFrame(0.02f);
+            Container.Resolve<Application>().GetActiveScene().AddNode(node);
+            NodeView view = null;
+            RunUntil(() => (view = ViewOf(node)) != null && view.Components.Count >= node.Components.Count);
+            return view;
         }
 
         private static void AssertPose(Transform transform, Vector3 position, Quaternion rotation)
@@ -53,23 +42,31 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
         }
 
         [Test]
-        public void ATrackedObjectsPoseFollowsItsDeviceAndItsTrackerSurvivesAnAmlRoundTrip()
+        public void ATrackedNodesPoseFollowsItsTracker_AndItsTrackerSurvivesSavingAndLoading()
         {
-            var view = m_Scene.Show(Tool("LHR-0A1B"));
+            var view = Show(Tool("LHR-0A1B"));
             Frames(2);
             AssertPose(view.transform, new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
-            m_SteamVR.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
+            Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
             Frames(2);
             AssertPose(view.transform, new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
 
-            var path = Path.Combine(m_Dir, "cell.aml");
-            m_Scene.Save(path);
-            var loaded = m_Scene.Load(path).Nodes.Single();
+            // Saved and loaded back through the scene's save and import view models (AML).
+            var path = Path.Combine(Data, "cell.aml");
+            Directory.CreateDirectory(Data);
+            var save = Container.Resolve<ISaveViewModel>();
+            save.FilePath = path;
+            RunUntil(() => !save.InProgress);
+            var before = Container.Resolve<Application>().GetActiveScene();
+            Container.Resolve<IImportViewModel>().LoadFilePath = path;
+            RunUntil(() => Container.Resolve<Application>().GetActiveScene() != before);
+            var loaded = Container.Resolve<Application>().GetActiveScene().Nodes.Single();
             Assert.That(loaded.Components.OfType<TrackedObjectComponent>().Single().ID, Is.EqualTo("LHR-0A1B"));
-            m_SteamVR.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
+            RunUntil(() => ViewOf(loaded) != null);
+            Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
             Frames(2);
-            AssertPose(m_Scene.ViewOf(loaded).transform, new Vector3(0, 2, 0), Quaternion.identity);
+            AssertPose(ViewOf(loaded).transform, new Vector3(0, 2, 0), Quaternion.identity);
         }
 
         [Test]
@@ -77,7 +74,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
         {
             var node = Tool("LHR-FFFF");
             node.LocalPosition = new Data.Geometry.Vector3(0, 0, 3);
-            var view = m_Scene.Show(node);
+            var view = Show(node);
             var before = view.transform.position;
             Frames(3);
 

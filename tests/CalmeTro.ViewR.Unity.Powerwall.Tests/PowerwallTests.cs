@@ -1,75 +1,23 @@
-using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Reflection;
 using CalmeTro.AdvancedScreenToolkit;
 using CalmeTro.ViewR.Common.Devices;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.Tests;
 using CalmeTro.ViewR.Unity.VR;
-using CalmeTro.ViewR.Unity.VR.HmdConfiguration;
 using CalmeTro.ViewR.Unity.VR.Mode;
-using CalmeTro.ViewR.Unity.VR.PointerTool;
 using NUnit.Framework;
 using UnityEngine;
-using Zenject;
 
 namespace CalmeTro.ViewR.Unity.Powerwall.Tests
 {
-    public class PowerwallTests
+    public class PowerwallTests : MainSceneFixture
     {
-        // The tracked controller the device layer provides (no concrete one is in the project).
-        private class HandController : ControllerModelBase
-        {
-            public int Pulses;
-            public void Trigger(bool down) => m_triggerClick.ValueChanged?.Invoke(down);
-            public override void HapticPulse(float duration, float frequency, float amplitutde) => Pulses++;
-            protected override void Update() { }
-        }
-
-        private class Menu : MonoBehaviour, IImmersiveMenu
-        {
-            public bool IsEnabled { get; set; }
-        }
-
-        // The scene component that takes the tracking origin (none is in the project).
-        private class OriginWriter : MonoBehaviour, IOriginWriter
-        {
-            public Transform Origin;
-            public void SetOrigin(Transform transform) => Origin = transform;
-        }
-
-        private const string VisualizationLayer = "PowerwallVisualization";
-        private readonly List<GameObject> m_Objects = new List<GameObject>();
-        private string m_Data;
-
-        private GameObject Create(string name, Transform parent = null)
-        {
-            var go = new GameObject(name);
-            go.transform.SetParent(parent, false);
-            if (parent == null) m_Objects.Add(go);
-            return go;
-        }
-
-        [SetUp]
-        public void SetUp()
-        {
-            m_Data = Path.Combine(Path.GetTempPath(), "ViewRPowerwall" + System.Guid.NewGuid().ToString("N"));
-            Application.persistentDataPath = m_Data;
-            LayerMask.UserLayers[13] = VisualizationLayer;
-            Resources.Add("Prefabs/CalibrationActiveUI", Engine.CreatePrefab("CalibrationActiveUI"));
-            Resources.Add("Prefabs/TeleportLocation", Engine.CreatePrefab("TeleportLocation"));
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            foreach (var go in m_Objects)
-                Object.DestroyImmediate(go);
-            m_Objects.Clear();
-            Engine.RunFrame(0.02f);
-            if (Directory.Exists(m_Data))
-                Directory.Delete(m_Data, true);
-        }
+        // The powerwall controller's trigger, as SteamVR reports it to the controller model.
+        private static void Trigger(ControllerPresenter hand, bool down) =>
+            ((ControllerModelBase.ObserverableValue<bool>)typeof(ControllerModelBase).GetField("m_triggerClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .GetValue(hand.GetComponent<IController>())).ValueChanged?.Invoke(down);
 
         // Clip-space position of a world point, divided by w.
         private static Vector2 Project(Matrix4x4 m, Vector3 p)
@@ -91,48 +39,15 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
         }
 
         [Test]
-        public void CalibrationPutsTheMeasuredScreenIntoTheOffAxisProjectionFromTheEye()
+        public void CalibrationWithThreeTriggerPresses_PutsTheMeasuredScreenIntoTheOffAxisProjectionFromTheEye_AndSetsTheOrigin()
         {
-            // The powerwall user: the rig with the view, its viewport and the tracked controller.
-            var user = Create("PowerwallUser").AddComponent<ViewRUser>();
-            var rig = Create("Powerwall", user.transform);
-            var viewport = Create("Viewport", rig.transform);
-            var hand = Create("Controller", rig.transform);
-            var controller = hand.AddComponent<HandController>();
-            var pointer = hand.AddComponent<VRPointer>();
-            var ray = Engine.CreatePrefab("Ray");
-            ray.AddComponent<MeshRenderer>();
-            SetField(pointer, "m_RayPrefab", ray);
-            SetField(pointer, "m_vrPointerMat", new Material((Shader)null));
-            var presenter = hand.AddComponent<ControllerPresenter>();
-            SetField(presenter, "controllerModel", Create("Model", hand.transform));
-            SetField(presenter, "vrPointer", pointer);
-            Create("Menu", hand.transform).AddComponent<Menu>();
-            var controllerHandler = rig.AddComponent<ControllerHandler>();
-            controllerHandler.Controller = presenter;
-            controllerHandler.PowerwallIndicator = Engine.CreatePrefab("PowerwallIndicator");
-            var origin = rig.AddComponent<OriginWriter>();
-            var gizmoCameras = rig.AddComponent<GizmoCameraHandler>();
-            var view = rig.AddComponent<PowerwallView>();
-            view.Viewport = viewport;
-            view.Visu = Engine.CreatePrefab("PowerwallVisualization");
-            SetField(view, "m_visuLayer", VisualizationLayer);
-
-            // ServicesInstaller's powerwall bindings, and what the VR parts are injected with.
-            var container = new DiContainer();
-            container.Bind<IAdvancedLayoutHandler>().To<AdvancedLayoutHandler>().AsCached();
-            container.Bind<IPowerwallView>().To<PowerwallView>().FromInstance(view);
-            container.Bind<IScenePointer>().FromInstance(new ScenePointer(null, 0, 0));
-            container.Bind<IPointerTool>().To<SinglePointerTool>().AsSingle();
-            container.Bind<IVRPointerEventSystem>().To<PointerEventSystem>().AsSingle();
-            container.Bind<HmdConfig>().FromInstance(new HmdConfig());
-            var hmdUser = Create("HMDUser").AddComponent<ViewRUser>();
-            hmdUser.UserHead = Create("Head", hmdUser.transform);
-            container.Bind<ViewRUser>().WithId("HMDUser").FromInstance(hmdUser);
-            container.Bind<IController>().FromInstance(controller);
-            container.InjectGameObject(user.gameObject);
-            var layout = container.Resolve<IAdvancedLayoutHandler>();
-            var powerwall = container.Resolve<IPowerwallView>();
+            // The powerwall user's rig in the main scene, with its tracked controller.
+            var rig = Scene.Powerwall.gameObject;
+            var hand = rig.GetComponent<ControllerHandler>().Controller;
+            var user = Container.ResolveId<ViewRUser>("PowerwallUser");
+            Assert.AreSame(user, rig.GetComponentInParent<ViewRUser>());
+            var layout = Container.Resolve<IAdvancedLayoutHandler>();
+            var powerwall = Container.Resolve<IPowerwallView>();
 
             // The settings the powerwall service sets: mono 2-D, eye height 1.7, 2.5 before the wall.
             layout.AdvancedScreenMode = AdvancedScreenMode.AdvancedMono2D;
@@ -140,23 +55,23 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
             layout.ViewDistance = 2.5f;
             Engine.RunFrame(0.02f);
 
-            // Nothing saved yet: calibration starts.
+            // Nothing saved yet: the control port's StartPowerwall starts calibration.
             powerwall.LoadOrCalibrateViewport();
             Assert.IsTrue(powerwall.PlacementActive);
-            Assert.IsInstanceOf<PowerwallCalibrationMode>(presenter.ModeController.CurrentMode);
+            Assert.IsInstanceOf<PowerwallCalibrationMode>(hand.ModeController.CurrentMode);
 
             // The controller is held to the wall's top-left, bottom-left and bottom-right corners.
             foreach (var corner in new[] { new Vector3(-2f, 2f, 3f), new Vector3(-2f, 0f, 3f), new Vector3(2f, 0f, 3f) })
             {
                 hand.transform.localPosition = corner;
-                controller.Trigger(true);
-                controller.Trigger(false);
+                Trigger(hand, true);
+                Trigger(hand, false);
             }
             Assert.IsFalse(powerwall.PlacementActive);
-            Assert.IsInstanceOf<DefaultMode>(presenter.ModeController.CurrentMode);
+            Assert.IsInstanceOf<DefaultMode>(hand.ModeController.CurrentMode);
             Assert.IsNotNull(user.UserHead.GetComponent<AdvancedScreen>(), "the screen stands in for the user's head");
-            Assert.AreSame(rig.transform, origin.Origin);
-            Assert.IsTrue(File.Exists(Path.Combine(m_Data, "Config", "AdvancedLayout")));
+            Assert.AreSame(rig.transform, rig.GetComponent<OriginWriter>().Origin, "the scene origin taken from the powerwall frame");
+            Assert.IsTrue(File.Exists(Path.Combine(Data, "Config", "AdvancedLayout")));
 
             Engine.RunFrame(0.02f);
             Engine.RunFrame(0.02f);
@@ -179,20 +94,6 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
             var loaded = new AdvancedLayoutHandler();
             Assert.That(loaded.AdvancedLayoutModel.AdvancedScreenModel.Center, Is.EqualTo(new Vector3(0f, 1f, 3f)));
             Assert.That(loaded.AdvancedScreenMode, Is.EqualTo(AdvancedScreenMode.Mono));
-        }
-
-        private static void SetField(object target, string name, object value)
-        {
-            for (var type = target.GetType(); type != null; type = type.BaseType)
-            {
-                var field = type.GetField(name, BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public | BindingFlags.DeclaredOnly);
-                if (field != null)
-                {
-                    field.SetValue(target, value);
-                    return;
-                }
-            }
-            throw new System.ArgumentException(name);
         }
     }
 }

@@ -1,31 +1,28 @@
 using System;
-using System.Collections.Generic;
+using CalmeTro.ViewR.Unity.Tests;
 using NUnit.Framework;
 
 namespace CalmeTro.VoiceRecognition.Tests
 {
-    public class VoiceCommandTests
+    public class VoiceCommandTests : MainSceneFixture
     {
         [Test]
-        public void RecognisedKeywordRunsItsCommand()
+        public void ASpokenKeywordRunsTheScenesCommandItNames()
         {
-            var recognizer = new MicrosoftKeywordRecognizer();
-            var handler = new VoiceCommandHandler(recognizer);
-            var ran = new List<string>();
-            handler.AddKeyword("Next Camera", k => ran.Add("next:" + k));
-            handler.AddKeyword("Undo", k => ran.Add("undo:" + k));
-            handler.StartRecognition();
-            Assert.That(recognizer.KeywordRecognizer.Keywords, Is.EqualTo(new[] { "Next Camera", "Undo" }));
+            var recognizer = ((MicrosoftKeywordRecognizer)Scene.VoiceCommands.KeywordRecognizer).KeywordRecognizer;
+            Assert.That(recognizer.IsRunning, "listening from the scene's start");
+            Assert.That(recognizer.Keywords, Has.Member("Toggle Cutplane"));
 
             // The microphone hears phrases; case does not matter, unknown phrases run nothing.
-            recognizer.KeywordRecognizer.RaisePhraseRecognized("next camera");
-            recognizer.KeywordRecognizer.RaisePhraseRecognized("Redo");
-            Assert.That(ran, Is.EqualTo(new[] { "next:next camera" }));
+            recognizer.RaisePhraseRecognized("toggle cutplane");
+            recognizer.RaisePhraseRecognized("Redo");
+            Assert.That(Scene.Cutplane.CutplaneIsActive, "the main view model's cut plane command ran");
+            recognizer.RaisePhraseRecognized("Toggle Cutplane");
+            Assert.That(Scene.Cutplane.CutplaneIsActive, Is.False);
 
-            var stopped = recognizer.KeywordRecognizer;
-            handler.StopRecognition();
-            stopped.RaisePhraseRecognized("Undo");
-            Assert.That(ran.Count, Is.EqualTo(1));
+            Scene.VoiceCommands.StopRecognition();
+            recognizer.RaisePhraseRecognized("Toggle Cutplane");
+            Assert.That(Scene.Cutplane.CutplaneIsActive, Is.False);
         }
 
         [Test]
