@@ -23,7 +23,7 @@ namespace UnityHost
         /// <summary>The powerwall user's rig.</summary>
         public PowerwallView Powerwall;
         /// <summary>SteamVR's trackers, which tracked nodes follow.</summary>
-        public SteamVRHandler SteamVR;
+        public SteamVRHandler SteamVRTrackers;
         /// <summary>081's voice commands of the scene.</summary>
         public VoiceCommandHandler VoiceCommands;
 
@@ -62,7 +62,7 @@ namespace UnityHost
             Set(Powerwall, "m_visuLayer", "PowerwallVisualization");
             Set(m_ServicesInstaller, "m_PowerwallView", Powerwall);
 
-            SteamVR = new GameObject("SteamVR").AddComponent<SteamVRHandler>();
+            SteamVRTrackers = new GameObject("SteamVR").AddComponent<SteamVRHandler>();
 
             VoiceCommands = new VoiceCommandHandler(new MicrosoftKeywordRecognizer());
             VoiceCommands.AddKeyword("Toggle Cutplane", k => MainViewModel.ToggleCutplaneCommand.Execute(MainViewModel));

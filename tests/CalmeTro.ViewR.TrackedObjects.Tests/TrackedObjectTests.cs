@@ -14,7 +14,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
     {
         // One tracker of the scene's SteamVR switched on.
         [SetUp]
-        public void SwitchOnATracker() => Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
+        public void SwitchOnATracker() => Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
         private static Node Tool(string trackerId)
         {
@@ -48,7 +48,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
             Frames(2);
             AssertPose(view.transform, new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
-            Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
+            Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
             Frames(2);
             AssertPose(view.transform, new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
 
@@ -64,7 +64,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
             var loaded = Container.Resolve<Application>().GetActiveScene().Nodes.Single();
             Assert.That(loaded.Components.OfType<TrackedObjectComponent>().Single().ID, Is.EqualTo("LHR-0A1B"));
             RunUntil(() => ViewOf(loaded) != null);
-            Scene.SteamVR.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
+            Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
             Frames(2);
             AssertPose(ViewOf(loaded).transform, new Vector3(0, 2, 0), Quaternion.identity);
         }
