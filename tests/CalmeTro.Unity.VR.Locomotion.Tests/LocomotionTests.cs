@@ -1,102 +1,55 @@
 using CalmeTro.Unity.VR.Locomotion.Methods;
-using CalmeTro.Unity.VR.Locomotion.Visualization;
+using CalmeTro.ViewR.Common.Devices;
 using NUnit.Framework;
 using UnityEngine;
+using UnityHost.Tests;
 
 namespace CalmeTro.Unity.VR.Locomotion.Tests
 {
-    public class LocomotionTests
+    /// <summary>The HMD user's locomotion in the main scene, through the right hand controller.</summary>
+    public class LocomotionTests : MainSceneRig
     {
-        private class FastHoverState : HoverState
+        [Test]
+        public void TrackpadPress_TeleportsTheHmdUserToTheMarker()
         {
-            public FastHoverState() : base(null, false) { }
-        }
+            var user = Scene.UserParents[0].transform;
+            var hand = Hand(DeviceIdentifier.RightHand);
+            // 1 m above the floor, aimed forward and 45 degrees up; the head stands 0.3 m to the side.
+            hand.transform.localPosition = new Vector3(0f, 1f, 0f);
+            hand.transform.localRotation = Quaternion.Euler(-45f, 0f, 0f);
+            Scene.UserHeads[0].transform.localPosition = new Vector3(0.3f, 1.6f, 0f);
 
-        private GameObject m_Frame;
-        private Transform m_Controller;
-        private LocomotionController m_Locomotion;
+            hand.SetButton(ControllerInputIdentifier.TrackpadClick, true);
+            Frames(1);
+            var marker = hand.transform.Find("TeleportLocation");
+            Assert.That(marker.gameObject.activeSelf, "the marker shows where the arc meets the floor");
+            Vector3 target = marker.position;
+            Assert.That(target.z, Is.InRange(10.9f, 11.3f), "the arc from 1 m at the presenter's 10 m/s lands about 11.1 m ahead");
+            hand.SetButton(ControllerInputIdentifier.TrackpadClick, false);
 
-        // A play space (the frame) holding the head and the controller that carries the locomotion.
-        private void CreateRig()
-        {
-            m_Frame = new GameObject("Frame");
-            var head = new GameObject("Head").transform;
-            head.SetParent(m_Frame.transform);
-            head.localPosition = new Vector3(0f, 1.6f, 0f);
-            m_Controller = new GameObject("Controller").transform;
-            m_Controller.SetParent(m_Frame.transform);
-            m_Controller.localPosition = new Vector3(0f, 1f, 0f);
-            m_Locomotion = m_Controller.gameObject.AddComponent<LocomotionController>();
-            m_Locomotion.Frame = m_Frame.transform;
-            m_Locomotion.UserHead = head;
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            Object.DestroyImmediate(m_Frame);
+            Assert.That(Vector3.Distance(Scene.UserHeads[0].transform.position, new Vector3(target.x, 1.6f, target.z)), Is.LessThan(0.01f),
+                "the user stands with the head above the marker");
+            Assert.That(user.position.y, Is.EqualTo(0f).Within(1e-3f));
+            Assert.IsFalse(marker.gameObject.activeSelf);
         }
 
         [Test]
-        public void HoverMovesTheFrameAndEveryMethodGoesThroughDefault()
+        public void HoverChosenInTheMenu_MovesTheUserWithTheHand_AndNoOtherMethodStartsMeanwhile()
         {
-            CreateRig();
-            m_Locomotion.AddLocomotionState(new HoverState(null, false));
-            m_Locomotion.AddLocomotionState(new FastHoverState());
-            Engine.RunFrame(0.01f);   // Start: default state, pending states wired
+            var hand = Hand(DeviceIdentifier.RightHand);
+            var locomotion = (LocomotionController)Scene.HmdControllers[1].LocomotionController;
+            Menu(hand, "Navigation Selection");
+            Menu(hand, "Hover");
+            Press(hand, ControllerInputIdentifier.MenuButton);
 
-            Assert.IsTrue(m_Locomotion.TryActivateLocomotion<HoverState>());
-            Assert.IsTrue(m_Locomotion.LocomotionActive);
-            Assert.IsFalse(m_Locomotion.TryActivateLocomotion<FastHoverState>(), "no transition between two methods");
-
-            m_Controller.localPosition += new Vector3(0f, 0f, 0.1f);
-            Engine.RunFrame(0.01f);
-            // offset 0.1 as speed and direction, speed 100 * deltaTime = 1: 0.1 * 0.1 forward
-            Assert.AreEqual(0.01f, m_Frame.transform.position.z, 1e-5f);
-            Assert.AreEqual(0f, m_Frame.transform.position.y, 1e-5f);
-
-            Assert.IsTrue(m_Locomotion.TryDeactivateLocomotion());
-            Assert.IsFalse(m_Locomotion.LocomotionActive);
-            m_Locomotion.LocomotionAllowed = false;
-            Assert.IsFalse(m_Locomotion.TryActivateLocomotion<FastHoverState>());
-        }
-
-        [Test]
-        public void TeleportMovesTheFrameToTheAimedFloorOnRelease()
-        {
-            var marker = Engine.CreatePrefab("TeleportLocation");
-            var ring = new GameObject("InnerRing");
-            ring.transform.SetParent(marker.transform);
-            ring.AddComponent<SpriteRenderer>();
-            Resources.Add("Prefabs/TeleportLocation", marker);
-            var floor = GameObject.CreatePrimitive(PrimitiveType.Cube);
-            floor.transform.localScale = new Vector3(40f, 1f, 40f);
-            floor.transform.position = new Vector3(0f, -0.5f, 0f);
-            try
-            {
-                CreateRig();
-                var line = new CurvedLine(m_Controller, 5f);
-                m_Locomotion.AddLocomotionState(new TeleportationState(line));
-                Engine.RunFrame(0.01f);
-                // aim forward and 45 degrees up
-                m_Controller.localRotation = Quaternion.Euler(-45f, 0f, 0f);
-
-                Assert.IsTrue(m_Locomotion.TryActivateLocomotion<TeleportationState>());
-                Engine.RunFrame(0.01f);
-                Assert.IsTrue(line.Visible);
-                Assert.IsTrue(m_Locomotion.TryDeactivateLocomotion());
-
-                // The arc from 1 m height at 5 m/s lands about 3.2 m ahead; the head keeps its offset.
-                Vector3 landed = m_Frame.transform.position;
-                Assert.AreEqual(0f, landed.y, 1e-3f);
-                Assert.AreEqual(0f, landed.x, 1e-3f);
-                Assert.That(landed.z, Is.InRange(3.0f, 3.4f));
-                Assert.IsFalse(line.Visible);
-            }
-            finally
-            {
-                Object.DestroyImmediate(floor);
-            }
+            hand.SetButton(ControllerInputIdentifier.TrackpadClick, true);
+            Assert.IsFalse(locomotion.TryActivateLocomotion<TeleportationState>(), "no transition between two methods");
+            hand.transform.localPosition += new Vector3(0f, 0f, 0.1f);
+            Frames(1);
+            // offset 0.1 as speed and direction, speed 100 * deltaTime = 2: 0.1 * 0.2 forward
+            Assert.AreEqual(0.02f, Scene.UserParents[0].transform.position.z, 1e-4f);
+            hand.SetButton(ControllerInputIdentifier.TrackpadClick, false);
+            Assert.IsFalse(locomotion.LocomotionActive);
         }
     }
 }
