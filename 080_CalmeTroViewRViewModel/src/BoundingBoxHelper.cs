@@ -22,8 +22,8 @@ namespace CalmeTro.ViewR.ViewModel {
             if (compositeItem != null) {
                 var boundingBoxProvider = compositeItem.ComponentContainer.GetComponentOfType<IBoundingBoxProvider>();
                 if (boundingBoxProvider != null) {
-                    Vector3 localPosition = transformable.Transform.TransformVector(boundingBoxProvider.BoundingBox.Center, Space.Local, space);
-                    Vector3 localScale = transformable.Transform.TransformVector(boundingBoxProvider.BoundingBox.Size, Space.Local, space);
+                    Vector3 localPosition = transformable.Transform.TransformVector(boundingBoxProvider.BoundingBox.Center, Space.Object, space);
+                    Vector3 localScale = transformable.Transform.TransformVector(boundingBoxProvider.BoundingBox.Size, Space.Object, space);
 
                     boundingBoxes.Add(new BoundingBox(transformable.Transform.GetWorldPosition() + localPosition, localScale));
                 }

@@ -91,7 +91,6 @@ namespace UnityHost
             foreach (var shader in new[] { "SYNEVELStandardOpaque", "SYNEVELStandardTransparent", "SYNEVELRoughnessOpaque", "SYNEVELRoughnessTransparent", "SYNEVELGlow" })
                 Resources.Add("Shaders/" + shader, Shader.Find(shader));
             Resources.Add("Materials/OpenCascadeColors", new Material(Shader.Find("Standard")) { name = "OpenCascadeColors" });
-            Resources.Add("UI/HierarchyLayer", HierarchyLayerPrefab());
 
             var coreData = ScriptableObject.CreateInstance<CoreData>();
             coreData.ApplicationType = ApplicationType.DeviceDependentVR;
@@ -287,31 +286,6 @@ namespace UnityHost
             sensor.CaptureCamera = sensor.gameObject.AddComponent<Camera>();
             sensor.TargetTransform = head.transform;
             return sensor;
-        }
-
-        // Resources/UI/HierarchyLayer: a layer's row (arrow, state icon, text, background; blank
-        // sprites), its opened child layers follow it.
-        private static GameObject HierarchyLayerPrefab()
-        {
-            var prefab = Engine.CreatePrefab("HierarchyLayer");
-            prefab.AddComponent<RectTransform>();
-            var layer = prefab.AddComponent<HierarchyViewLayer>();
-            var row = new GameObject("Row", typeof(RectTransform));
-            row.transform.SetParent(prefab.transform);
-            ((RectTransform)row.transform).sizeDelta = new Vector2(200, 20);
-            var text = new GameObject("Text", typeof(RectTransform)).AddComponent<HierarchyViewLayerText>();
-            text.transform.SetParent(row.transform);
-            Set(text, "m_text", text.gameObject.AddComponent<Text>());
-            Set(layer, "m_text", text);
-            foreach (var image in new[] { "m_arrow", "m_activeStateImage", "m_background" })
-            {
-                var go = new GameObject(image, typeof(RectTransform));
-                go.transform.SetParent(row.transform);
-                Set(layer, image, go.AddComponent<Image>());
-            }
-            Set(layer, "m_visibleSprite", new Sprite());
-            Set(layer, "m_hiddenSprite", new Sprite());
-            return prefab;
         }
 
         // A Zenject Binding component: the scene's container gets the component as its interfaces.

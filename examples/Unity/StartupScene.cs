@@ -1,7 +1,8 @@
 // ViewR's startup scene (build index 0) as the Unity scene holds it: the SceneContext with
 // LicenseInstallerStartup, the splash (StartupSequence with its three canvas groups and detail
 // text, LoadingIcon), the missing-licence window (inactive until the licence step) with its
-// buttons wired to the window, and the TweenEngineUpdater that drives the fades.
+// buttons wired to the window, the TweenEngineUpdater that drives the fades and the
+// LoggerUnityAppender (SmartLog to the console).
 using System.Reflection;
 using CalmeTro.ViewR.Unity.Interfaces;
 using CalmeTro.ViewR.Unity.Scenes.Startup;
@@ -58,6 +59,7 @@ namespace UnityHost
             Set(sequence, "m_detailText", s.Detail);
 
             new GameObject("TweenEngineUpdater").AddComponent<TweenEngineUpdater>();
+            new GameObject("Logger").AddComponent<LoggerUnityAppender>();
 
             var context = new GameObject("SceneContext");
             var installer = context.AddComponent<LicenseInstallerStartup>();

@@ -16,9 +16,24 @@ namespace UnityEngine.Events
     public class UnityEvent
     {
         [NonSerialized] readonly List<UnityAction> m_Calls = new List<UnityAction>();
+        // The event's entries in a scene or prefab (On Click): a copy of the prefab calls its own copy of the target.
+        [SerializeField] List<PersistentCall> m_PersistentCalls = new List<PersistentCall>();
         public void AddListener(UnityAction call) => m_Calls.Add(call);
         public void RemoveListener(UnityAction call) => m_Calls.Remove(call);
-        public void Invoke() { foreach (var c in m_Calls.ToArray()) c(); }
+        /// <summary>Host side: an entry as the scene or prefab holds it (the editor's UnityEventTools.AddPersistentListener).</summary>
+        public void AddPersistentListener(UnityAction call) => m_PersistentCalls.Add(new PersistentCall { Target = (Object)call.Target, Method = call.Method.Name });
+        public void Invoke()
+        {
+            foreach (var p in m_PersistentCalls.ToArray()) p.Target.GetType().GetMethod(p.Method, Type.EmptyTypes).Invoke(p.Target, null);
+            foreach (var c in m_Calls.ToArray()) c();
+        }
+    }
+
+    [Serializable]
+    internal sealed class PersistentCall
+    {
+        public Object Target;
+        public string Method;
     }
 
     [Serializable]

@@ -1,61 +1,34 @@
 using System;
 using System.IO;
 using System.Linq;
-using CalmeTro.ViewR.Content.Tests;
-using CalmeTro.ViewR.Data.Hierarchy;
-using CalmeTro.ViewR.IO.Import;
 using CalmeTro.ViewR.IO.PointCloud.Ply;
+using CalmeTro.ViewR.Unity.Setup.Tests;
+using CalmeTro.ViewR.Unity.UI.ViewModel;
+using CalmeTro.ViewR.Unity.View;
 using NUnit.Framework;
 using UnityEngine;
+using Application = CalmeTro.ViewR.Data.Hierarchy.Application;
 
 namespace CalmeTro.ViewR.IO.PointCloud.Tests
 {
-    public class PointCloudTests
+    /// <summary>Point clouds in the main scene: imported, shown, saved and loaded through its view models.</summary>
+    public class PointCloudTests : MainSceneFixture
     {
-        private static readonly string Ply = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "three-points.ply");
+        private static readonly string Ply = Path.Combine(Dir, "Data", "three-points.ply");
         private static readonly Vector3[] Points = { new Vector3(0, 0, 0), new Vector3(1, 0, 0.5f), new Vector3(0, 2, -1) };
         private static readonly Color32[] Colours = { new Color32(255, 0, 0, 255), new Color32(0, 255, 0, 255), new Color32(0, 0, 255, 255) };
 
-        private ContentScene m_Scene;
-        private GameObject m_Importer;
         private string m_Dir;
-
-        /// <summary>74's ImporterFactory: the scene's point cloud importer for point cloud files.</summary>
-        private class ImporterFactory : IFileReaderFactory
-        {
-            public IFileReader Make(string filepath) => PointCloudImporterBase.Instance;
-        }
-
-        private class ReaderSettings : IFileReaderSettings
-        {
-            public float Scale => 1;
-            public string[] Settings => new string[0];
-        }
-
-        private class Responder : ILoadFileResponder
-        {
-            public bool? Success;
-            public void RespondSuccess() => Success = true;
-            public void RespondFailure() => Success = false;
-            public void ReportProgress(float value) { }
-        }
 
         [SetUp]
         public void SetUp()
         {
-            m_Scene = new ContentScene();
-            m_Importer = new GameObject("PointCloudImporter", typeof(PlyPointCloudImporter));
             m_Dir = Path.Combine(Path.GetTempPath(), "pointcloud-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_Dir);
         }
 
         [TearDown]
-        public void TearDown()
-        {
-            m_Scene.Dispose();
-            UnityEngine.Object.DestroyImmediate(m_Importer);
-            Directory.Delete(m_Dir, true);
-        }
+        public void TearDown() => Directory.Delete(m_Dir, true);
 
         private static void AssertPoints(Mesh mesh)
         {
@@ -64,29 +37,28 @@ namespace CalmeTro.ViewR.IO.PointCloud.Tests
             Assert.That(mesh.colors32, Is.EqualTo(Colours));
         }
 
-        private Mesh ShownMesh(INode node) =>
-            m_Scene.ViewOf(node).GetComponent<PointCloudComponentView>().transform.Find("PointCloudMesh").GetComponent<MeshFilter>().sharedMesh;
+        private NodeView ShownCloud(NodeView other = null)
+        {
+            NodeView view = null;
+            RunUntil(() => (view = View("PointCloud")) != null && view != other && view.GetComponent<PointCloudComponentView>() != null);
+            return view;
+        }
+
+        private static Mesh ShownMesh(NodeView view) => view.transform.Find("PointCloudMesh").GetComponent<MeshFilter>().sharedMesh;
 
         [Test]
         public void APlyFileImportsAsAPointCloudWithItsPointsAndColoursAndSurvivesAnAmlRoundTrip()
         {
-            var responder = new Responder();
-            new ImportFileCommand(new FileProcessor(new ImporterFactory(), new NodeScaler(new MeshScaler())), m_Scene.Application,
-                new LoadFileRequest(Ply, new ReaderSettings()), responder).Execute();
-            ContentScene.RunUntil(() => responder.Success != null);
-            Assert.That(responder.Success, Is.True);
-            var node = m_Scene.Application.GetActiveScene().Nodes.SelectMany(n => n.Children).Single(n => n.Name == "PointCloud");
-            ContentScene.RunUntil(() => m_Scene.ViewOf(node)?.GetComponent<PointCloudComponentView>() != null);
-            AssertPoints(ShownMesh(node));
-            var part = m_Scene.ViewOf(node).transform.Find("PointCloudMesh");
-            Assert.That(part.GetComponent<MeshRenderer>().sharedMaterial.GetFloat("_Size"), Is.EqualTo(8f), "the component's default point size");
+            Container.Resolve<IImportViewModel>().ImportFilePath = Ply;
+            var view = ShownCloud();
+            AssertPoints(ShownMesh(view));
+            Assert.That(view.transform.Find("PointCloudMesh").GetComponent<MeshRenderer>().sharedMaterial.GetFloat("_Size"), Is.EqualTo(8f), "the component's default point size");
 
-            var path = Path.Combine(m_Dir, "site.aml");
-            m_Scene.Save(path);
+            SaveAndLoad(Path.Combine(m_Dir, "site.aml"));
             Assert.That(File.Exists(Path.Combine(m_Dir, "site_pointcloud_lib", "three-points_0.ply")));
-            var loaded = m_Scene.Load(path).Nodes.Single().Children.Single();
 
-            var component = loaded.Components.OfType<PointCloudComponent>().Single();
+            var loaded = ShownCloud(view);
+            var component = loaded.NodeViewModel.Node.Components.OfType<PointCloudComponent>().Single();
             Assert.That((component.PointSize, component.IsEnabled), Is.EqualTo((8f, true)));
             AssertPoints(ShownMesh(loaded));
         }
@@ -117,13 +89,11 @@ namespace CalmeTro.ViewR.IO.PointCloud.Tests
         {
             var broken = Path.Combine(m_Dir, "broken.ply");
             File.WriteAllText(broken, "ply\nformat ascii 1.0\nend_header\n");
-            var responder = new Responder();
-            new ImportFileCommand(new FileProcessor(new ImporterFactory(), new NodeScaler(new MeshScaler())), m_Scene.Application,
-                new LoadFileRequest(broken, new ReaderSettings()), responder).Execute();
-            ContentScene.RunUntil(() => responder.Success != null);
+            var import = Container.Resolve<IImportViewModel>();
+            import.ImportFilePath = broken;
+            RunUntil(() => !import.ImportActive);
 
-            Assert.That(responder.Success, Is.False);
-            Assert.That(m_Scene.Application.GetActiveScene().Nodes, Is.Empty);
+            Assert.That(Container.Resolve<Application>().GetActiveScene().Nodes, Is.Empty);
         }
     }
 }

@@ -1,35 +1,40 @@
 using System;
 using System.IO;
 using System.Linq;
-using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Data.Spline;
+using CalmeTro.ViewR.Unity.Setup.Tests;
+using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.Utils;
+using CalmeTro.ViewR.Unity.View;
 using NUnit.Framework;
 using UnityEngine;
+using Application = CalmeTro.ViewR.Data.Hierarchy.Application;
 using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 
 namespace CalmeTro.ViewR.IO.Spline.Tests
 {
-    public class SplineTests
+    /// <summary>Splines in the main scene: added, imported, shown, saved and loaded through its view models.</summary>
+    public class SplineTests : MainSceneFixture
     {
-        private ContentScene m_Scene;
         private string m_Dir;
         private readonly COSConverter m_Converter = new COSConverter();
 
         [SetUp]
         public void SetUp()
         {
-            m_Scene = new ContentScene();
             m_Dir = Path.Combine(Path.GetTempPath(), "spline-tests-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_Dir);
         }
 
         [TearDown]
-        public void TearDown()
+        public void TearDown() => Directory.Delete(m_Dir, true);
+
+        private SplineComponentView ShownSpline(string name, NodeView other = null)
         {
-            m_Scene.Dispose();
-            Directory.Delete(m_Dir, true);
+            NodeView view = null;
+            RunUntil(() => (view = View(name)) != null && view != other && view.GetComponent<SplineComponentView>() != null);
+            return view.GetComponent<SplineComponentView>();
         }
 
         private static Node Rail(params ControlPoint[] points)
@@ -75,7 +80,8 @@ namespace CalmeTro.ViewR.IO.Spline.Tests
         {
             ViewRVector3 a = new ViewRVector3(0, 0, 0), b = new ViewRVector3(1, 2, 0), c = new ViewRVector3(2, 0, 1);
             var node = Rail(new ControlPoint(a.x, a.y, a.z, 1), new ControlPoint(b.x, b.y, b.z, 1), new ControlPoint(c.x, c.y, c.z, 1));
-            var view = m_Scene.Show(node).GetComponent<SplineComponentView>();
+            Container.Resolve<Application>().GetActiveScene().AddNode(node);
+            var view = ShownSpline("Rail");
 
             AssertCurve(view, a, b, c);
             var handles = view.GetComponentsInChildren<SplineControlPointManipulator>(true).OrderBy(h => h.MyControlPointIndex);
@@ -85,13 +91,25 @@ namespace CalmeTro.ViewR.IO.Spline.Tests
             var moved = new ViewRVector3(1, 3, -1);
             view.SetControlPointPosition(moved, 1);
             AssertCurve(view, a, moved, c);
-            var path = Path.Combine(m_Dir, "track.aml");
-            m_Scene.Save(path);
-            var loaded = m_Scene.Load(path).Nodes.Single();
+            SaveAndLoad(Path.Combine(m_Dir, "track.aml"));
 
-            var loadedView = m_Scene.ViewOf(loaded).GetComponent<SplineComponentView>();
+            var loadedView = ShownSpline("Rail", view.GetComponent<NodeView>());
             Assert.That(loadedView.SplineData.ControlPoints.Select(p => p.GetPosition()), Is.EqualTo(new[] { a, moved, c }));
             AssertCurve(loadedView, a, moved, c);
+        }
+
+        [Test]
+        public void AStepFileHoldingASplineIsShownWithItsCurveAndPickMesh()
+        {
+            Container.Resolve<IImportViewModel>().ImportFilePath = Path.Combine(Dir, "Data", "rail.step");
+            RunUntil(() => Views().Any(v => v.GetComponent<SplineComponentView>() != null));
+            var view = Views().Select(v => v.GetComponent<SplineComponentView>()).Single(v => v != null);
+
+            Assert.That(view.SplineData.ControlPoints.Select(p => p.GetPosition()),
+                Is.EqualTo(new[] { new ViewRVector3(0, 0, 0), new ViewRVector3(0.1f, 0.2f, 0), new ViewRVector3(0.3f, 0.2f, 0.1f), new ViewRVector3(0.4f, 0, 0.1f) }).Using<ViewRVector3>((a, b) => (a - b).Magnitude() < 1e-5f),
+                "the file's control points in metres");
+            Assert.That(view.LineRenderer.positionCount, Is.GreaterThan(2));
+            Assert.That(view.GetComponent<MeshFilter>().sharedMesh.vertexCount, Is.GreaterThan(0));
         }
 
         [Test]
