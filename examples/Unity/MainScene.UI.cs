@@ -3,7 +3,8 @@
 // font; blank), the hierarchy panel's row prefab (its arrow and eye are buttons with the On Click
 // entries of the prefab), and the scene's LoggerUnityAppender (SmartLog to the console),
 // TweenEngineUpdater (the panels' tweens) and ConfigurationManager with its UI configuration file
-// (StreamingAssets/Config/UIConfig.aml: the progress bar bound to MainViewModel).
+// (StreamingAssets/Config/UIConfig.aml: the progress bar bound to MainViewModel), the desktop
+// canvas's CanvasController, the environment's skybox and reflection probe overwrites.
 using System.Linq;
 using CalmeTro.ViewR.Unity.Configuration;
 using CalmeTro.ViewR.Unity.Interfaces;
@@ -17,6 +18,7 @@ namespace UnityHost
     public sealed partial class MainScene
     {
         public ConfigurationManager Configuration;
+        public CanvasController Canvas;
 
         static partial void AddUIResources()
         {
@@ -40,6 +42,21 @@ namespace UnityHost
             Configuration.MainViewModel = MainViewModel;
             Configuration.ApplicationManager = Object.FindObjectOfType<ApplicationManager>();
             Configuration.ProgressBar = m_MainInstaller.UIThreadProgressBar;
+
+            // The desktop canvas (header, body, footer) and the environment that follows CoreData's
+            // skybox and cube map.
+            var canvas = new GameObject("DesktopCanvas", typeof(RectTransform));
+            Canvas = canvas.AddComponent<CanvasController>();
+            foreach (var (part, height) in new[] { ("m_header", 60f), ("m_body", 0f), ("m_footer", 40f) })
+            {
+                var rect = Child(part.Substring(2), canvas).AddComponent<RectTransform>();
+                rect.sizeDelta = new Vector2(100, height);
+                Set(Canvas, part, rect);
+            }
+            Set(Canvas, "m_objectsToHideWhenNoUI", new GameObject[0]);
+            var environment = new GameObject("Environment");
+            environment.AddComponent<SkyboxOverwrite>();
+            environment.AddComponent<ReflectionProbeOverwrite>();
         }
 
         // Resources/UI/HierarchyLayer: a layer's row (arrow, state icon, text, background; blank
