@@ -62,8 +62,7 @@ namespace UnityHost
             Set(ui, "m_DeltaTexts", texts.Skip(1).ToArray());
             Resources.Add("Prefabs/MeasurementSegment", segment);
 
-            // The controller menu's icon sheet (UIEntry "Sprites/UI/UISprites[n]") and colours.
-            Resources.Add("Sprites/UI/UISprites", Enumerable.Range(0, 8).Select(i => (Object)new Sprite()).ToArray());
+            // The controller menu's colours.
             var ciData = ScriptableObject.CreateInstance<CIData>();
             foreach (var color in new[] { ("Background", Color.grey), ("BackgroundDisabled", Color.black), ("Highlight", Color.green) })
                 ciData.Colors.Add(new CIData.Entry<Color> { Identifier = color.Item1, Value = color.Item2 });
@@ -94,9 +93,6 @@ namespace UnityHost
             drawing.activeMode = DrawingModel.Mode.Drawing;
             Child("Review", UserParents[0]).AddComponent<ReviewAccessor>();
 
-            // The model's mesh layers (MeshComponentView: default, small and tiny features) are what
-            // the controller rays and the measurement point at.
-            m_MainInstaller.objectLayerMask = 1 << 0 | 1 << 20 | 1 << 21;
             var evaluation = Child("EvaluationModeActivator", m_ServicesObjects).AddComponent<EvaluationModeActivator>();
             Set(evaluation, "m_controllerPresenter", new List<ControllerPresenter>(HmdControllers));
         }

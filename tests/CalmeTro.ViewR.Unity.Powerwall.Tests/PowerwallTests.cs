@@ -1,6 +1,5 @@
 using System.IO;
 using System.Linq;
-using System.Reflection;
 using CalmeTro.AdvancedScreenToolkit;
 using CalmeTro.ViewR.Common.Devices;
 using CalmeTro.ViewR.Unity.Common.User;
@@ -16,8 +15,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
     {
         // The powerwall controller's trigger, as SteamVR reports it to the controller model.
         private static void Trigger(ControllerPresenter hand, bool down) =>
-            ((ControllerModelBase.ObserverableValue<bool>)typeof(ControllerModelBase).GetField("m_triggerClick", BindingFlags.Instance | BindingFlags.NonPublic)
-                .GetValue(hand.GetComponent<IController>())).ValueChanged?.Invoke(down);
+            hand.GetComponent<SteamVR.SteamVRController>().SetButton(ControllerInputIdentifier.TriggerClick, down);
 
         // Clip-space position of a world point, divided by w.
         private static Vector2 Project(Matrix4x4 m, Vector3 p)
@@ -41,7 +39,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
         [Test]
         public void CalibrationWithThreeTriggerPresses_PutsTheMeasuredScreenIntoTheOffAxisProjectionFromTheEye_AndSetsTheOrigin()
         {
-            // The powerwall user's rig in the main scene, with its tracked controller.
+            // The powerwall user's rig in the main scene, with the HMD user's left controller.
             var rig = Scene.Powerwall.gameObject;
             var hand = rig.GetComponent<ControllerHandler>().Controller;
             var user = Container.ResolveId<ViewRUser>("PowerwallUser");

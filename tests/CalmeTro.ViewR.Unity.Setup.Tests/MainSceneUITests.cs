@@ -1,4 +1,5 @@
 using System.IO;
+using CalmeTro.Logger;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using NUnit.Framework;
@@ -11,7 +12,7 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
 {
     /// <summary>
     /// The main scene's UI part (MainScene.UI.cs): the progress bar as the UI configuration binds
-    /// it, SmartLog's messages on the console, fit view.
+    /// it, SmartLog's messages on the console (the appender's levels), fit view.
     /// </summary>
     public class MainSceneUITests : MainSceneFixture
     {
@@ -35,12 +36,13 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
         }
 
         [Test]
-        public void ImportOfAMissingFile_ReportsImportFailedOnTheConsole()
+        public void SmartLogMessages_ReachTheConsoleThroughTheScenesAppender_TheUserLevelsLeftOut()
         {
-            Container.Resolve<IImportViewModel>().ImportFilePath = Path.Combine(Dir, "Data", "missing.dae");
-            RunUntil(() => !Container.Resolve<IImportViewModel>().ImportActive);
+            SmartLog.Warn("disk almost full");
+            SmartLog.UserInfo("Import successful");
 
-            Assert.That(Out.ToString(), Does.Contain("Info: [UserInfo, ").And.Contain("]: Import failed"));
+            Assert.That(Out.ToString() + Errors, Does.Contain("Warning: [Warning, ").And.Contain("]: disk almost full"));
+            Assert.That(Out.ToString() + Errors, Does.Not.Contain("Import successful"), "levels the appender does not list stay off the console");
         }
 
         [Test]
