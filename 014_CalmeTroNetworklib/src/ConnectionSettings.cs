@@ -20,7 +20,7 @@ namespace CalmeTro.Networklib
         /// Sleep in milliseconds between polls of the network loop and of BlockWaitFor.
         /// </summary>
         public int PollTime { get; set; } = 15;
-        public DeliveryMethod DeliveryMethod { get; set; } = DeliveryMethod.ReliableSequenced;
+        public DeliveryMethod DeliveryMethod { get; set; } = DeliveryMethod.ReliableOrdered;
         public Encoding Encoding { get; set; } = Encoding.UTF8;
         public string Name { get; set; } = "";
         public bool Autostart { get; set; } = true;
