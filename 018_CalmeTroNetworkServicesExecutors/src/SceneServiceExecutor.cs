@@ -143,6 +143,7 @@ namespace CalmeTro.NetworkServices.Executors
                 switch (identifier.NodeIdentification)
                 {
                     case NodeIdentification.Id:
+                    case NodeIdentification.Guid:
                         nodeViewModels.Add(m_NodeViewModelLocator.LocateById(identifier.Identifier));
                         break;
                     case NodeIdentification.Name:
@@ -165,7 +166,7 @@ namespace CalmeTro.NetworkServices.Executors
                 }
             }
 
-            return nodeViewModels.ToArray();
+            return nodeViewModels.Where(x => x != null).ToArray();
         }
 
         private INodeViewModel LocateByIdPath(string path)

@@ -109,13 +109,12 @@ namespace CalmeTro.NetworkServices.Executors.Scene.Unmarshalling
             {
                 foreach (ComponentInstancePayload componentInstancePayload in payload.Instances)
                 {
-                    // Every instance transform is written onto this same node, so with several
-                    // instances only the last one's transform remains.
-                    NodeFactory.Updatetransform(node, componentInstancePayload.Transform);
                     ComponentPayload childComponent = m_DataCache.NodeMap[componentInstancePayload.ComponentRef];
                     // Recursion is always uncombined, so the whole subtree is converted node by
-                    // node.
-                    node.Children.Add(await UnmarshallAsync(childComponent, false));
+                    // node; each instance's transform places its child, as in combined mode.
+                    var child = await UnmarshallAsync(childComponent, false);
+                    NodeFactory.Updatetransform(child, componentInstancePayload.Transform);
+                    node.Children.Add(child);
                 }
             }
         }
