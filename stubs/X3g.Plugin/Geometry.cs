@@ -16,11 +16,12 @@ namespace X3g.Plugin
     public class GeometryManager
     {
         /// <summary>
-        /// The geometry of each entity that has some, in the entities' order.
+        /// One component per entity, in the entities' order: an empty one for an entity without
+        /// geometry (a camera).
         /// </summary>
         public IEnumerable<GeComponent> GetGeometrySeparated(IEnumerable<DbEntity> entities, GeometryCollectFlags flags)
         {
-            return entities.Where(e => e.Geometry != null).Select(e => e.Geometry).ToArray();
+            return entities.Select(e => e.Geometry ?? new GeComponent()).ToArray();
         }
     }
 
