@@ -45,6 +45,21 @@ namespace SolidVRAddin.Serialization
         /// </summary>
         public void Serialize()
         {
+            // Each part's progress goes to ViewR, so the scene is serialized once the add-in's client
+            // is connected: at once when the service can send, else on ViewR's next reported state.
+            if (!m_SceneTransferService.CanSend()) { m_SceneTransferService.StateChanged += SerializeOnConnected; return; }
+            SerializeScene();
+        }
+
+        private void SerializeOnConnected(object sender, CalmeTro.NetworkServices.General.GenericArgs<SceneTransferService.ServiceState> e)
+        {
+            if (e.Value == SceneTransferService.ServiceState.Unknown) return;
+            m_SceneTransferService.StateChanged -= SerializeOnConnected;
+            SerializeScene();
+        }
+
+        private void SerializeScene()
+        {
             SolidVRLog.Log("SolidWorks Version : " + GeneralAppProperties.SldWorksVersion, SolidVRLog.LoggingLevel.Info, "");
             SolidVRLog.Log("Serialize Begin.", SolidVRLog.LoggingLevel.Info," ");
             m_Payloads = new List<PayloadBase>();
