@@ -9,6 +9,7 @@ using CalmeTro.NetworkServices.General;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Data;
 using CalmeTro.NetworkServices.Payloads.Planner;
+using CalmeTro.NetworkServices.Recorder;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Unity.CameraViewPoint;
 using CalmeTro.ViewR.Unity.Utils;
@@ -82,7 +83,7 @@ namespace CalmeTro.NetworkServices.Executors.Tests
         [Test, Order(1)]
         public void SentSceneAppearsAsGameObjectsWithItsMeshesAndMaterials()
         {
-            Assert.That(m_ViewR.Main.SceneViewModel.NodeViewModels.Select(n => n.ID), Is.EquivalentTo(new[] { "Desk", "Lamp" }));
+            Assert.That(m_ViewR.SceneViewModel.NodeViewModels.Select(n => n.ID), Is.EquivalentTo(new[] { "Desk", "Lamp" }));
             foreach (var (id, vertices, color) in new[] { ("Desk", 6, new Color(0.8f, 0.6f, 0.4f)), ("Lamp", 3, new Color(0.9f, 0.8f, 0.2f)) })
             {
                 var view = View(id);
@@ -93,18 +94,40 @@ namespace CalmeTro.NetworkServices.Executors.Tests
         }
 
         [Test, Order(2)]
-        public void TransformUpdateMovesANodeAndRemovalDeletesOne()
+        public void TransformUpdateMovesANodeAndRemovalDeletesOne_ByTheDefaultIdentification()
         {
             var scene = new SceneService(m_Sender);
-            scene.UpdateLocalPosition("Desk", new ViewRVector3(1, 2, 3), NodeIdentification.Id);
-            scene.RemoveNode("Lamp", NodeIdentification.Id);
+            scene.UpdateLocalPosition("Desk", new ViewRVector3(1, 2, 3));
+            scene.RemoveNode("Lamp");
 
             // The removal disposes the node's view model, which takes its GameObject away.
             ViewRServices.RunUntil(() => View("Lamp") == null, "the removal");
             Assert.That(m_ViewR.Main.Scene.transform.childCount, Is.EqualTo(1));
-            var desk = m_ViewR.Main.SceneViewModel.NodeViewModels.Single(n => n.ID == "Desk");
+            var desk = m_ViewR.SceneViewModel.NodeViewModels.Single(n => n.ID == "Desk");
             Assert.That(desk.Transform.LocalPosition, Is.EqualTo(new ViewRVector3(1, 2, 3)));
             Assert.That(View("Desk").transform.localPosition, Is.EqualTo(new COSConverter().TransformPointToLHS(new ViewRVector3(1, 2, 3))));
+
+            // A list that names a node no longer there still reaches the rest.
+            scene.UpdateIsVisible(new[] { new NodeIdentificationPayload("Lamp", NodeIdentification.Id), new NodeIdentificationPayload("Desk", NodeIdentification.Id) }, false);
+            ViewRServices.RunUntil(() => !desk.Transform.IsVisible, "the hidden desk");
+        }
+
+        [Test]
+        public void ThreeSixtyImageRequestOverTheControlPortWritesTheImage()
+        {
+            // A long folder name takes the request over LiteNetLib's single-packet size (about 1.4 KB).
+            var top = Path.Combine(Path.GetTempPath(), "viewr-360-" + new string('p', 200));
+            var folder = Path.Combine(top, new string('q', 200), new string('r', 200), new string('s', 200), new string('t', 200), new string('u', 200));
+            var settings = new RecorderSettings { Resolution = new Resolution { Width = 64, Height = 32 }, RecordFormat = RecordFormat.SingleImage };
+            new ThreeSixtyRecorderService(m_Registrator, m_Sender).StartRecording(Path.Combine(folder, "pano.png"), settings);
+            try
+            {
+                ViewRServices.RunUntil(() => File.Exists(Path.Combine(folder, "pano0000.png")), "the 360° image");
+            }
+            finally
+            {
+                if (Directory.Exists(top)) Directory.Delete(top, true);
+            }
         }
 
         [Test]
@@ -122,7 +145,7 @@ namespace CalmeTro.NetworkServices.Executors.Tests
             var viewports = m_ViewR.Resolve<ICameraViewportHandler>();
             ViewRServices.RunUntil(() => viewports.Viewports.Length == 1 && gridNotice.Task.IsCompleted, "the viewport and the grid notice");
             Assert.That(viewports.Viewports.Single().Identifier, Is.EqualTo("Entrance"));
-            Assert.That(m_ViewR.Grid.enabled, Is.False);
+            Assert.That(m_ViewR.Main.Grid.enabled, Is.False);
         }
 
         [Test]

@@ -70,7 +70,8 @@ namespace X3G_VR_Viewer.Tests
         public void TheTwoArticlesArriveWithTheirMeshesAndMaterial()
         {
             var components = m_ViewR.Received.OfType<ComponentPayload>().ToDictionary(c => c.ID);
-            Assert.That(components.Keys, Is.EquivalentTo(new[] { "A-1", "A-2", "DeskBody", "ShelfBody" }));
+            // The camera's entity arrives as an empty component: one per entity, whatever their order.
+            Assert.That(components.Keys, Is.EquivalentTo(new[] { "C-1", "A-1", "A-2", "DeskBody", "ShelfBody" }));
             var desk = components["A-1"];
             Assert.That(desk.IsTopLevel && desk.LocalScale.X == 0.001f, Is.True, "top level, millimetres to metres");
             Assert.That(desk.ArticleInfo["Article number"], Is.EqualTo("DESK-100"));
@@ -97,8 +98,8 @@ namespace X3G_VR_Viewer.Tests
             Assert.That(new[] { viewport.Eye.Y, viewport.Eye.Z, (float)viewport.Fov }, Is.EqualTo(new[] { -3000f, 1600f, 50f }));
         }
 
-        // The transform message is 1.2 KB; LiteNetLib 2.1.5 sends at most 1020 bytes ReliableSequenced
-        // unless MTU discovery is on, which LiteNetLib 0.9 (the version 014 was written for) always did.
+        // The transform message is 1.2 KB, more than one packet before MTU discovery: 014 sends
+        // ReliableOrdered, which LiteNetLib 2.1.5 fragments.
         [Test]
         public void MovingAnArticleSendsItsTransform()
         {
