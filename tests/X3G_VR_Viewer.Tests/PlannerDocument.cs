@@ -18,7 +18,7 @@ namespace X3G_VR_Viewer.Tests
             document.Layers.AllLayers.Add(new X3g.Plugin.Layer("Furniture"));
             document.Layers.AllLayers.Add(new X3g.Plugin.Layer("Storage"));
             document.Materials.Add(new Material("Oak") { BaseColor = Color.FromArgb(204, 153, 102), Roughness = 0.5f });
-            // The camera's entity (no geometry) comes first, as pCon may order them.
+            // The camera's entity (no geometry) before the articles.
             document.Cameras.AllCameras.Add(new Camera("Entrance") { Eye = new GeVec3d(0, -3000, 1600), Fov = 50 });
             document.ModelSpace.Entities.Add(new DbEntity("C-1", "Entrance") { Layer = "Storage" });
             document.ModelSpace.Entities.Add(Article("A-1", "Desk", "Furniture", 0));
