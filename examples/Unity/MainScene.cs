@@ -255,7 +255,7 @@ namespace UnityHost
             Set(installer, "m_progressBar", recorderProgress);
             Set(installer, "m_applicationInterface", Child("ApplicationInterface", objects).AddComponent<UnityApplicationInterface>());
             Set(installer, "m_ImageSensor", Sensor(UserHeads[1]));
-            foreach (var field in new[] { "m_CameraRig", "m_ControllerLeft", "m_ControllerRight", "m_ControllerCamera", "m_IndependentCamera", "m_ViewportPrefab", "m_CollaborationPrefab", "m_HmdModel" })
+            foreach (var field in new[] { "m_ControllerLeft", "m_ControllerRight" })
                 Set(installer, field, Inactive(field.Substring(2)));
             Set(installer, "m_Cutplane", cutplaneGo);
             // The scene object that starts the control server (port 31333) and pumps it every frame.

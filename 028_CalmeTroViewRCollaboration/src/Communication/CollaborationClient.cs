@@ -109,6 +109,8 @@ namespace CalmeTro.ViewR.Collaboration.Communication
 
             m_Client.OnConnected += (peer) =>
             {
+                // A joining client asks for the session's current state.
+                Synchronize();
                 OnConnectionStatusChanged?.Invoke(this, null);
                 SmartLog.UserInfo($"Collaboration: Client connected to {ConnectionIP}:{ConnectionPort}");
             };
