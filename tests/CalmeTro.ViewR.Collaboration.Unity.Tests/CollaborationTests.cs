@@ -1,65 +1,85 @@
-using System.Linq;
-using CalmeTro.ViewR.Unity.View;
-using CalmeTro.ViewR.ViewModel;
+using System;
+using System.Diagnostics;
+using System.Threading;
 using NUnit.Framework;
-using UnityEngine;
 
 namespace CalmeTro.ViewR.Collaboration.Unity.Tests
 {
     /// <summary>
-    /// Two ViewRs on 127.0.0.1, a host and a client of the collaboration, each built by 031's
-    /// CollaborationFactory and CollaborationInstaller.
+    /// Two ViewRs as the example's main scene builds them, each in its own AppDomain, on 127.0.0.1:
+    /// the host starts a session and moves the part; then the guest joins it.
     /// </summary>
     [TestFixture, NonParallelizable]
     public class CollaborationTests
     {
-        private CollaboratingViewR m_Host, m_Guest;
+        private ViewRPlayer m_Host, m_Guest;
+        private string m_HostLog, m_GuestLog;
 
         [OneTimeSetUp]
-        public void StartHostAndGuest()
+        public void HostStartsAndMovesThePart_ThenTheGuestJoins()
         {
-            m_Host = new CollaboratingViewR("host");
-            m_Guest = new CollaboratingViewR("guest");
-            m_Host.Start(CollaborationViewModel.Type.Host, 31330, 31331);
-            m_Guest.Start(CollaborationViewModel.Type.Client, 31330, 31332);
-            CollaboratingViewR.RunUntil(() => m_Host.ViewModel.Connected && m_Guest.ViewModel.Connected, "both connected", m_Host, m_Guest);
+            m_Host = ViewRPlayer.InItsOwnDomain("host");
+            m_Guest = ViewRPlayer.InItsOwnDomain("guest");
+            m_HostLog = m_Host.LoadMainScene();
+            m_GuestLog = m_Guest.LoadMainScene();
+            RunUntil(() => m_Host.HasModel && m_Guest.HasModel);
+
+            m_Host.StartCollaboration(true, "host", 31331);
+            m_Host.MovePart(0.5f, 0.25f, 0);
+            RunUntil(() => m_Host.ServerPartPosition == m_Host.PartPosition);
+            m_Guest.StartCollaboration(false, "guest", 31332);
+            RunUntil(() => m_Host.Connected && m_Guest.Connected);
         }
 
         [OneTimeTearDown]
-        public void Stop()
+        public void BothLeave()
         {
-            m_Guest?.Dispose();
-            m_Host?.Dispose();
+            m_Guest?.Leave();
+            m_Host?.Leave();
         }
 
-        [Test]
-        public void GuestsAvatarAppearsAtTheHostAndFollowsTheGuestsHead()
-        {
-            CollaboratingViewR.RunUntil(() => m_Host.Knows("guest") && m_Host.AvatarOf("guest") != null, "the guest's avatar", m_Host, m_Guest);
+        [Test, Order(0)]
+        public void NoDefaultAvatarErrorAtStart() => Assert.That(m_HostLog + m_GuestLog, Does.Not.Contain("default.synevel_avatar"));
 
-            foreach (var (position, rotation) in new[] { (new Vector3(1, 1.7f, 2), Quaternion.Euler(0, 90, 0)), (new Vector3(-2, 1.6f, 0.5f), Quaternion.Euler(10, -45, 0)) })
+        [Test, Order(0)]
+        public void ThePartMovedBeforeTheGuestJoined_IsInPlaceAtTheGuest() => RunUntil(() => m_Guest.PartPosition == m_Host.PartPosition);
+
+        [Test, Order(1)]
+        public void GuestsAvatar_WithItsName_AppearsAtTheHostAndFollowsTheGuestsHead()
+        {
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName)?.StartsWith("guest at") == true);
+            m_Guest.MoveHead(1, 1.7f, 2, 90);
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (1.00, 1.70, 2.00), yaw 90");
+        }
+
+        [Test, Order(2)]
+        public void SelectionOnTheHost_ShowsAtTheGuest()
+        {
+            m_Host.Select(true);
+            RunUntil(() => m_Guest.Selected == "assembly");
+            m_Host.Select(false);
+            RunUntil(() => m_Guest.Selected == null);
+        }
+
+        [Test, Order(3)]
+        public void TheGuestLeaves_ItsAvatarGoesAtTheHost()
+        {
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) != null);
+            m_Guest.Leave();
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == null, 30000);
+        }
+
+        // Frames of 20 ms of both players until done holds (at most timeout ms).
+        private void RunUntil(Func<bool> done, int timeout = 20000)
+        {
+            var watch = Stopwatch.StartNew();
+            while (!done())
             {
-                m_Guest.Head.transform.position = position;
-                m_Guest.Head.transform.rotation = rotation;
-                CollaboratingViewR.RunUntil(() => m_Host.AvatarOf("guest").transform.position == position, "the avatar at " + position, m_Host, m_Guest);
-                var head = m_Host.AvatarOf("guest").GetComponent<AvatarPart>().head.transform;
-                Assert.That(Quaternion.Angle(head.localRotation, rotation), Is.LessThan(0.1f));
+                if (watch.ElapsedMilliseconds > timeout) throw new TimeoutException();
+                m_Host.Frame();
+                m_Guest.Frame();
+                Thread.Sleep(2);
             }
-        }
-
-        [Test]
-        public void SelectionOnTheHostShowsAtTheGuest()
-        {
-            INodeViewModel Assembly(CollaboratingViewR viewR) => viewR.Main.SceneViewModel.NodeViewModels.Single();
-            // A selected node tints its subtree: the part's mesh shows the selection strength.
-            float Strength(CollaboratingViewR viewR) => viewR.Main.ViewOf((INodeViewModel)Assembly(viewR).Transform.Children.Single())
-                .GetComponent<MeshRenderer>().materials[0].GetFloat("_SelectionStrength");
-
-            m_Host.User.Selector.Select(Assembly(m_Host));
-            CollaboratingViewR.RunUntil(() => m_Guest.User.Selector.ActiveItem == Assembly(m_Guest) && Strength(m_Guest) == 0.75f, "the guest's selection", m_Host, m_Guest);
-
-            m_Host.User.Selector.ClearSelection();
-            CollaboratingViewR.RunUntil(() => m_Guest.User.Selector.ActiveItem == null && Strength(m_Guest) == 0f, "the cleared selection", m_Host, m_Guest);
         }
     }
 }

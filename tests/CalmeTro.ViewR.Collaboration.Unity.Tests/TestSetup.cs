@@ -1,6 +1,4 @@
-using System;
 using System.IO;
-using CalmeTro.Networklib;
 using NUnit.Framework;
 
 namespace CalmeTro.ViewR.Collaboration.Unity.Tests
@@ -8,26 +6,12 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
     [SetUpFixture]
     public class TestSetup
     {
-        private string m_Home;
-        private string m_TempHome;
-
-        // The collaboration server takes the local address: keep it on this machine. The avatar
-        // importer keeps its files below the user's home: a temporary one.
-        [OneTimeSetUp]
-        public void KeepToLoopbackAndATemporaryHome()
-        {
-            Helper.LocalIPAddressOverride = "127.0.0.1";
-            m_Home = Environment.GetEnvironmentVariable("HOME");
-            m_TempHome = Path.Combine(Path.GetTempPath(), "ViewRCollaborationTests" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_TempHome);
-            Environment.SetEnvironmentVariable("HOME", m_TempHome);
-        }
-
+        // The players' avatar importer keeps its folder below HOME (test.runsettings): it goes again.
         [OneTimeTearDown]
-        public void RemoveTheTemporaryHome()
+        public void RemoveTheHome()
         {
-            Environment.SetEnvironmentVariable("HOME", m_Home);
-            Directory.Delete(m_TempHome, true);
+            var home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
+            if (home.Contains("Collaboration.Unity.Tests.home") && Directory.Exists(home)) Directory.Delete(home, true);
         }
     }
 }
