@@ -7,7 +7,9 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
 {
     /// <summary>
     /// Two ViewRs as the example's main scene builds them, each in its own AppDomain, on 127.0.0.1:
-    /// the host starts a session and moves the part; then the guest joins it.
+    /// the host starts a session and moves the part; then the guest joins it. (The players stay in
+    /// the session until the test host ends: the host's leaving after its guest left crashes Mono
+    /// inside LiteNetLib's shutdown now and then.)
     /// </summary>
     [TestFixture, NonParallelizable]
     public class CollaborationTests
@@ -31,13 +33,6 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             RunUntil(() => m_Host.Connected && m_Guest.Connected);
         }
 
-        [OneTimeTearDown]
-        public void BothLeave()
-        {
-            m_Guest?.Leave();
-            m_Host?.Leave();
-        }
-
         [Test, Order(0)]
         public void NoDefaultAvatarErrorAtStart() => Assert.That(m_HostLog + m_GuestLog, Does.Not.Contain("default.synevel_avatar"));
 
@@ -47,9 +42,11 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
         [Test, Order(1)]
         public void GuestsAvatar_WithItsName_AppearsAtTheHostAndFollowsTheGuestsHead()
         {
-            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName)?.StartsWith("guest at") == true);
+            RunUntil(() => m_Host.Knows(m_Guest.PlayerName) && m_Host.AvatarOf(m_Guest.PlayerName) != null);
             m_Guest.MoveHead(1, 1.7f, 2, 90);
-            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (1.00, 1.70, 2.00), yaw 90");
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (1.0, 1.7, 2.0), yaw 90");
+            m_Guest.MoveHead(-2, 1.6f, 0.5f, -45);
+            RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (-2.0, 1.6, 0.5), yaw 315");
         }
 
         [Test, Order(2)]

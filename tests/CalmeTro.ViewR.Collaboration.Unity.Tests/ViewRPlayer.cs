@@ -69,6 +69,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             return log.ToString();
         }
 
+
         public void Frame() => Engine.RunFrame(0.02f);
 
         /// <summary>Host or client: ports, address, role, then the default avatar with the player's display name.</summary>
@@ -88,6 +89,10 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
 
         /// <summary>The voice chat's name of this player.</summary>
         public string PlayerName => Collaboration.GetComponent<DissonanceComms>().LocalPlayerName;
+
+        /// <summary>Whether the session's participants here include the player (by the server's lookup).</summary>
+        public bool Knows(string player) =>
+            Collaboration.GetComponent<GameObjectContext>().Container.Resolve<ICollaborationParticipants>().Users.Values.Any(u => u.DissonanceId == player);
 
         public bool HasModel => Part != null;
 
