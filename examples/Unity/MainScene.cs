@@ -225,8 +225,8 @@ namespace UnityHost
 
         // ServicesInstaller with its inspector fields: the environment (sun, grid, ambient occlusion,
         // bloom), the powerwall rig, the start view model's manipulator and focus controller, the 360°
-        // recorder's progress bar, application interface and image sensor, and the collaboration's
-        // scene objects and prefabs (inactive until a session starts).
+        // recorder's progress bar, application interface and image sensor, and placeholders for the
+        // collaboration's hand controllers (MainScene.Collaboration.cs sets its other objects).
         private ServicesInstaller BuildServices(GameObject context, GameObject cutplaneGo)
         {
             var objects = m_ServicesObjects = new GameObject("Services");

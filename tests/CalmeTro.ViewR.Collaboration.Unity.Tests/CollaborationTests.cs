@@ -7,9 +7,8 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
 {
     /// <summary>
     /// Two ViewRs as the example's main scene builds them, each in its own AppDomain, on 127.0.0.1:
-    /// the host starts a session and moves the part; then the guest joins it. (The players stay in
-    /// the session until the test host ends: the host's leaving after its guest left crashes Mono
-    /// inside LiteNetLib's shutdown now and then.)
+    /// the host starts a session and moves the part; then the guest joins it. The host stays in the
+    /// session until the test host ends (its leaving after these tests crashed Mono, SIGSEGV).
     /// </summary>
     [TestFixture, NonParallelizable]
     public class CollaborationTests
@@ -27,8 +26,9 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             RunUntil(() => m_Host.HasModel && m_Guest.HasModel);
 
             m_Host.StartCollaboration(true, "host", 31331);
+            RunUntil(() => m_Host.Connected);
             m_Host.MovePart(0.5f, 0.25f, 0);
-            RunUntil(() => m_Host.ServerPartPosition == m_Host.PartPosition);
+            RunUntil(() => m_Host.ServerPartPosition == "(0.5/0.25/0)");
             m_Guest.StartCollaboration(false, "guest", 31332);
             RunUntil(() => m_Host.Connected && m_Guest.Connected);
         }
@@ -37,7 +37,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
         public void NoDefaultAvatarErrorAtStart() => Assert.That(m_HostLog + m_GuestLog, Does.Not.Contain("default.synevel_avatar"));
 
         [Test, Order(0)]
-        public void ThePartMovedBeforeTheGuestJoined_IsInPlaceAtTheGuest() => RunUntil(() => m_Guest.PartPosition == m_Host.PartPosition);
+        public void ThePartMovedBeforeTheGuestJoined_IsInPlaceAtTheGuest() => RunUntil(() => m_Guest.PartPosition == "(0.5/0.25/0)");
 
         [Test, Order(1)]
         public void GuestsAvatar_WithItsName_AppearsAtTheHostAndFollowsTheGuestsHead()
