@@ -49,12 +49,17 @@ namespace CalmeTro.ViewR.Collaboration.Processes
                         var id = message.IdList[i];
                         if (!m_NodeDictionary.ContainsKey(id)) continue;
 
-                        m_NodeBuffer.Add(id);
                         Transform transform = m_NodeDictionary[id].Transform;
 
                         Vector3    localPosition = message.PositionList[i].ToVector3();
                         Quaternion localRotation = message.RotationList[i].ToQuaternion();
                         Vector3    localScale    = message.ScaleList[i].ToVector3();
+
+                        // Only a node changed here is kept from being sent back (NodeSender skips it once).
+                        if (m_EqualityComparer.Equals(localPosition, transform.LocalPosition) && Quaternion.Compare(localRotation, transform.LocalRotation, 0.0001f)
+                            && m_EqualityComparer.Equals(localScale, transform.LocalScale))
+                            continue;
+                        m_NodeBuffer.Add(id);
 
                         if (!m_EqualityComparer.Equals(localPosition, transform.LocalPosition))
                             m_NodeDictionary[id].Transform.LocalPosition = localPosition;

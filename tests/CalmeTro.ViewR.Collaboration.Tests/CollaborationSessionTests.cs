@@ -55,6 +55,8 @@ namespace CalmeTro.ViewR.Collaboration.Tests
         {
             int b = m_Host.IdOf("b");
             Assert.That((m_B.IdOf("b"), m_B.IdOf("host")), Is.EqualTo((b, m_Host.IdOf("host"))));
+            // What b got of the session's state when it joined.
+            int received = m_B.AvatarMoves.Count + m_B.Highlights.Count + m_B.Cutplane.Received.Count;
 
             m_B.Camera.Position = new Vector3Payload { X = 1, Y = 2, Z = 3 };
             m_B.Viewport.Position = new Vector3Payload { X = 4 };
@@ -79,7 +81,7 @@ namespace CalmeTro.ViewR.Collaboration.Tests
             var part = m_Host.Nodes["part"];
             Assert.That((part.CurrentUser, part.ComponentContainer.GetComponentOfType<AppearanceComponentViewModel>().IsPointerOver), Is.EqualTo((m_Host.CollaborationUser, true)));
             // The server relays to everybody except the sender.
-            Assert.That(m_B.AvatarMoves.Count + m_B.Highlights.Count + m_B.Cutplane.Received.Count, Is.Zero);
+            Assert.That(m_B.AvatarMoves.Count + m_B.Highlights.Count + m_B.Cutplane.Received.Count, Is.EqualTo(received));
         }
 
         [Test]
@@ -102,9 +104,10 @@ namespace CalmeTro.ViewR.Collaboration.Tests
                 late.Resolve<ICollaborationClient>().Synchronize();
                 Run(() => late.AvatarMoves.Any() && late.Cutplane.Received.Any(), late);
 
-                var avatar = late.AvatarMoves.Single();
+                var avatar = late.AvatarMoves.Last();
                 Assert.That((avatar.ID, avatar.CameraPosition.X), Is.EqualTo((late.IdOf("b"), 7f)));
-                Assert.That(late.Cutplane.Received.Single(), Is.EqualTo((true, new Vector3(0, 0, 8), Quaternion.Identity())));
+                // Once when it joined, again when it asked.
+                Assert.That(late.Cutplane.Received.Last(), Is.EqualTo((true, new Vector3(0, 0, 8), Quaternion.Identity())));
                 Assert.That(late.Nodes["part"].Transform.LocalPosition, Is.EqualTo(new Vector3(0, 0, 9)));
             }
             finally
