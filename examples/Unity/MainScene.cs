@@ -223,9 +223,9 @@ namespace UnityHost
         }
 
         // ServicesInstaller with its inspector fields: the environment (sun, grid, ambient occlusion,
-        // bloom), the start view model's manipulator and focus controller, the 360°
-        // recorder's progress bar, application interface and image sensor, and the collaboration's
-        // scene objects and prefabs (inactive until a session starts).
+        // bloom), the start view model's manipulator and focus controller, the 360° recorder's
+        // progress bar, application interface and image sensor (the collaboration's objects come from
+        // MainScene.Rig.cs and MainScene.Collaboration.cs).
         private ServicesInstaller BuildServices(GameObject context, GameObject cutplaneGo)
         {
             var objects = m_ServicesObjects = new GameObject("Services");
@@ -245,8 +245,6 @@ namespace UnityHost
             Set(installer, "m_progressBar", recorderProgress);
             Set(installer, "m_applicationInterface", Child("ApplicationInterface", objects).AddComponent<UnityApplicationInterface>());
             Set(installer, "m_ImageSensor", Sensor(UserHeads[1]));
-            foreach (var field in new[] { "m_CameraRig", "m_ControllerLeft", "m_ControllerRight", "m_ControllerCamera", "m_IndependentCamera", "m_ViewportPrefab", "m_CollaborationPrefab", "m_HmdModel" })
-                Set(installer, field, Inactive(field.Substring(2)));
             Set(installer, "m_Cutplane", cutplaneGo);
             // The scene object that starts the control server (port 31333) and pumps it every frame.
             Child("NetworkServiceExecutor", objects).AddComponent<CalmeTro.NetworkServices.Executors.NetworkServiceExecutor>();
