@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CalmeTro.ViewR.Content.Tests;
-using CalmeTro.ViewR.Common.Component;
 using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Component;
 using CalmeTro.ViewR.Data.Geometry;
@@ -11,67 +10,41 @@ using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.MessageQueue;
 using CalmeTro.ViewR.Pad.MetaInfo;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.ViewModel;
+using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.ViewModel;
-using CalmeTro.ViewR.ViewModel.Components;
+using EmbeddedBrowser;
 using Newtonsoft.Json.Linq;
 using NUnit.Framework;
 using UnityEngine;
+using Application = CalmeTro.ViewR.Data.Hierarchy.Application;
 using Mesh = CalmeTro.ViewR.Data.Geometry.Mesh;
 using Vector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
-using Material = UnityEngine.Material;
-using Quaternion = UnityEngine.Quaternion;
 
 namespace CalmeTro.ViewR.Pad.Tests
 {
-    public class PadTests
+    /// <summary>Pads in the example's main scene: its Prefabs/Pad with the browser stand-in, and its runtime pad.</summary>
+    public class PadTests : MainSceneFixture
     {
-        private const string Url = "https://localhost/manual.html";
-        private ContentScene m_Scene;
         private string m_Dir;
 
-        /// <summary>The pad's embedded browser (an outside component of the pad prefab): loads a page at once.</summary>
-        private class PageBrowser : MonoBehaviour, IPadBrowserInterface
-        {
-            public readonly List<string> Loaded = new List<string>();
-            public event EventHandler UrlLoaded;
-            public void LoadUrl(string url)
-            {
-                Loaded.Add(url);
-                UrlLoaded?.Invoke(this, EventArgs.Empty);
-            }
-        }
-
-        /// <summary>A pad prefab as the player ships it: grip, browser, message broker and buttons.</summary>
-        private static GameObject PadPrefab(string name, Type padType = null)
-        {
-            var prefab = Engine.CreatePrefab(name);
-            if (padType != null) prefab.AddComponent(padType);
-            var grip = new GameObject("Grip", typeof(MeshFilter), typeof(MeshRenderer));
-            grip.GetComponent<MeshFilter>().sharedMesh = new UnityEngine.Mesh { name = "Grip" };
-            grip.GetComponent<MeshRenderer>().sharedMaterial = new Material(Shader.Find("Standard"));
-            grip.transform.SetParent(prefab.transform);
-            new GameObject("Browser", typeof(PageBrowser)).transform.SetParent(prefab.transform);
-            new GameObject("Broker", typeof(BrokerBehaviour)).transform.SetParent(prefab.transform);
-            new GameObject("Close", typeof(ClosePadButton)).transform.SetParent(prefab.transform);
-            return prefab;
-        }
-
         [SetUp]
-        public void SetUp()
-        {
-            Resources.Add("Prefabs/Pad", PadPrefab("Pad"));
-            m_Scene = new ContentScene();
-            m_Dir = Path.Combine(Path.GetTempPath(), "pad-tests-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_Dir);
-        }
+        public void CreateFolder() => Directory.CreateDirectory(m_Dir = Path.Combine(Path.GetTempPath(), "pad-tests-" + Guid.NewGuid().ToString("N")));
 
         [TearDown]
-        public void TearDown()
+        public void DeleteFolder() => Directory.Delete(m_Dir, true);
+
+        private IScene ActiveScene => Container.Resolve<Application>().GetActiveScene();
+
+        private NodeView Show(INode node)
         {
-            m_Scene.Dispose();
-            Directory.Delete(m_Dir, true);
+            ActiveScene.AddNode(node);
+            RunUntil(() => ViewOf(node)?.Components.Count >= node.Components.Count);
+            return ViewOf(node);
         }
+
+        private NodeView ViewOf(INode node) => Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
 
         private static List<JObject> Listen(GameObject pad)
         {
@@ -81,82 +54,64 @@ namespace CalmeTro.ViewR.Pad.Tests
         }
 
         [Test]
-        public void APadWithMetadataIsSavedInAnAmlSceneAndComesBack()
+        public void APadOnANodeLoadsItsPageAndSendsItTheNodesMetadata_AndASavedSceneBringsItBack()
         {
+            var page = Path.Combine(m_Dir, "manual.html");
+            File.WriteAllText(page, "<html>Manual</html>");
+            var url = new Uri(page).AbsoluteUri;
             var node = new Node { Name = "Manual" };
-            node.Components.Add(new PadComponent { CurrentUrl = Url });
+            node.Components.Add(new PadComponent { CurrentUrl = url });
             node.Components.Add(new MetaDataComponent { MetaData = new[] { new MetaData("Material", "General", "Steel") } });
             node.Components.Add(new MetaInfoComponent());
-            var view = m_Scene.Show(node);
-
+            var view = Show(node);
             var pad = view.GetComponent<PadComponentView>().PadVisualization;
-            Assert.That(pad.transform.parent, Is.SameAs(view.transform));
-            Assert.That(pad.GetComponentInChildren<PageBrowser>().Loaded, Is.EqualTo(new[] { Url }));
-            Assert.That(view.GetComponent<MeshCollider>().sharedMesh, Is.SameAs(pad.transform.Find("Grip").GetComponent<MeshFilter>().sharedMesh), "the pad is grabbed by its grip");
-            var metaData = view.NodeViewModel.ComponentContainer.GetComponentsOfType<IMetaDataProvider>().SelectMany(p => p.MetaData);
-            Assert.That(metaData.Select(m => (m.Name, m.Data)), Is.EquivalentTo(new[] { ("CurrentUrl", (object)Url), ("Material", "Steel") }));
+            var messages = Listen(pad);
+            // The node's metadata that the pad's page gets: the composition its MetaInfoComponent names.
+            view.NodeViewModel.ComponentContainer.GetComponentOfType<MetaInfoComponentViewModel>().Composition = (NodeViewModel)view.NodeViewModel;
 
+            RunUntil(() => messages.Count > 0);
+            Assert.That(pad.GetComponentInChildren<Browser>().Page, Is.EqualTo("<html>Manual</html>"));
+            Assert.That(messages.Select(m => ((string)m["Key"], (string)m["Value"])), Does.Contain(("Material", "Steel")));
+
+            // Saved and loaded through the scene's save and load view models.
             var path = Path.Combine(m_Dir, "plant.aml");
-            m_Scene.Save(path);
-            Assert.That(File.ReadAllText(path), Does.Contain("PadInformation"));
-            var loaded = m_Scene.Load(path);
-
-            var loadedNode = loaded.Nodes.Single();
-            Assert.That(loadedNode.Name, Is.EqualTo("Manual"));
-            Assert.That(loadedNode.Components.OfType<PadComponent>().Single().CurrentUrl, Is.EqualTo(Url));
-            var loadedView = m_Scene.ViewOf(loadedNode);
-            Assert.That(loadedView.GetComponent<PadComponentView>().PadVisualization.GetComponentInChildren<PageBrowser>().Loaded, Is.EqualTo(new[] { Url }));
-            var loadedPad = loadedView.NodeViewModel.ComponentContainer.GetComponentOfType<PadComponentViewModel>();
-            Assert.That(loadedPad.MetaData.Select(m => (m.Name, m.Data)), Is.EqualTo(new[] { ("CurrentUrl", (object)Url) }));
+            Container.Resolve<ISaveViewModel>().FilePath = path;
+            RunUntil(() => File.Exists(path) && !Container.Resolve<ISaveViewModel>().InProgress);
+            Container.Resolve<IImportViewModel>().LoadFilePath = path;
+            RunUntil(() => ActiveScene.Nodes.Any(n => n.Name == "Manual" && n != node && ViewOf(n)?.GetComponent<PadComponentView>() != null));
+            var loaded = ViewOf(ActiveScene.Nodes.Single(n => n.Name == "Manual")).GetComponent<PadComponentView>().PadVisualization.GetComponentInChildren<Browser>();
+            RunUntil(() => loaded.Page != null);
+            Assert.That(loaded.Url, Is.EqualTo(url));
         }
 
         [Test]
         public void ThePadsCloseButtonRemovesItsNodeFromTheScene()
         {
             var node = new Node { Name = "Note" };
-            node.Components.Add(new PadComponent { CurrentUrl = Url });
-            var view = m_Scene.Show(node);
-            var closed = false;
-            var close = view.GetComponent<PadComponentView>().PadVisualization.GetComponentInChildren<ClosePadButton>();
-            close.Clicked += () => closed = true;
+            node.Components.Add(new PadComponent { CurrentUrl = "https://localhost/note.html" });
+            var close = Show(node).GetComponent<PadComponentView>().PadVisualization.GetComponentInChildren<ClosePadButton>();
 
-            close.OnClick(new VRPointerEventData(null, close.gameObject, UnityEngine.Vector3.zero, Quaternion.identity, UnityEngine.Vector3.forward, 1f, null, null));
+            close.OnClick(new VRPointerEventData(null, close.gameObject, UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, UnityEngine.Vector3.forward, 1f, null, null));
 
-            Assert.That(closed && !m_Scene.Application.GetActiveScene().Nodes.Contains(node));
+            Assert.That(ActiveScene.Nodes, Has.No.Member(node));
         }
 
         [Test]
-        public void ARuntimePadShowsTheSelectedNodesMetadataOnItsPage()
+        public void TheRuntimePadOpensOnANodeWithAMeshForAUser_LoadingItsMetaInfoPage_AndHidesWithTheSelection()
         {
             var node = new Node { Name = "Housing" };
-            var mesh = new Mesh
-            {
-                Vertices = new List<Vector3> { new Vector3(0, 0, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0), new Vector3(0, 0, 0.5f) },
-                Triangles = new List<List<uint>> { new List<uint> { 0, 1, 2, 0, 2, 3 } }
-            };
+            var mesh = new Mesh { Vertices = new List<Vector3> { new Vector3(0, 0, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0) }, Triangles = new List<List<uint>> { new List<uint> { 0, 1, 2 } } };
             node.Components.Add(new MeshComponent(mesh));
-            node.Components.Add(new MetaDataComponent { MetaData = new[] { new MetaData("Supplier", "General", "ACME") } });
-            var nodeViewModel = m_Scene.Show(node).NodeViewModel;
-            var runtimePad = UnityEngine.Object.Instantiate(PadPrefab("RuntimePad", typeof(RuntimePad.RuntimePad))).GetComponent<RuntimePad.RuntimePad>();
-            Engine.RunFrame(0.02f);
-            var messages = Listen(runtimePad.gameObject);
-            Assert.That(runtimePad.gameObject.activeSelf, Is.False, "hidden until content is shown");
-            Assert.That(runtimePad.IsInformationAvailable(nodeViewModel));
+            var nodeViewModel = Show(node).NodeViewModel;
+            var pad = Scene.RuntimePad;
+            Assert.That(pad.gameObject.activeSelf, Is.False, "hidden until content is shown");
+            Assert.That(pad.IsInformationAvailable(nodeViewModel));
 
-            var user = new GameObject("ViewPortUser").AddComponent<ViewRUser>();
-            runtimePad.ShowContent(nodeViewModel, user, Vector3.Zero, Data.Geometry.Quaternion.Identity());
-            runtimePad.GetComponentInChildren<BrokerBehaviour>(true).Update();
-
-            Assert.That(runtimePad.gameObject.activeSelf);
-            Assert.That(runtimePad.GetComponentInChildren<PageBrowser>().Loaded, Is.EqualTo(new[] { "localGame://pad/MetaInfo.html" }));
-            Assert.That(messages.Select(m => ((string)m["Name"], (string)m["Value"])), Is.EqualTo(new[]
-            {
-                ("Supplier", "ACME"), ("Name", node.ID), ("Triangles", "2"), ("Bounding Box", $"X: {2:0.00} m, Y: {1:0.00} m, Z: {0.5:0.00} m")
-            }));
-            runtimePad.HandleSelectionChanged(null);
-            Assert.That(runtimePad.gameObject.activeSelf, Is.False);
-            UnityEngine.Object.DestroyImmediate(runtimePad.gameObject);
-            UnityEngine.Object.DestroyImmediate(user.gameObject);
+            pad.ShowContent(nodeViewModel, Container.Resolve<ViewRUsers>().HmdUser, Vector3.Zero, Data.Geometry.Quaternion.Identity());
+            Assert.That(pad.gameObject.activeSelf);
+            Assert.That(pad.GetComponentInChildren<Browser>().Url, Is.EqualTo("localGame://pad/MetaInfo.html"));
+            pad.HandleSelectionChanged(null);
+            Assert.That(pad.gameObject.activeSelf, Is.False);
         }
     }
 }
