@@ -73,7 +73,7 @@ namespace CalmeTro.ViewR.Unity.View
                 // This way it does not mark it as Paused and therefor will not play as forward/reverse.
                 if (!m_Sequence.IsComplete()) SetClipState(AnimationClipState.Paused);
             });
-            m_Sequence.OnRewind(() => SetClipState(AnimationClipState.Rewinded));
+            m_Sequence.OnRewind(() => SetClipState(AnimationClipState.Stopped));
             m_Sequence.OnComplete(() => SetClipState(AnimationClipState.Completed));
         }
 
@@ -111,8 +111,8 @@ namespace CalmeTro.ViewR.Unity.View
                 case AnimationClipState.Paused:
                     m_Sequence.Pause();
                     break;
-                case AnimationClipState.Rewinded:
-                    // Rewind(true) also fires OnRewind, which sets Rewinded on the clip again
+                case AnimationClipState.Stopped:
+                    // Rewind(true) also fires OnRewind, which sets Stopped on the clip again
                     // under the ignore flag.
                     m_Sequence.Rewind(true);
                     break;
@@ -164,7 +164,7 @@ namespace CalmeTro.ViewR.Unity.View
                 for (int frame = 0; frame < timeSteps.Length; frame++)
                 {
                     // Each tween runs from the previous keyframe time to this one: keyframes at 0,
-                    // 0.5 and 2 give tweens starting at 0, 0.5 and 2 lasting 0, 0.5 and 1.5
+                    // 0.5 and 2 give tweens starting at 0, 0 and 0.5 lasting 0, 0.5 and 1.5
                     // seconds.
                     var deltaTime = timeSteps[frame] - lastTimeStep;
 
@@ -204,7 +204,7 @@ namespace CalmeTro.ViewR.Unity.View
         {
             if (TryGetPosition(animationCurves, target.Transform.LocalPosition, frame, out Vector3 position))
             {
-                sequence.Insert(timeSteps[frame], DOTween.To(PositionPlugin, () => target.Transform.LocalPosition, x =>
+                sequence.Insert(timeSteps[frame] - deltaTime, DOTween.To(PositionPlugin, () => target.Transform.LocalPosition, x =>
                 {
                     // Skips writes when the value moved less than 0.0001 per component, so
                     // unchanged frames do not assign the transform.
@@ -222,7 +222,7 @@ namespace CalmeTro.ViewR.Unity.View
         {
             if (TryGetRotation(animationCurves, target.Transform.LocalRotation, frame, out Quaternion rotation))
             {
-                sequence.Insert(timeSteps[frame], DOTween.To(RotationPlugin, () => target.Transform.LocalRotation, x =>
+                sequence.Insert(timeSteps[frame] - deltaTime, DOTween.To(RotationPlugin, () => target.Transform.LocalRotation, x =>
                 {
                     if (!Helper.CompareQuaternion(target.Transform.LocalRotation, x, 0.0001f))
                         target.Transform.LocalRotation = x;
@@ -234,7 +234,7 @@ namespace CalmeTro.ViewR.Unity.View
         {
             if (TryGetScale(animationCurves, target.Transform.LocalScale, frame, out Vector3 scale))
             {
-                sequence.Insert(timeSteps[frame], DOTween.To(ScalePlugin, () => target.Transform.LocalScale, x =>
+                sequence.Insert(timeSteps[frame] - deltaTime, DOTween.To(ScalePlugin, () => target.Transform.LocalScale, x =>
                 {
                     if (!Helper.CompareVector3(target.Transform.LocalScale, x, 0.0001f))
                         target.Transform.LocalScale = x;
@@ -250,7 +250,7 @@ namespace CalmeTro.ViewR.Unity.View
                 // its duration.
                 if (m_LastEnabledValue == null) m_LastEnabledValue = value;
 
-                sequence.Insert(timeSteps[frame],
+                sequence.Insert(timeSteps[frame] - deltaTime,
                     DOTween.To(() => m_LastEnabledValue.Value, x => SetActive(target, x), value, deltaTime));
                 m_LastEnabledValue = value;
             }

@@ -3,10 +3,9 @@ using System.Linq;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Data.Animation;
 using CalmeTro.ViewR.Data.Hierarchy;
-using CalmeTro.ViewR.IO;
-using CalmeTro.ViewR.IO.Import;
-using CalmeTro.ViewR.IO.Import.AutodeskFBX;
-using CalmeTro.ViewR.IO.Import.AutodeskFBX.Marshalling;
+using CalmeTro.ViewR.Content.Tests;
+using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.Unity.View.Components;
 using CalmeTro.ViewR.ViewModel;
@@ -15,64 +14,41 @@ using UnityEngine;
 using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 using AnimationCurve = CalmeTro.ViewR.Data.Animation.AnimationCurve;
 using Keyframe = CalmeTro.ViewR.Data.Animation.Keyframe;
+using Application = CalmeTro.ViewR.Data.Hierarchy.Application;
 
 namespace CalmeTro.ViewR.Unity.View.Tests
 {
     /// <summary>
-    /// A model file imported into the main scene's Application is shown by SceneView as
-    /// GameObjects; selection, visibility, dragging and animation reach them.
+    /// A model file imported through the example's main scene (its import view model) is shown by
+    /// SceneView as GameObjects; selection, visibility, dragging and animation reach them.
     /// </summary>
-    public class SceneViewTests
+    public class SceneViewTests : MainSceneFixture
     {
-        class ReaderFactory : IFileReaderFactory
-        {
-            public IFileReader Make(string filepath) => new ADFileReader(new ADFileReaderMarshaller());
-        }
-
-        class ReaderSettings : IFileReaderSettings
-        {
-            public float Scale => 1;
-            public string[] Settings => new string[0];
-        }
-
-        class Responder : ILoadFileResponder
-        {
-            public bool? Success;
-            public void RespondSuccess() => Success = true;
-            public void RespondFailure() => Success = false;
-            public void ReportProgress(float value) { }
-        }
-
-        MainScene m_Scene;
         INodeViewModel m_File, m_Assembly, m_Left, m_Right;
+        ViewRUser m_User;
+
+        private Transform Root => Scene.Scene.transform;
+
+        private NodeView ViewOf(INodeViewModel nodeViewModel) => Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel == nodeViewModel);
 
         [SetUp]
-        public void SetUp()
+        public void Import()
         {
             CommandManager.ClearUndoHistory();
-            m_Scene = new MainScene();
-            // What 074's ImportCommandFactory makes for an import.
-            var responder = new Responder();
-            var path = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "assembly.dae");
-            new ImportFileCommand(new FileProcessor(new ReaderFactory(), new NodeScaler(new MeshScaler())), m_Scene.Application,
-                new LoadFileRequest(path, new ReaderSettings()), responder).Execute();
-            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 1 && m_Scene.Scene.transform.GetChild(0).childCount == 1
-                && m_Scene.Scene.transform.GetChild(0).GetChild(0).childCount == 2);
-            Assert.That(responder.Success, Is.True);
+            Container.Resolve<IImportViewModel>().ImportFilePath = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "assembly.dae");
+            RunUntil(() => Root.childCount == 1 && Root.GetChild(0).childCount == 1 && Root.GetChild(0).GetChild(0).childCount == 2);
             // The import goes under a root named after the file.
-            m_File = m_Scene.SceneViewModel.NodeViewModels.Single();
+            m_File = Container.Resolve<SceneViewModel>().NodeViewModels.Single();
             m_Assembly = (INodeViewModel)m_File.Transform.Children.Single();
             m_Left = (INodeViewModel)m_Assembly.Transform.Children[0];
             m_Right = (INodeViewModel)m_Assembly.Transform.Children[1];
+            m_User = Container.Resolve<ViewRUsers>().ViewPortUser;
         }
-
-        [TearDown]
-        public void TearDown() => m_Scene.Dispose();
 
         [Test]
         public void ImportedFileAppearsAsGameObjectsWithItsHierarchyMeshesAndMaterials()
         {
-            var file = m_Scene.Scene.transform.GetChild(0);
+            var file = Root.GetChild(0);
             Assert.That(file.GetComponent<NodeView>().NodeViewModel.Name, Is.EqualTo("assembly"));
             var root = file.GetChild(0);
             Assert.That(root.GetComponent<NodeView>().NodeViewModel.Name, Is.EqualTo("Assembly"));
@@ -98,14 +74,14 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         [Test]
         public void SelectionAndVisibilityReachTheGameObjects()
         {
-            var left = m_Scene.ViewOf(m_Left).GetComponent<MeshRenderer>();
-            var right = m_Scene.ViewOf(m_Right).GetComponent<MeshRenderer>();
+            var left = ViewOf(m_Left).GetComponent<MeshRenderer>();
+            var right = ViewOf(m_Right).GetComponent<MeshRenderer>();
             float Strength(MeshRenderer r) => r.materials[0].GetFloat("_SelectionStrength");
 
-            m_Scene.User.Selector.Select(m_Assembly);
+            m_User.Selector.Select(m_Assembly);
             Engine.RunFrame(0.02f);
             Assert.That((Strength(left), Strength(right)), Is.EqualTo((0.75f, 0.75f)), "a selected node tints its subtree");
-            m_Scene.User.Selector.ClearSelection();
+            m_User.Selector.ClearSelection();
             Engine.RunFrame(0.02f);
             Assert.That((Strength(left), Strength(right)), Is.EqualTo((0f, 0f)));
 
@@ -116,33 +92,46 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         }
 
         [Test]
-        public void AnimationClipPlaysToItsLastKeyframeAndRewindsToTheStart()
+        public void AnimationClipPlaysItsKeysAtTheirTimes_PausesAndStops_AsTheStartViewModelRunsIt()
         {
-            var start = m_Left.Transform.LocalPosition;
-            var clip = new AnimationClip(new[] { new AnimationCurve(m_Left.ID, "localPosition.z", new[] { new Keyframe(0f, 1f), new Keyframe(0.5f, 4f) }) });
-            ((ViewR.Data.Hierarchy.Scene)m_Scene.Application.GetActiveScene()).AddAnimationClips(new[] { clip });
+            var startPosition = m_Left.Transform.LocalPosition;
+            var clip = new AnimationClip(new[] { new AnimationCurve(m_Left.ID, "localPosition.z", new[] { new Keyframe(0f, 1f), new Keyframe(1f, 4f) }) });
+            ((ViewR.Data.Hierarchy.Scene)Container.Resolve<Application>().GetActiveScene()).AddAnimationClips(new[] { clip });
             Engine.RunFrame(0.02f);
+            var start = Container.Resolve<IStartViewModel>();
+            float Z() => m_Left.Transform.LocalPosition.z;
 
-            clip.State = AnimationClipState.Playing;
-            MainScene.RunUntil(() => clip.State == AnimationClipState.Completed);
-            Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(new ViewRVector3(start.x, start.y, 4f)));
-            var view = m_Scene.ViewOf(m_Left).transform;
+            start.PlayAnimations();
+            RunFrames(25);
+            var paused = Z();
+            Assert.That(paused, Is.GreaterThan(1f).And.LessThan(4f), "on its way to the key at 1 s");
+            start.PauseAnimations();
+            RunFrames(10);
+            Assert.That((clip.State, Z()), Is.EqualTo((AnimationClipState.Paused, paused)));
+
+            start.PlayAnimations();
+            var frames = 0;
+            RunUntil(() => { frames++; return clip.State == AnimationClipState.Completed; });
+            Assert.That(frames, Is.InRange(25, 27), "the last key at 1 s of clip time");
+            Assert.That(Z(), Is.EqualTo(4f));
+            var view = ViewOf(m_Left).transform;
             Assert.That(view.localPosition, Is.EqualTo(new COSConverter().TransformPointToLHS(m_Left.Transform.LocalPosition)));
 
-            clip.State = AnimationClipState.PlayingBackwards;
-            MainScene.RunUntil(() => clip.State == AnimationClipState.Rewinded);
-            Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(start), "rewound, the node is where it was before the clip");
+            start.StopAnimations();
+            RunFrames(10);
+            Assert.That(clip.State, Is.EqualTo(AnimationClipState.Stopped));
+            Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(startPosition), "stopped, the node is where it was before the clip");
         }
 
         [Test]
         public void DraggingWithThePointerMovesTheNodeAsOneUndoableCommand()
         {
-            var view = m_Scene.ViewOf(m_Right);
+            var view = ViewOf(m_Right);
             var drag = view.GetComponent<DragComponentView>();
             var start = m_Right.Transform.LocalPosition;
-            ((CalmeTro.ViewR.Unity.Common.User.UserData)(m_Scene.User.UserData = new CalmeTro.ViewR.Unity.Common.User.UserData())).FreeTransformEnabled = true;
+            ((CalmeTro.ViewR.Unity.Common.User.UserData)(m_User.UserData = new CalmeTro.ViewR.Unity.Common.User.UserData())).FreeTransformEnabled = true;
             var hand = new GameObject("DragHelper");
-            VR.VREvents.VRPointerEventData At(Vector3 p) => new VR.VREvents.VRPointerEventData(hand, view.gameObject, p, Quaternion.identity, Vector3.forward, 1f, m_Scene.User, null);
+            VR.VREvents.VRPointerEventData At(Vector3 p) => new VR.VREvents.VRPointerEventData(hand, view.gameObject, p, Quaternion.identity, Vector3.forward, 1f, m_User, null);
 
             drag.OnVRPointerEnter(At(Vector3.zero));
             drag.OnBeginDrag(At(Vector3.zero));
@@ -161,14 +150,14 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         [Test]
         public void RemovedNodeLeavesTheSceneAndLaterNodesAreAdded()
         {
-            var scene = m_Scene.Application.GetActiveScene();
+            var scene = Container.Resolve<Application>().GetActiveScene();
             scene.RemoveNode(m_File.Node);
-            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 0);
+            RunUntil(() => Root.childCount == 0);
 
             var added = new Node { Name = "Added", LocalPosition = new ViewRVector3(1, 2, 3) };
             scene.AddNode(added);
-            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 1);
-            Assert.That(m_Scene.Scene.transform.GetChild(0).GetComponent<NodeView>().NodeViewModel.Node, Is.SameAs(added));
+            RunUntil(() => Root.childCount == 1);
+            Assert.That(Root.GetChild(0).GetComponent<NodeView>().NodeViewModel.Node, Is.SameAs(added));
         }
     
         [Test]
@@ -188,15 +177,15 @@ namespace CalmeTro.ViewR.Unity.View.Tests
             tiny.Components.Add(new CalmeTro.ViewR.Data.MeshComponent(occ));
             var large = new Node { Name = "Large" };
             large.Components.Add(new CalmeTro.ViewR.Data.MeshComponent(big));
-            m_Scene.Application.GetActiveScene().AddNode(tiny);
-            m_Scene.Application.GetActiveScene().AddNode(large);
-            MainScene.RunUntil(() => m_Scene.Scene.transform.childCount == 3);
+            Container.Resolve<Application>().GetActiveScene().AddNode(tiny);
+            Container.Resolve<Application>().GetActiveScene().AddNode(large);
+            RunUntil(() => Root.childCount == 3);
 
-            var tinyView = m_Scene.Scene.transform.GetChild(1);
+            var tinyView = Root.GetChild(1);
             var renderer = tinyView.GetComponent<MeshRenderer>();
             Assert.That(renderer.sharedMaterials.Select(m => m.name), Is.EqualTo(new[] { "OpenCascadeColors", "OpenCascadeColors" }), "one shared colour material per submesh");
             Assert.That((tinyView.gameObject.layer, renderer.shadowCastingMode), Is.EqualTo((20, UnityEngine.Rendering.ShadowCastingMode.Off)));
-            var largeView = m_Scene.Scene.transform.GetChild(2);
+            var largeView = Root.GetChild(2);
             Assert.That(largeView.GetComponent<MeshFilter>().sharedMesh.indexFormat, Is.EqualTo(UnityEngine.Rendering.IndexFormat.UInt32));
             Assert.That(largeView.gameObject.layer, Is.EqualTo(0));
         }
