@@ -1,4 +1,5 @@
 using CalmeTro.ViewR.ViewModel;
+using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.SDK.Converter;
 using CalmeTro.ViewR.Unity.SDK.Interfaces;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
@@ -16,9 +17,15 @@ namespace CalmeTro.ViewR.Unity.Setup
 
         public override void InstallBindings()
         {
-            // Make() runs once at install time, and that single handler instance is shared by all
+            // Make() runs once, when the handler is first needed, with the users that
+            // ViewRUsersInstallerBuilder creates; that single handler instance is shared by all
             // consumers.
-            Container.Bind<ISDKObjectsHandler>().FromInstance(SdkObjectHandlerFactory.Make()).AsSingle();
+            Container.Bind<ISDKObjectsHandler>().FromMethod(ctx =>
+            {
+                SdkObjectHandlerFactory.Hmd = ctx.Container.ResolveId<ViewRUser>("HMDUser");
+                SdkObjectHandlerFactory.Powerwall = ctx.Container.ResolveId<ViewRUser>("PowerwallUser");
+                return SdkObjectHandlerFactory.Make();
+            }).AsSingle();
 
             // BindInterfacesAndSelfTo lets consumers resolve either the concrete factory or any
             // interface it implements.

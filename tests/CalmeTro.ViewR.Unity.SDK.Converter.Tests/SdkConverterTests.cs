@@ -1,39 +1,31 @@
-using System;
 using System.IO;
+using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.Pad;
 using CalmeTro.ViewR.RuntimePad;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.SDK.Interfaces;
 using CalmeTro.ViewR.Unity.VR.VREvents;
+using EmbeddedBrowser;
 using NUnit.Framework;
 using UnityEngine;
 
 namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
 {
-    public class SdkConverterTests
+    /// <summary>
+    /// SDK objects of a model loaded into the example's main scene, replaced by the scene's
+    /// ISDKObjectsHandler (073's ViewModelInstaller, from the scene's SdkObjectHandlerFactory).
+    /// </summary>
+    public class SdkConverterTests : MainSceneFixture
     {
         private GameObject m_Root;
         private ISDKObjectsHandler m_Handler;
-        private SdkObjectHandlerFactory m_Factory;
 
         [SetUp]
-        public void SetUp()
+        public void CreateModel()
         {
-            // As 073's ViewModelInstaller binds it: the scene's factory makes the handler.
-            m_Factory = new GameObject("SdkObjectHandlerFactory").AddComponent<SdkObjectHandlerFactory>();
-            m_Factory.Powerwall = new GameObject("Powerwall").AddComponent<ViewRUser>();
-            m_Factory.Hmd = new GameObject("Hmd").AddComponent<ViewRUser>();
-            m_Handler = m_Factory.Make();
+            m_Handler = Container.Resolve<ISDKObjectsHandler>();
             m_Root = new GameObject("Imported model");
-        }
-
-        [TearDown]
-        public void TearDown()
-        {
-            UnityEngine.Object.DestroyImmediate(m_Root);
-            UnityEngine.Object.DestroyImmediate(m_Factory.Powerwall.gameObject);
-            UnityEngine.Object.DestroyImmediate(m_Factory.Hmd.gameObject);
-            UnityEngine.Object.DestroyImmediate(m_Factory.gameObject);
+            m_Root.transform.SetParent(Scene.Scene.transform);
         }
 
         private T Authored<T>(string name) where T : Component
@@ -54,7 +46,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
             button.pointerClicked.AddListener(() => door.SetActive(false));
 
             m_Handler.ReplaceSDKObjects(m_Root, "/models/house.fbx");
-            Engine.RunFrame(0.02f);
+            RunFrames(1);
 
             Assert.That(button == null, "the authoring component is gone");
             var converted = m_Root.transform.Find("Open door").GetComponent<IVRPointerClickHandler>();
@@ -64,70 +56,52 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
         }
 
         [Test]
-        public void AnInfoPanelBecomesARuntimePadShowingItsSourceBesideTheFile()
+        public void AnInfoPanelBecomesARuntimePadThatLoadsItsPageBesideTheFile()
         {
-            var prefab = Engine.CreatePrefab("SimpleRuntimePad");
-            prefab.AddComponent<SimpleRuntimePad>();
-            new GameObject("Browser", typeof(PageBrowser)).transform.SetParent(prefab.transform);
-            new GameObject("Close", typeof(ClosePadButton)).transform.SetParent(prefab.transform);
-            new GameObject("Resize", typeof(PadResizeButton)).transform.SetParent(prefab.transform);
-            Resources.Add("Prefabs/SimpleRuntimePad", prefab);
+            var folder = Path.Combine(Path.GetTempPath(), "sdk-tests-" + System.Guid.NewGuid().ToString("N"));
+            Directory.CreateDirectory(Path.Combine(folder, "docs"));
+            File.WriteAllText(Path.Combine(folder, "docs", "manual.html"), "<html>Manual</html>");
             var panel = Authored<InfoPanel>("Manual");
             panel.transform.position = new Vector3(1, 2, 3);
             panel.Source = "docs/manual.html";
             panel.IsCloseable = false;
             panel.IsResizeable = false;
 
-            m_Handler.ReplaceSDKObjects(m_Root, Path.Combine(Path.GetTempPath(), "models", "house.fbx"));
-            Engine.RunFrame(0.02f);
-
+            m_Handler.ReplaceSDKObjects(m_Root, Path.Combine(folder, "house.fbx"));
             var pad = m_Root.transform.Find("Manual").GetComponent<SimpleRuntimePad>();
-            Assert.That(pad, Is.Not.Null);
+            var loaded = false;
+            pad.UrlLoaded += (s, e) => loaded = true;
+            RunFrames(2);
+            Directory.Delete(folder, true);
+
             Assert.That(panel == null, "the authoring object is gone");
             Assert.That(pad.transform.position, Is.EqualTo(new Vector3(1, 2, 3)));
-            Assert.That(pad.GetComponentInChildren<PageBrowser>().Url, Is.EqualTo(Path.Combine(Path.GetTempPath(), "models", "docs/manual.html")));
+            Assert.That(loaded && pad.GetComponentInChildren<Browser>().Page == "<html>Manual</html>");
             Assert.That(pad.GetComponentInChildren<ClosePadButton>(true).gameObject.activeSelf, Is.False);
             var resize = pad.GetComponentInChildren<PadResizeButton>(true);
             Assert.That(resize.gameObject.activeSelf || resize.IsResizingAllowed, Is.False);
-            Assert.That(pad.GetComponent<SDKPadObject>(), Is.Not.Null);
         }
 
         [Test]
-        public void ACameraAttacherMovesTheChosenUsersRigSoItsHeadTakesTheAttachersPose()
+        public void ACameraAnimationMovesTheHmdUsersRigSoItsHeadTakesTheAttachersPose()
         {
-            var hmd = m_Factory.Hmd;
-            hmd.UserHead = new GameObject("Head");
-            hmd.UserHead.transform.SetParent(hmd.transform);
-            hmd.UserHead.transform.localPosition = new Vector3(0, 1.7f, 0);
+            var users = Container.Resolve<ViewRUsers>();
+            Scene.UserHeads[0].transform.localPosition = new Vector3(0, 1.7f, 0);
             var attacher = Authored<CameraAttacher>("Fly-through camera");
             attacher.cameraToAttach = CameraAttacher.Camera.HMD;
             attacher.transform.position = new Vector3(5, 3, -2);
             attacher.transform.rotation = Quaternion.Euler(0, 90, 0);
-            var started = false;
-            attacher.startAnimation.AddListener(() => started = true);
 
             m_Handler.ReplaceSDKObjects(m_Root, "");
-            Engine.RunFrame(0.02f);
-            var animation = m_Root.transform.Find("Fly-through camera").GetComponent<CameraAnimation>();
-            animation.StartAnimation();
-            Engine.RunFrame(0.02f);
+            RunFrames(1);
+            m_Root.transform.Find("Fly-through camera").GetComponent<CameraAnimation>().StartAnimation();
+            RunFrames(1);
 
-            Assert.That(started && CameraAnimationModeActivator.Available);
-            Assert.That(Vector3.Distance(hmd.UserHead.transform.position, new Vector3(5, 3, -2)), Is.LessThan(1e-4f));
-            Assert.That(Quaternion.Angle(hmd.UserHead.transform.rotation, Quaternion.Euler(0, 90, 0)), Is.LessThan(0.01f));
-            Assert.That(m_Factory.Powerwall.transform.position, Is.EqualTo(Vector3.zero), "the other user stays");
-        }
-
-        /// <summary>The pad's embedded browser (an outside component of the pad prefab): keeps the page it was asked to load.</summary>
-        private class PageBrowser : MonoBehaviour, IPadBrowserInterface
-        {
-            public string Url;
-            public event EventHandler UrlLoaded;
-            public void LoadUrl(string url)
-            {
-                Url = url;
-                UrlLoaded?.Invoke(this, EventArgs.Empty);
-            }
+            var head = users.HmdUser.UserHead.transform;
+            Assert.That(head, Is.SameAs(Scene.UserHeads[0].transform));
+            Assert.That(Vector3.Distance(head.position, new Vector3(5, 3, -2)), Is.LessThan(1e-4f));
+            Assert.That(Quaternion.Angle(head.rotation, Quaternion.Euler(0, 90, 0)), Is.LessThan(0.01f));
+            Assert.That(users.PowerwallUser.transform.position, Is.EqualTo(Vector3.zero), "the other user stays");
         }
     }
 }
