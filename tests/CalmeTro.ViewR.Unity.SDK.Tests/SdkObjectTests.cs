@@ -1,19 +1,22 @@
 using System.Collections.Generic;
+using CalmeTro.ViewR.Content.Tests;
 using NUnit.Framework;
 using UnityEngine;
 using UnityEngine.Playables;
 
 namespace CalmeTro.ViewR.Unity.SDK.Tests
 {
-    public class SdkObjectTests
+    /// <summary>SDK objects of a model in the example's main scene, as authored.</summary>
+    public class SdkObjectTests : MainSceneFixture
     {
         private GameObject m_Root;
 
         [SetUp]
-        public void SetUp() => m_Root = new GameObject("SDK scene content");
-
-        [TearDown]
-        public void TearDown() => Object.DestroyImmediate(m_Root);
+        public void CreateModel()
+        {
+            m_Root = new GameObject("SDK scene content");
+            m_Root.transform.SetParent(Scene.Scene.transform);
+        }
 
         private T Add<T>(string name) where T : Component
         {
