@@ -1,74 +1,112 @@
+using System.Collections.Generic;
 using System.Linq;
 using CalmeTro.ViewR.Common.License;
 using CalmeTro.ViewR.Common.UI.Command;
+using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.IXDEDOR.Disassembly.Components;
 using CalmeTro.ViewR.IXDEDOR.Disassembly.Elements;
+using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.Disassembly;
+using CalmeTro.ViewR.Unity.Setup;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.VR;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using NUnit.Framework;
 using UnityEngine;
+using UnityHost;
+using Zenject;
+using Mesh = CalmeTro.ViewR.Data.Geometry.Mesh;
 
 namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
 {
-    public class LicenceTests
+    /// <summary>
+    /// The disassembly in ViewR's main scene as the Unity example builds it (MainScene). The
+    /// scene's LicenseInstallerMain refuses (there is no licence here), so the tests begin behind
+    /// its check: as the scene loads, they install the scene's own AGXInstaller into its container
+    /// where LicenseInstallerMain installs it when the licence holds "Algoryx(IXDEDOR)".
+    /// </summary>
+    public class DisassemblyTests : MainSceneFixture
     {
-        [Test]
-        public void TheLicenceRefusesSoTheMainSceneHasNoDisassembly()
-        {
-            var scene = new MainScene(false);
-
-            Assert.That(scene.Container.Resolve<ILicenseManager>().Modules?.Contains("Algoryx(IXDEDOR)") == true, Is.False);
-            Assert.That(scene.Container.TryResolve<IDisassemblyViewModel>(), Is.Null);
-            Assert.That(scene.Container.TryResolve<ISimulationController>(), Is.Null);
-            MainScene.Clear();
-        }
-    }
-
-    public class DisassemblyTests
-    {
-        private MainScene m_Scene;
         private IDisassemblyViewModel m_Disassembly;
+        private ViewRUser m_ViewPortUser;
         private INode[] m_Parts;
         private GameObject m_Base, m_Cover, m_Screw;
+        private VRPointer m_Pointer;
 
-        private class Pointer : IWorldPointer
+        /// <summary>What LicenseInstallerMain does behind its licence check.</summary>
+        private class BehindTheLicenceCheck : MonoInstaller
         {
-            public GameObject ActualPointedGameObject { get; set; }
-            public GameObject ActualDraggedGameObject { get; set; }
+            [Inject]
+            public IAGXInstaller IxdedorInstaller { get; set; }
+
+            public override void InstallBindings()
+            {
+                IxdedorInstaller.InstallIXDEDOR(Container);
+            }
+        }
+
+        [OneTimeSetUp]
+        public void RegisterMainSceneBehindTheLicenceCheck()
+        {
+            Engine.AddScene(1, "Main", () =>
+            {
+                MainScene.Build();
+                var scene = MainScene.Loaded;
+                var installers = scene.Context.Installers.ToList();
+                installers.Insert(installers.IndexOf(scene.LicenseInstaller) + 1, scene.LicenseInstaller.gameObject.AddComponent<BehindTheLicenceCheck>());
+                scene.Context.Installers = installers;
+            });
         }
 
         /// <summary>
-        /// The main scene with the disassembly installed behind the licence check, an assembly of
-        /// three parts loaded, the base marked static, cover and screw dynamic.
+        /// An assembly of three parts loaded, the base marked static, cover and screw dynamic.
         /// </summary>
         [SetUp]
         public void SetUp()
         {
             CommandManager.ClearUndoHistory();
-            m_Scene = new MainScene(true);
-            m_Disassembly = m_Scene.Container.Resolve<IDisassemblyViewModel>();
-            Assert.That(m_Disassembly.GetLicenseStatus(), Is.False);
+            m_Disassembly = Container.Resolve<IDisassemblyViewModel>();
+            m_ViewPortUser = Container.ResolveId<ViewRUser>("ViewPortUser");
+            m_Pointer = m_Scene.HmdControllers[1].GetComponent<VRPointer>();
 
-            m_Parts = m_Scene.Load("base", "cover", "screw");
+            m_Parts = Load("base", "cover", "screw");
             Mark(m_Parts[0], false);
             Mark(m_Parts[1], true);
             Mark(m_Parts[2], true);
-            m_Base = m_Scene.ViewOf(m_Parts[0]).gameObject;
-            m_Cover = m_Scene.ViewOf(m_Parts[1]).gameObject;
-            m_Screw = m_Scene.ViewOf(m_Parts[2]).gameObject;
+            m_Base = View("base").gameObject;
+            m_Cover = View("cover").gameObject;
+            m_Screw = View("screw").gameObject;
         }
 
-        [TearDown]
-        public void TearDown()
+        /// <summary>
+        /// Adds a loaded assembly to the active scene: a node with one child per part, each with a
+        /// small box mesh, the parts one metre apart along the model's x.
+        /// </summary>
+        private INode[] Load(params string[] parts)
         {
-            MainScene.Clear();
+            var assembly = new Node { Name = "assembly" };
+            var nodes = parts.Select((name, i) => new Node { Name = name, LocalPosition = new Data.Geometry.Vector3(i, 0, 0), Parent = assembly }).ToArray();
+            foreach (var node in nodes)
+            {
+                var box = new Mesh();
+                for (var i = 0; i < 8; ++i)
+                {
+                    box.Vertices.Add(new Data.Geometry.Vector3((i & 1) * 0.2f - 0.1f, (i >> 1 & 1) * 0.2f - 0.1f, (i >> 2 & 1) * 0.2f - 0.1f));
+                    box.Normals.Add(new Data.Geometry.Vector3(0, 0, 1));
+                }
+                box.Triangles.Add(new List<uint> { 0, 1, 2, 1, 3, 2, 4, 6, 5, 5, 6, 7, 0, 4, 1, 1, 4, 5, 2, 3, 6, 3, 7, 6 });
+                node.Components.Add(new MeshComponent(box));
+                assembly.Children.Add(node);
+            }
+            Container.Resolve<IApplication>().GetActiveScene().AddNode(assembly);
+            Frames(2);
+            return nodes;
         }
 
         private void Mark(INode node, bool dynamic)
         {
-            m_Scene.ViewPortUser.Selector.Select(m_Scene.ViewOf(node).NodeViewModel);
+            m_ViewPortUser.Selector.Select(View(node.Name).NodeViewModel);
             if (dynamic)
             {
                 m_Disassembly.AddSelectionToDynamicNodes();
@@ -85,6 +123,13 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         }
 
         [Test]
+        public void TheSceneRefusedTheLicenceAndTheDisassemblyBehindItsCheckReportsItUnlicensed()
+        {
+            Assert.That(Container.Resolve<ILicenseManager>().Modules, Has.No.Member("Algoryx(IXDEDOR)"));
+            Assert.That(m_Disassembly.GetLicenseStatus(), Is.False);
+        }
+
+        [Test]
         public void StartingTheSimulationMakesTheDynamicPartsBodiesAndGivesEveryPartAGeometry()
         {
             Assert.That(m_Disassembly.GetDynamicNodes().Values, Is.EquivalentTo(new[] { "cover", "screw" }));
@@ -92,7 +137,7 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
             Assert.That(m_Cover.GetComponent<IIxdedorRigidbody>(), Is.Null);
 
             m_Disassembly.ToggleSimulation();
-            MainScene.Frames(1);
+            Frames(1);
 
             foreach (var part in new[] { m_Cover, m_Screw })
             {
@@ -105,7 +150,7 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
             Assert.That(m_Base.GetComponent<IIxdedorRigidbody>(), Is.Null);
 
             m_Disassembly.ToggleSimulation();
-            MainScene.Frames(1);
+            Frames(1);
 
             Assert.That(new[] { m_Base, m_Cover, m_Screw }.Select(p => p.GetComponent<IIxdedorMesh>()), Is.All.Null);
             Assert.That(m_Cover.GetComponent<IIxdedorRigidbody>(), Is.Null);
@@ -115,30 +160,29 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         public void ADraggedPartFollowsThePointerAndItsMoveIsUndoneAsOne()
         {
             m_Disassembly.ToggleSimulation();
-            MainScene.Frames(1);
+            Frames(1);
             var others = new[] { m_Base, m_Screw }.Select(p => p.transform.position).ToArray();
             var start = m_Cover.transform.position;
             var startModel = m_Parts[1].LocalPosition;
             var target = start + new Vector3(0f, 0.5f, 0.3f);
 
-            var pointer = new Pointer();
-            var events = m_Scene.Container.Resolve<IVRPointerEventSystem>();
-            Assert.That(events.PointerBeginDrag(pointer, m_Cover, PointingAt(m_Cover, start, pointer)), Is.True);
-            events.PointerDrag(pointer, m_Cover, PointingAt(m_Cover, target, pointer));
-            MainScene.Frames(60);
+            var events = Container.Resolve<IVRPointerEventSystem>();
+            Assert.That(events.PointerBeginDrag(m_Pointer, m_Cover, PointingAt(m_Cover, start)), Is.True);
+            events.PointerDrag(m_Pointer, m_Cover, PointingAt(m_Cover, target));
+            Frames(60);
 
             // The held part hangs below the pointer by its weight over the joint's stiffness (2 cm).
             var held = m_Cover.transform.position;
             Assert.That(Vector3.Distance(held, target), Is.LessThan(0.03f));
             Assert.That(new[] { m_Base, m_Screw }.Select((p, i) => Vector3.Distance(p.transform.position, others[i])), Is.All.LessThan(1e-4f));
 
-            events.PointerEndDrag(pointer, m_Cover, PointingAt(m_Cover, target, pointer));
-            MainScene.Frames(2);
+            events.PointerEndDrag(m_Pointer, m_Cover, PointingAt(m_Cover, target));
+            Frames(2);
             Assert.That(Vector3.Distance(m_Cover.transform.position, held), Is.LessThan(1e-3f));
             Assert.That((m_Parts[1].LocalPosition - startModel).Magnitude(), Is.GreaterThan(0.5f));
 
             CommandManager.UndoLastCommand();
-            MainScene.Frames(10);
+            Frames(10);
 
             Assert.That(Vector3.Distance(m_Cover.transform.position, start), Is.LessThan(1e-4f));
             Assert.That((m_Parts[1].LocalPosition - startModel).Magnitude(), Is.LessThan(1e-4f));
@@ -148,23 +192,22 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         public void WithAntiGravityAReleasedPartStaysWhereItWasLeftWithoutItPartsFall()
         {
             m_Disassembly.ToggleSimulation();
-            var pointer = new Pointer();
-            var events = m_Scene.Container.Resolve<IVRPointerEventSystem>();
+            var events = Container.Resolve<IVRPointerEventSystem>();
             var target = m_Screw.transform.position + new Vector3(0.4f, 0.4f, 0f);
-            events.PointerBeginDrag(pointer, m_Screw, PointingAt(m_Screw, m_Screw.transform.position, pointer));
-            events.PointerDrag(pointer, m_Screw, PointingAt(m_Screw, target, pointer));
-            MainScene.Frames(60);
-            events.PointerEndDrag(pointer, m_Screw, PointingAt(m_Screw, target, pointer));
-            MainScene.Frames(1);
+            events.PointerBeginDrag(m_Pointer, m_Screw, PointingAt(m_Screw, m_Screw.transform.position));
+            events.PointerDrag(m_Pointer, m_Screw, PointingAt(m_Screw, target));
+            Frames(60);
+            events.PointerEndDrag(m_Pointer, m_Screw, PointingAt(m_Screw, target));
+            Frames(1);
             var left = m_Screw.transform.position;
             var cover = m_Cover.transform.position;
             var baseAt = m_Base.transform.position;
 
-            MainScene.Frames(60);
+            Frames(60);
             Assert.That(Vector3.Distance(m_Screw.transform.position, left), Is.LessThan(1e-4f));
 
-            m_Scene.Container.Resolve<IPhysicsSettings>().UseAntiGravity = false;
-            MainScene.Frames(30);
+            Container.Resolve<IPhysicsSettings>().UseAntiGravity = false;
+            Frames(30);
             Assert.That(m_Screw.transform.position.y, Is.LessThan(left.y - 0.5f));
             Assert.That(m_Cover.transform.position.y, Is.LessThan(cover.y - 0.5f));
             Assert.That(m_Base.transform.position, Is.EqualTo(baseAt));
@@ -174,12 +217,11 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         public void OnlyDynamicPartsCanBeGrabbedAndAPointerHoldsOnePartAtATime()
         {
             m_Disassembly.ToggleSimulation();
-            var pointer = new Pointer();
-            var events = m_Scene.Container.Resolve<IVRPointerEventSystem>();
+            var events = Container.Resolve<IVRPointerEventSystem>();
 
-            Assert.That(events.PointerBeginDrag(pointer, m_Base, PointingAt(m_Base, m_Base.transform.position, pointer)), Is.False);
-            Assert.That(events.PointerBeginDrag(pointer, m_Cover, PointingAt(m_Cover, m_Cover.transform.position, pointer)), Is.True);
-            Assert.That(events.PointerBeginDrag(pointer, m_Screw, PointingAt(m_Screw, m_Screw.transform.position, pointer)), Is.False);
+            Assert.That(events.PointerBeginDrag(m_Pointer, m_Base, PointingAt(m_Base, m_Base.transform.position)), Is.False);
+            Assert.That(events.PointerBeginDrag(m_Pointer, m_Cover, PointingAt(m_Cover, m_Cover.transform.position)), Is.True);
+            Assert.That(events.PointerBeginDrag(m_Pointer, m_Screw, PointingAt(m_Screw, m_Screw.transform.position)), Is.False);
         }
 
         [Test]
@@ -195,13 +237,13 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         }
 
         /// <summary>
-        /// A pointer one metre behind the grab point, pointing at it along Unity's forward axis.
+        /// The HMD user's right controller ray one metre behind the grab point, pointing at it along
+        /// Unity's forward axis.
         /// </summary>
-        private VRPointerEventData PointingAt(GameObject part, Vector3 grab, Pointer pointer)
+        private VRPointerEventData PointingAt(GameObject part, Vector3 grab)
         {
-            pointer.ActualPointedGameObject = part;
             return new VRPointerEventData(null, part, grab - Vector3.forward, Quaternion.identity, Vector3.forward, 1f,
-                m_Scene.ViewPortUser, pointer);
+                m_ViewPortUser, m_Pointer);
         }
     }
 }
