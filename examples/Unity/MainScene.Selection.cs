@@ -1,11 +1,12 @@
 // The main scene's selection part: the pointer layers (objects on Default and 076's small and tiny
 // feature layers 20 and 21, the viewport user's gizmo on layer 11, the layer 011's
 // SelectionController drags), the users' gizmo prefab (Resources/Prefabs/ViewRGizmo: pivot, button
-// canvas, the x translation handle with y and z constrained, the handle turning about Unity's up
-// axis; each handle with its collider), the spline's selection and pointer-over materials, and the
-// manipulator (properties) window on ServicesInstaller's manipulator object: its fields, Apply
-// and Close, opened with Ctrl+T.
+// canvas turned to the user by its ButtonAligner, the x translation handle with y and z
+// constrained, the handle turning about Unity's up axis; each handle with its collider), the
+// spline's selection and pointer-over materials, and the manipulator (properties) window on
+// ServicesInstaller's manipulator object: its fields, Apply and Close, opened with Ctrl+T.
 using Axis = CalmeTro.ViewR.Data.Geometry.Axis;
+using CalmeTro.ViewR.Unity.Gizmo.Helpers;
 using CalmeTro.ViewR.Unity.UI.Gizmo;
 using CalmeTro.ViewR.Unity.UI.Gizmo.Components;
 using CalmeTro.ViewR.Unity.UI.Manipulator;
@@ -28,7 +29,9 @@ namespace UnityHost
             var rotate = Handle<RotationGizmoComponent>("RotateY", gizmo, Quaternion.Euler(-90, 0, 0), new Vector3(0.6f, 0.6f, 0), new Vector3(0.4f, 0.4f, 0.02f), Axis.rx, Axis.ry);
             var viewRGizmo = gizmo.AddComponent<ViewRGizmo>();
             Set(viewRGizmo, "m_PivotPoint", Child("Pivot", gizmo));
-            Set(viewRGizmo, "m_ButtonCanvas", Child("Buttons", gizmo));
+            var buttons = Child("Buttons", gizmo);
+            buttons.AddComponent<ButtonAligner>();
+            Set(viewRGizmo, "m_ButtonCanvas", buttons);
             Resources.Add("Prefabs/ViewRGizmo", gizmo);
         }
 

@@ -10,8 +10,11 @@ using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.MessageQueue;
 using CalmeTro.ViewR.Pad.MetaInfo;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.UI.Gizmo;
+using CalmeTro.ViewR.Unity.UI.Gizmo.Buttons;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.View;
+using CalmeTro.ViewR.Unity.VR;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using CalmeTro.ViewR.ViewModel;
 using EmbeddedBrowser;
@@ -97,20 +100,33 @@ namespace CalmeTro.ViewR.Pad.Tests
         }
 
         [Test]
-        public void TheRuntimePadOpensOnANodeWithAMeshForAUser_LoadingItsMetaInfoPage_AndHidesWithTheSelection()
+        public void ASelectedNodesGizmoShowsItsButtons_AndTheHmdUsersInfoButtonOpensTheRuntimePadOnIt_HiddenWithTheSelection()
         {
             var node = new Node { Name = "Housing" };
             var mesh = new Mesh { Vertices = new List<Vector3> { new Vector3(0, 0, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0) }, Triangles = new List<List<uint>> { new List<uint> { 0, 1, 2 } } };
             node.Components.Add(new MeshComponent(mesh));
             var nodeViewModel = Show(node).NodeViewModel;
+            var users = Container.Resolve<ViewRUsers>();
             var pad = Scene.RuntimePad;
-            Assert.That(pad.gameObject.activeSelf, Is.False, "hidden until content is shown");
-            Assert.That(pad.IsInformationAvailable(nodeViewModel));
+            GizmoButton[] ButtonsOf(ViewRUser user) => UnityEngine.Object.FindObjectsOfType<ViewRGizmo>().Single(g => g.User == user).transform.Find("Buttons").GetComponentsInChildren<GizmoButton>();
 
-            pad.ShowContent(nodeViewModel, Container.Resolve<ViewRUsers>().HmdUser, Vector3.Zero, Data.Geometry.Quaternion.Identity());
+            // The viewport user's gizmo: visibility, reset, undo, level up and down, origin/box; its
+            // user has no info button (NodeViewModelItemCreator leaves it to the other users).
+            users.ViewPortUser.Selector.Select(nodeViewModel);
+            RunFrames(1);
+            Assert.That(ButtonsOf(users.ViewPortUser).Select(b => b.GetType().Name), Is.EqualTo(new[] { "NodeViewModelToggleVisibilityButton", "GizmoButton", "GizmoButton",
+                "HierarchySelectionGizmoButton", "HierarchySelectionGizmoButton", "PositionProviderButton" }));
+            Assert.That(pad.gameObject.activeSelf, Is.False, "hidden until an info button shows it");
+
+            users.HmdUser.Selector.Select(nodeViewModel);
+            RunFrames(1);
+            var info = ButtonsOf(users.HmdUser).OfType<InfoViewButton>().Single();
+            Container.Resolve<IVRPointerEventSystem>().PointerClick(null, info.gameObject, new VRPointerEventData(null, info.gameObject, UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, UnityEngine.Vector3.forward, 1f, users.HmdUser, null));
             Assert.That(pad.gameObject.activeSelf);
             Assert.That(pad.GetComponentInChildren<Browser>().Url, Is.EqualTo("localGame://pad/MetaInfo.html"));
-            pad.HandleSelectionChanged(null);
+            Assert.That(UnityEngine.Vector3.Distance(pad.transform.position, info.transform.position), Is.LessThan(1f), "opened beside the button");
+
+            users.HmdUser.Selector.ClearSelection();
             Assert.That(pad.gameObject.activeSelf, Is.False);
         }
     }

@@ -13,7 +13,9 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Buttons
         public static void AddButtonCreator(IGizmoButtonCreator buttonCreator)
         {
             // Duplicates are not filtered; a second registration of the same creator is just
-            // checked again.
+            // checked again. Creators destroyed with their scene go, so a scene loaded again gets
+            // its own creator's buttons.
+            m_ButtonCreators.RemoveAll(creator => creator is UnityEngine.Object unityObject && unityObject == null);
             m_ButtonCreators.Add(buttonCreator);
         }
 
