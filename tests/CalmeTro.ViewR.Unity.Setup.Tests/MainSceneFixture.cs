@@ -15,8 +15,10 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
 {
     /// <summary>
     /// A fixture on ViewR's main scene as the Unity example builds it (MainScene), loaded directly
-    /// before each test as MainSceneTests loads it: its files are the example's StreamingAssets and
-    /// Config; what it writes to the console while a test runs is kept (Out, Errors).
+    /// before each test (it is reached only with a valid licence, which there is none of here): its
+    /// files are the example's StreamingAssets and Config, each test has its own persistentDataPath;
+    /// what it writes to the console while a test runs is kept (Out, Errors). The test projects on
+    /// the main scene link this file.
     /// </summary>
     public abstract class MainSceneFixture
     {
@@ -32,24 +34,22 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
         {
             Application.streamingAssetsPath = Path.Combine(Dir, "StreamingAssets");
             Application.dataPath = Path.Combine(Dir, "ViewR_Data");
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "viewr-setup-tests-" + Guid.NewGuid().ToString("N"));
             Engine.AddScene(1, "Main", MainScene.Build);
         }
 
-        // The scene's collaboration keeps its avatar folder below HOME (test.runsettings) and
-        // persistentDataPath: both go again.
+        // The scene's collaboration keeps its avatar folder below HOME (this project's
+        // test.runsettings, which the other projects on the main scene share): it goes again.
         [OneTimeTearDown]
-        public void RemoveMainSceneFolders()
+        public void RemoveHome()
         {
             var home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
-            foreach (var dir in new[] { home, Application.persistentDataPath })
-                if (dir.Contains("Setup.Tests.home") || dir.Contains("viewr-setup-tests-"))
-                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
+            if (home.Contains("Setup.Tests.home") && Directory.Exists(home)) Directory.Delete(home, true);
         }
 
         [SetUp]
         public void LoadMainScene()
         {
+            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "viewr-scene-tests-" + Guid.NewGuid().ToString("N"));
             m_StdOut = Console.Out;
             m_StdErr = Console.Error;
             Console.SetOut(Out = new StringWriter());
@@ -66,6 +66,7 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             Console.SetError(m_StdErr);
             Console.Out.Write(Out);
             Console.Error.Write(Errors);
+            if (Directory.Exists(Application.persistentDataPath)) Directory.Delete(Application.persistentDataPath, true);
         }
 
         protected static void Frames(int count)

@@ -1,8 +1,5 @@
-using System;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
-using System.Threading;
 using CalmeTro.IndependentViewport;
 using CalmeTro.NetworkServices.Executors;
 using CalmeTro.ViewR.Collaboration;
@@ -27,10 +24,7 @@ using CalmeTro.ViewR.ViewModel.Components;
 using NUnit.Framework;
 using UnityEngine;
 using UnityEngine.EventSystems;
-using UnityEngine.SceneManagement;
 using UnityEngine.XR;
-using UnityHost;
-using Zenject;
 using Key = CalmeTro.BaseEngine.Interfaces.InputGesture.KeyCode;
 
 namespace CalmeTro.ViewR.Unity.Setup.Tests
@@ -40,74 +34,18 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
     /// directly: it is reached only with a valid licence, which there is none of here. Its files are
     /// the example's StreamingAssets/Config and Config/Devices.
     /// </summary>
-    public class MainSceneTests
+    public class MainSceneTests : MainSceneFixture
     {
-        private static readonly string Dir = TestContext.CurrentContext.TestDirectory;
-        private TextWriter m_StdErr;
-        private StringWriter m_Errors;
-        private MainScene m_Scene;
-
-        private DiContainer Container => m_Scene.Container;
-
-        [OneTimeSetUp]
-        public void RegisterScene()
-        {
-            Application.streamingAssetsPath = Path.Combine(Dir, "StreamingAssets");
-            Application.dataPath = Path.Combine(Dir, "ViewR_Data");
-            Application.persistentDataPath = Path.Combine(Path.GetTempPath(), "viewr-setup-tests-" + Guid.NewGuid().ToString("N"));
-            Engine.AddScene(1, "Main", MainScene.Build);
-        }
-
-        // The scene's collaboration keeps its avatar folder below HOME (test.runsettings) and
-        // persistentDataPath: both go again.
-        [OneTimeTearDown]
-        public void RemoveFolders()
-        {
-            var home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
-            foreach (var dir in new[] { home, Application.persistentDataPath })
-                if (dir.Contains("Setup.Tests.home") || dir.Contains("viewr-setup-tests-"))
-                    if (Directory.Exists(dir)) Directory.Delete(dir, true);
-        }
-
-        // Loads the scene afresh; what it logs while it wakes up and runs its first frames is kept.
-        [SetUp]
-        public void LoadMainScene()
-        {
-            m_StdErr = Console.Error;
-            Console.SetError(m_Errors = new StringWriter());
-            SceneManager.LoadScene(1);
-            Frames(2);
-            m_Scene = MainScene.Loaded;
-        }
-
         [TearDown]
-        public void RestoreErrorOutput()
+        public void ReleaseKeys()
         {
-            Console.SetError(m_StdErr);
-            Console.Error.Write(m_Errors);
             foreach (var key in new[] { KeyCode.C, KeyCode.Escape }) Input.SetKey(key, false);
-        }
-
-        private static void Frames(int count)
-        {
-            for (int i = 0; i < count; i++) Engine.RunFrame(0.02f);
-        }
-
-        private static void RunUntil(Func<bool> done)
-        {
-            var watch = Stopwatch.StartNew();
-            while (!done())
-            {
-                if (watch.ElapsedMilliseconds > 20000) throw new TimeoutException();
-                Engine.RunFrame(0.02f);
-                Thread.Sleep(1);
-            }
         }
 
         [Test]
         public void EveryInstallerBinds_AndTheKeyInterfacesResolve()
         {
-            Assert.That(m_Errors.ToString(), Is.Empty, "the scene wakes up without errors (NonLazy bindings and injection)");
+            Assert.That(Errors.ToString(), Is.Empty, "the scene wakes up without errors (NonLazy bindings and injection)");
             var resolved = new object[]
             {
                 Container.Resolve<IMainViewModel>(), Container.Resolve<IImportViewModel>(), Container.Resolve<ISaveViewModel>(),
@@ -157,8 +95,6 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             Assert.That(left.IsSelected && assembly.HasSelectedChild);
         }
 
-        private NodeView[] Views() => m_Scene.Scene.GetComponentsInChildren<NodeView>();
-
         private static HierarchyViewLayer[] Layers(HierarchyViewLayer parent) =>
             Enumerable.Range(0, parent.transform.childCount).Select(i => parent.transform.GetChild(i).GetComponent<HierarchyViewLayer>()).Where(l => l != null).ToArray();
 
@@ -191,7 +127,7 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             Input.SetKey(KeyCode.C, true);
             Frames(2);
 
-            Assert.That(m_Errors.ToString(), Is.Empty);
+            Assert.That(Errors.ToString(), Is.Empty);
             Assert.That(m_Scene.Cutplane.CutplaneIsActive);
             Assert.That(Vector3.Distance(m_Scene.Cutplane.transform.position, head.position), Is.EqualTo(1f).Within(1e-4f),
                 "placed by the viewport user's cut plane offset (UsersDataConfig)");
