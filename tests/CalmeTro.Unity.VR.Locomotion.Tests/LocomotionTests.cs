@@ -12,12 +12,12 @@ namespace CalmeTro.Unity.VR.Locomotion.Tests
         [Test]
         public void TrackpadPress_TeleportsTheHmdUserToTheMarker()
         {
-            var user = Scene.UserParents[0].transform;
+            var user = m_Scene.UserParents[0].transform;
             var hand = Hand(DeviceIdentifier.RightHand);
             // 1 m above the floor, aimed forward and 45 degrees up; the head stands 0.3 m to the side.
             hand.transform.localPosition = new Vector3(0f, 1f, 0f);
             hand.transform.localRotation = Quaternion.Euler(-45f, 0f, 0f);
-            Scene.UserHeads[0].transform.localPosition = new Vector3(0.3f, 1.6f, 0f);
+            m_Scene.UserHeads[0].transform.localPosition = new Vector3(0.3f, 1.6f, 0f);
 
             hand.SetButton(ControllerInputIdentifier.TrackpadClick, true);
             Frames(1);
@@ -27,7 +27,7 @@ namespace CalmeTro.Unity.VR.Locomotion.Tests
             Assert.That(target.z, Is.InRange(10.9f, 11.3f), "the arc from 1 m at the presenter's 10 m/s lands about 11.1 m ahead");
             hand.SetButton(ControllerInputIdentifier.TrackpadClick, false);
 
-            Assert.That(Vector3.Distance(Scene.UserHeads[0].transform.position, new Vector3(target.x, 1.6f, target.z)), Is.LessThan(0.01f),
+            Assert.That(Vector3.Distance(m_Scene.UserHeads[0].transform.position, new Vector3(target.x, 1.6f, target.z)), Is.LessThan(0.01f),
                 "the user stands with the head above the marker");
             Assert.That(user.position.y, Is.EqualTo(0f).Within(1e-3f));
             Assert.IsFalse(marker.gameObject.activeSelf);
@@ -37,7 +37,7 @@ namespace CalmeTro.Unity.VR.Locomotion.Tests
         public void HoverChosenInTheMenu_MovesTheUserWithTheHand_AndNoOtherMethodStartsMeanwhile()
         {
             var hand = Hand(DeviceIdentifier.RightHand);
-            var locomotion = (LocomotionController)Scene.HmdControllers[1].LocomotionController;
+            var locomotion = (LocomotionController)m_Scene.HmdControllers[1].LocomotionController;
             Menu(hand, "Navigation Selection");
             Menu(hand, "Hover");
             Press(hand, ControllerInputIdentifier.MenuButton);
@@ -47,7 +47,7 @@ namespace CalmeTro.Unity.VR.Locomotion.Tests
             hand.transform.localPosition += new Vector3(0f, 0f, 0.1f);
             Frames(1);
             // offset 0.1 as speed and direction, speed 100 * deltaTime = 2: 0.1 * 0.2 forward
-            Assert.AreEqual(0.02f, Scene.UserParents[0].transform.position.z, 1e-4f);
+            Assert.AreEqual(0.02f, m_Scene.UserParents[0].transform.position.z, 1e-4f);
             hand.SetButton(ControllerInputIdentifier.TrackpadClick, false);
             Assert.IsFalse(locomotion.LocomotionActive);
         }

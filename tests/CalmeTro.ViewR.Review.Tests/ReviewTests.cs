@@ -41,17 +41,17 @@ namespace CalmeTro.ViewR.Review.Tests
             hand.SetAxis(ControllerInputIdentifier.Trigger, 0f);
             Frame(hand.transform, stroke.Last());
 
-            var node = Scene.Container.Resolve<IApplication>().GetActiveScene().Nodes.Single(n => n.Name == "Drawing");
-            var trail = Scene.Container.Resolve<ISceneViewModel>().NodeViewModels.Single(n => n.Node == node).ComponentContainer.GetComponentOfType<TrailRendererViewModel>().TrailRenderer;
+            var node = m_Scene.Container.Resolve<IApplication>().GetActiveScene().Nodes.Single(n => n.Name == "Drawing");
+            var trail = m_Scene.Container.Resolve<ISceneViewModel>().NodeViewModels.Single(n => n.Node == node).ComponentContainer.GetComponentOfType<TrailRendererViewModel>().TrailRenderer;
             var sphereOffset = drawing.drawingSphere.transform.position - hand.transform.position;
             Assert.That(trail.Positions.Length, Is.EqualTo(stroke.Length));
             for (int i = 0; i < stroke.Length; i++)
                 Assert.That(Vector3.Distance(new Vector3(trail.Positions[i].x, trail.Positions[i].y, trail.Positions[i].z), stroke[i] + sphereOffset), Is.LessThan(1e-5f));
             Assert.That((trail.StartColor.Red, trail.StartColor.Green, trail.StartColor.Blue), Is.EqualTo((1f, 0f, 0f)));
             Assert.That(drawing.temp.transform.childCount, Is.EqualTo(0), "the temporary stroke is gone");
-            RunUntil(() => Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node)?.GetComponent<TrailRendererComponentView>()?.UnityTrailRenderer != null);
+            RunUntil(() => m_Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node)?.GetComponent<TrailRendererComponentView>()?.UnityTrailRenderer != null);
 
-            Scene.Container.Resolve<IThumbnailRecorder>().BuildThumbnail(ReviewSourceType.HMD, ThumbnailType.Drawing);
+            m_Scene.Container.Resolve<IThumbnailRecorder>().BuildThumbnail(ReviewSourceType.HMD, ThumbnailType.Drawing);
             var file = Path.Combine(UnityEngine.Application.streamingAssetsPath, "DrawingThumbnails", "Drawing0000.png");
             RunUntil(() => File.Exists(file));
             var png = File.ReadAllBytes(file);
@@ -67,13 +67,13 @@ namespace CalmeTro.ViewR.Review.Tests
         [Test]
         public void TheDrawingSizeMapsOntoTheModelsRangeAndRejectsValuesOutsideZeroToOne()
         {
-            var viewModel = Scene.Container.Resolve<IDrawingViewModel>();
-            var model = Scene.Container.Resolve<IDrawingModel>();
+            var viewModel = m_Scene.Container.Resolve<IDrawingViewModel>();
+            var model = m_Scene.Container.Resolve<IDrawingModel>();
 
             Assert.That(viewModel.TranslateDrawingSize(0f), Is.EqualTo(model.DrawSizeMin));
             Assert.That(viewModel.TranslateDrawingSize(1f), Is.EqualTo(model.DrawSizeMax).Within(1e-6f));
             Assert.Throws<ArgumentOutOfRangeException>(() => viewModel.TranslateDrawingSize(1.5f));
-            Assert.That(Scene.Container.Resolve<IReviewFeature>(), Is.SameAs(viewModel), "one view model serves both");
+            Assert.That(m_Scene.Container.Resolve<IReviewFeature>(), Is.SameAs(viewModel), "one view model serves both");
         }
     }
 }

@@ -1,7 +1,7 @@
 using System.IO;
 using System.Linq;
 using CalmeTro.ViewR.Data.Hierarchy;
-using CalmeTro.ViewR.Unity.Tests;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.View;
 using NUnit.Framework;
@@ -14,7 +14,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
     {
         // One tracker of the scene's SteamVR switched on.
         [SetUp]
-        public void SwitchOnATracker() => Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
+        public void SwitchOnATracker() => m_Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
         private static Node Tool(string trackerId)
         {
@@ -24,7 +24,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
         }
 
         private NodeView ViewOf(INode node) =>
-            Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
+            m_Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
 
         // Adds a node to the open scene and runs frames until its view and component views are built.
         private NodeView Show(INode node)
@@ -48,13 +48,13 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
             Frames(2);
             AssertPose(view.transform, new Vector3(1, 1.2f, 0.5f), Quaternion.Euler(0, 45, 0));
 
-            Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
+            m_Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
             Frames(2);
             AssertPose(view.transform, new Vector3(-2, 0.8f, 3), Quaternion.Euler(10, 0, 90));
 
             // Saved and loaded back through the scene's save and import view models (AML).
-            var path = Path.Combine(Data, "cell.aml");
-            Directory.CreateDirectory(Data);
+            var path = Path.Combine(UnityEngine.Application.persistentDataPath, "cell.aml");
+            Directory.CreateDirectory(UnityEngine.Application.persistentDataPath);
             var save = Container.Resolve<ISaveViewModel>();
             save.FilePath = path;
             RunUntil(() => !save.InProgress);
@@ -64,7 +64,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Tests
             var loaded = Container.Resolve<Application>().GetActiveScene().Nodes.Single();
             Assert.That(loaded.Components.OfType<TrackedObjectComponent>().Single().ID, Is.EqualTo("LHR-0A1B"));
             RunUntil(() => ViewOf(loaded) != null);
-            Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
+            m_Scene.SteamVRTrackers.SetPose("LHR-0A1B", new Vector3(0, 2, 0), Quaternion.identity);
             Frames(2);
             AssertPose(ViewOf(loaded).transform, new Vector3(0, 2, 0), Quaternion.identity);
         }

@@ -28,13 +28,13 @@ namespace CalmeTro.ViewR.Unity.Evaluation.Tests
             };
             var node = new Node { Name = "Wall" };
             node.Components.Add(new MeshComponent(wall));
-            Scene.Container.Resolve<IApplication>().GetActiveScene().AddNode(node);
+            m_Scene.Container.Resolve<IApplication>().GetActiveScene().AddNode(node);
             RunUntil(() => Physics.Raycast(new Ray(new Vector3(0, 1, 0), Vector3.forward), out _, 10f));
 
             var hand = Hand(DeviceIdentifier.RightHand);
             hand.transform.localPosition = new Vector3(0, 1, 0);
             Menu(hand, "Evaluation Mode");
-            Assert.IsInstanceOf<EvaluateMode>(Scene.HmdControllers[1].ModeController.CurrentMode);
+            Assert.IsInstanceOf<EvaluateMode>(m_Scene.HmdControllers[1].ModeController.CurrentMode);
             Menu(hand, "Measurement");
             Press(hand, ControllerInputIdentifier.MenuButton);
 

@@ -3,7 +3,7 @@ using System.Linq;
 using CalmeTro.AdvancedScreenToolkit;
 using CalmeTro.ViewR.Common.Devices;
 using CalmeTro.ViewR.Unity.Common.User;
-using CalmeTro.ViewR.Unity.Tests;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.VR;
 using CalmeTro.ViewR.Unity.VR.Mode;
 using NUnit.Framework;
@@ -40,7 +40,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
         public void CalibrationWithThreeTriggerPresses_PutsTheMeasuredScreenIntoTheOffAxisProjectionFromTheEye_AndSetsTheOrigin()
         {
             // The powerwall user's rig in the main scene, with the HMD user's left controller.
-            var rig = Scene.Powerwall.gameObject;
+            var rig = m_Scene.Powerwall.gameObject;
             var hand = rig.GetComponent<ControllerHandler>().Controller;
             var user = Container.ResolveId<ViewRUser>("PowerwallUser");
             Assert.AreSame(user, rig.GetComponentInParent<ViewRUser>());
@@ -69,7 +69,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
             Assert.IsInstanceOf<DefaultMode>(hand.ModeController.CurrentMode);
             Assert.IsNotNull(user.UserHead.GetComponent<AdvancedScreen>(), "the screen stands in for the user's head");
             Assert.AreSame(rig.transform, rig.GetComponent<OriginWriter>().Origin, "the scene origin taken from the powerwall frame");
-            Assert.IsTrue(File.Exists(Path.Combine(Data, "Config", "AdvancedLayout")));
+            Assert.IsTrue(File.Exists(Path.Combine(Application.persistentDataPath, "Config", "AdvancedLayout")));
 
             Engine.RunFrame(0.02f);
             Engine.RunFrame(0.02f);

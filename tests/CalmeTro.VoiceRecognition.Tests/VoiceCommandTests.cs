@@ -1,5 +1,5 @@
 using System;
-using CalmeTro.ViewR.Unity.Tests;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using NUnit.Framework;
 
 namespace CalmeTro.VoiceRecognition.Tests
@@ -9,20 +9,20 @@ namespace CalmeTro.VoiceRecognition.Tests
         [Test]
         public void ASpokenKeywordRunsTheScenesCommandItNames()
         {
-            var recognizer = ((MicrosoftKeywordRecognizer)Scene.VoiceCommands.KeywordRecognizer).KeywordRecognizer;
+            var recognizer = ((MicrosoftKeywordRecognizer)m_Scene.VoiceCommands.KeywordRecognizer).KeywordRecognizer;
             Assert.That(recognizer.IsRunning, "listening from the scene's start");
             Assert.That(recognizer.Keywords, Has.Member("Toggle Cutplane"));
 
             // The microphone hears phrases; case does not matter, unknown phrases run nothing.
             recognizer.RaisePhraseRecognized("toggle cutplane");
             recognizer.RaisePhraseRecognized("Redo");
-            Assert.That(Scene.Cutplane.CutplaneIsActive, "the main view model's cut plane command ran");
+            Assert.That(m_Scene.Cutplane.CutplaneIsActive, "the main view model's cut plane command ran");
             recognizer.RaisePhraseRecognized("Toggle Cutplane");
-            Assert.That(Scene.Cutplane.CutplaneIsActive, Is.False);
+            Assert.That(m_Scene.Cutplane.CutplaneIsActive, Is.False);
 
-            Scene.VoiceCommands.StopRecognition();
+            m_Scene.VoiceCommands.StopRecognition();
             recognizer.RaisePhraseRecognized("Toggle Cutplane");
-            Assert.That(Scene.Cutplane.CutplaneIsActive, Is.False);
+            Assert.That(m_Scene.Cutplane.CutplaneIsActive, Is.False);
         }
 
         [Test]
