@@ -12,8 +12,8 @@ using CalmeTro.ViewR.IO.AutomationML.Reader;
 using CalmeTro.ViewR.IO.AutomationML.Writer;
 using CalmeTro.ViewR.IO.Import;
 using CalmeTro.ViewR.Unity.Common;
-using CalmeTro.ViewR.Unity.SDK.Converter;
-using CalmeTro.ViewR.Unity.View.Tests;
+using CalmeTro.ViewR.Unity.SDK.Interfaces;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using NUnit.Framework;
 using UnityEngine;
 using Node = CalmeTro.ViewR.Data.Hierarchy.Node;
@@ -26,7 +26,7 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
     /// asset bundles (.unity3d) become ViewR nodes shown on their own GameObjects, and an asset
     /// bundle model is saved in AML (036) and loaded back.
     /// </summary>
-    public class ExistingModelsTests
+    public class ExistingModelsTests : MainSceneFixture
     {
         class ReaderSettings : IFileReaderSettings
         {
@@ -52,8 +52,6 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
         }
 
         string m_Dir, m_OldTmp;
-        MainScene m_Scene;
-        SdkObjectHandlerFactory m_SdkObjects;
 
         [OneTimeSetUp]
         public void RedirectTemp()
@@ -75,16 +73,7 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
         }
 
         [SetUp]
-        public void SetUp()
-        {
-            CommandManager.ClearUndoHistory();
-            m_Scene = new MainScene();
-            m_SdkObjects = new GameObject("SDK").AddComponent<SdkObjectHandlerFactory>();
-            m_SdkObjects.transform.SetParent(m_Scene.Scene.transform);
-        }
-
-        [TearDown]
-        public void TearDown() => m_Scene.Dispose();
+        public void SetUp() => CommandManager.ClearUndoHistory();
 
         static UnityEngine.Mesh Triangle()
         {
@@ -116,10 +105,10 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
             var loader = new GameObject("ExistingModels").AddComponent<ExistingModelLoader>();
             loader.transform.SetParent(m_Scene.Scene.transform);
             loader.StartObjects = new[] { machine };
-            m_Scene.Container.Inject(loader);
-            MainScene.RunUntil(() => machine.transform.parent == m_Scene.Scene.transform);
+            Container.Inject(loader);
+            RunUntil(() => machine.transform.parent == m_Scene.Scene.transform);
 
-            var node = m_Scene.Application.GetActiveScene().Nodes.Single();
+            var node = Container.Resolve<Application>().GetActiveScene().Nodes.Single();
             Assert.That((node.Name, node.Children.Select(c => c.Name)), Is.EqualTo(("Machine", new[] { "Housing", "Lamp" })));
             Assert.That(node.Children[0].LocalPosition, Is.EqualTo(new CalmeTro.ViewR.Unity.Utils.COSConverter().TransformPointToRHS(new Vector3(1, 2, 3))));
             var housing = machine.transform.GetChild(0).gameObject;
@@ -160,7 +149,7 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
             ((INotifyCollectionChanged)application.GetActiveScene().Nodes).CollectionChanged += (s, e) => changed = true;
             var command = new ImportFileCommand(new FileProcessor(new Readers(reader), new NodeScaler(new MeshScaler())), application, new LoadFileRequest(path, new ReaderSettings()), responder);
             command.Execute();
-            MainScene.RunUntil(() => changed);
+            RunUntil(() => changed);
             Assert.That(responder.Success, Is.True);
             return application.GetActiveScene();
         }
@@ -169,21 +158,21 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
         public void AssetBundleModelIsShownSavedInAmlAndLoadedBack()
         {
             var bundlePath = Bundle();
-            var reader = new ExistingModelFileReader(m_SdkObjects.Make(), UnityMainThreadDispatcher.Instance());
-            var scene = Import(bundlePath, reader, m_Scene.Application);
+            var reader = new ExistingModelFileReader(Container.Resolve<ISDKObjectsHandler>(), UnityMainThreadDispatcher.Instance());
+            var scene = Import(bundlePath, reader, Container.Resolve<Application>());
 
             var content = scene.Nodes.Single().Children.Single();
             var copy = content.Components.OfType<AssetBundleComponent>().Single().AssetBundlePath;
             Assert.That((content.Name, Path.GetFileName(copy), File.Exists(copy)), Is.EqualTo(("AssetBundleContent", "robot.unity3d", true)));
             var robot = content.Children.Single();
             Assert.That((robot.Name, robot.Children.Select(c => c.Name)), Is.EqualTo(("Robot(Clone)", new[] { "Housing", "Lamp" })));
-            MainScene.RunUntil(() => m_Scene.Scene.GetComponentsInChildren<ExistingNodeView>().Length == 4);
+            RunUntil(() => m_Scene.Scene.GetComponentsInChildren<ExistingNodeView>().Length == 4);
 
             // Saved, the model keeps only the bundle (in a library beside the file).
             var amlPath = Path.Combine(m_Dir, "Plant.aml");
             var saved = new Responder();
-            new SaveSceneCommand(new SaveSceneRequest(amlPath), saved, m_Scene.Application, new AMLSceneSaver()).Execute();
-            MainScene.RunUntil(() => saved.Success != null);
+            new SaveSceneCommand(new SaveSceneRequest(amlPath), saved, Container.Resolve<Application>(), new AMLSceneSaver()).Execute();
+            RunUntil(() => saved.Success != null);
             Assert.That(saved.Success, Is.True);
             Assert.That(File.Exists(Path.Combine(m_Dir, "Plant_assetbundle_lib", "robot.unity3d")));
 

@@ -1,9 +1,9 @@
 using System;
 using System.Diagnostics;
 using System.IO;
-using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.IO.Recorder.Sensor;
 using CalmeTro.ViewR.IO.Recorder.Serialization;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using NUnit.Framework;
 using UnityEngine;

@@ -2,7 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
-using CalmeTro.ViewR.Content.Tests;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Component;
 using CalmeTro.ViewR.Data.Geometry;
@@ -27,6 +27,7 @@ namespace CalmeTro.ViewR.Pad.Tests
     /// <summary>Pads in the example's main scene: its Prefabs/Pad with the browser stand-in, and its runtime pad.</summary>
     public class PadTests : MainSceneFixture
     {
+        private UnityHost.MainScene Scene => m_Scene;
         private string m_Dir;
 
         [SetUp]

@@ -1,9 +1,9 @@
 using System.IO;
-using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.Pad;
 using CalmeTro.ViewR.RuntimePad;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.SDK.Interfaces;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.VR.VREvents;
 using EmbeddedBrowser;
 using NUnit.Framework;
@@ -25,7 +25,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
         {
             m_Handler = Container.Resolve<ISDKObjectsHandler>();
             m_Root = new GameObject("Imported model");
-            m_Root.transform.SetParent(Scene.Scene.transform);
+            m_Root.transform.SetParent(m_Scene.Scene.transform);
         }
 
         private T Authored<T>(string name) where T : Component
@@ -46,7 +46,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
             button.pointerClicked.AddListener(() => door.SetActive(false));
 
             m_Handler.ReplaceSDKObjects(m_Root, "/models/house.fbx");
-            RunFrames(1);
+            Frames(1);
 
             Assert.That(button == null, "the authoring component is gone");
             var converted = m_Root.transform.Find("Open door").GetComponent<IVRPointerClickHandler>();
@@ -71,7 +71,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
             var pad = m_Root.transform.Find("Manual").GetComponent<SimpleRuntimePad>();
             var loaded = false;
             pad.UrlLoaded += (s, e) => loaded = true;
-            RunFrames(2);
+            Frames(2);
             Directory.Delete(folder, true);
 
             Assert.That(panel == null, "the authoring object is gone");
@@ -86,19 +86,19 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
         public void ACameraAnimationMovesTheHmdUsersRigSoItsHeadTakesTheAttachersPose()
         {
             var users = Container.Resolve<ViewRUsers>();
-            Scene.UserHeads[0].transform.localPosition = new Vector3(0, 1.7f, 0);
+            m_Scene.UserHeads[0].transform.localPosition = new Vector3(0, 1.7f, 0);
             var attacher = Authored<CameraAttacher>("Fly-through camera");
             attacher.cameraToAttach = CameraAttacher.Camera.HMD;
             attacher.transform.position = new Vector3(5, 3, -2);
             attacher.transform.rotation = Quaternion.Euler(0, 90, 0);
 
             m_Handler.ReplaceSDKObjects(m_Root, "");
-            RunFrames(1);
+            Frames(1);
             m_Root.transform.Find("Fly-through camera").GetComponent<CameraAnimation>().StartAnimation();
-            RunFrames(1);
+            Frames(1);
 
             var head = users.HmdUser.UserHead.transform;
-            Assert.That(head, Is.SameAs(Scene.UserHeads[0].transform));
+            Assert.That(head, Is.SameAs(m_Scene.UserHeads[0].transform));
             Assert.That(Vector3.Distance(head.position, new Vector3(5, 3, -2)), Is.LessThan(1e-4f));
             Assert.That(Quaternion.Angle(head.rotation, Quaternion.Euler(0, 90, 0)), Is.LessThan(0.01f));
             Assert.That(users.PowerwallUser.transform.position, Is.EqualTo(Vector3.zero), "the other user stays");

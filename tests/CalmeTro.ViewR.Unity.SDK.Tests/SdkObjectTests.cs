@@ -1,5 +1,5 @@
 using System.Collections.Generic;
-using CalmeTro.ViewR.Content.Tests;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using NUnit.Framework;
 using UnityEngine;
 using UnityEngine.Playables;
@@ -15,7 +15,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Tests
         public void CreateModel()
         {
             m_Root = new GameObject("SDK scene content");
-            m_Root.transform.SetParent(Scene.Scene.transform);
+            m_Root.transform.SetParent(m_Scene.Scene.transform);
         }
 
         private T Add<T>(string name) where T : Component

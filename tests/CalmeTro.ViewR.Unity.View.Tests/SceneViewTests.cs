@@ -3,8 +3,8 @@ using System.Linq;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Data.Animation;
 using CalmeTro.ViewR.Data.Hierarchy;
-using CalmeTro.ViewR.Content.Tests;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.Utils;
 using CalmeTro.ViewR.Unity.View.Components;
@@ -27,9 +27,9 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         INodeViewModel m_File, m_Assembly, m_Left, m_Right;
         ViewRUser m_User;
 
-        private Transform Root => Scene.Scene.transform;
+        private Transform Root => m_Scene.Scene.transform;
 
-        private NodeView ViewOf(INodeViewModel nodeViewModel) => Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel == nodeViewModel);
+        private NodeView ViewOf(INodeViewModel nodeViewModel) => m_Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel == nodeViewModel);
 
         [SetUp]
         public void Import()
@@ -102,11 +102,11 @@ namespace CalmeTro.ViewR.Unity.View.Tests
             float Z() => m_Left.Transform.LocalPosition.z;
 
             start.PlayAnimations();
-            RunFrames(25);
+            Frames(25);
             var paused = Z();
             Assert.That(paused, Is.GreaterThan(1f).And.LessThan(4f), "on its way to the key at 1 s");
             start.PauseAnimations();
-            RunFrames(10);
+            Frames(10);
             Assert.That((clip.State, Z()), Is.EqualTo((AnimationClipState.Paused, paused)));
 
             start.PlayAnimations();
@@ -118,7 +118,7 @@ namespace CalmeTro.ViewR.Unity.View.Tests
             Assert.That(view.localPosition, Is.EqualTo(new COSConverter().TransformPointToLHS(m_Left.Transform.LocalPosition)));
 
             start.StopAnimations();
-            RunFrames(10);
+            Frames(10);
             Assert.That(clip.State, Is.EqualTo(AnimationClipState.Stopped));
             Assert.That(m_Left.Transform.LocalPosition, Is.EqualTo(startPosition), "stopped, the node is where it was before the clip");
         }
@@ -204,7 +204,7 @@ namespace CalmeTro.ViewR.Unity.View.Tests
         class Builder : IComponentViewBuilder
         {
             readonly bool m_CanCreate;
-            public readonly IComponentView View = new View();
+            public readonly IComponentView View = new TestView();
             public Builder(bool canCreate) { m_CanCreate = canCreate; }
             public bool CanCreate(CalmeTro.ViewR.Common.Component.IComponentViewModel componentViewModel) => m_CanCreate;
             public IComponentView Create(CalmeTro.ViewR.Common.Component.IComponentViewModel componentViewModel, ComponentViewBuilderArgs args) => View;
@@ -215,7 +215,7 @@ namespace CalmeTro.ViewR.Unity.View.Tests
             public bool IsEnabled { get; set; }
         }
 
-        class View : IComponentView
+        class TestView : IComponentView
         {
             public void Dispose() { }
         }
