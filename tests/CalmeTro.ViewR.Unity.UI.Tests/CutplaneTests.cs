@@ -1,3 +1,4 @@
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using NUnit.Framework;
 using UnityEngine;
@@ -10,7 +11,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// OnAnchorPerpendicularZ: facing Unity's -x for a head looking along z) and handed to the
     /// renderers as the shader globals CutplanePosition and CutplaneNormal.
     /// </summary>
-    public class CutplaneTests
+    public class CutplaneTests : MainSceneFixture
     {
         static Vector3 Global(string name)
         {
@@ -22,19 +23,18 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         [Test]
         public void CutPlaneSetThroughStartViewModel_ReachesTheShaderGlobals_AndOffAgain()
         {
-            var scene = ExampleScene.Load();
-            scene.UserHeads[1].transform.position = new Vector3(2, 1.6f, 0);
-            var start = scene.Container.Resolve<IStartViewModel>();
+            m_Scene.UserHeads[1].transform.position = new Vector3(2, 1.6f, 0);
+            var start = m_Scene.Container.Resolve<IStartViewModel>();
 
             start.CutPlaneActive = true;
-            ExampleScene.RunUntil(() => start.CutPlaneActive);
+            RunUntil(() => start.CutPlaneActive);
             Engine.RunFrame(0.02f);
 
             Assert.That(Vector3.Distance(Global("CutplanePosition"), new Vector3(2, 1.6f, 1)), Is.LessThan(1e-4f));
             Assert.That(Vector3.Distance(Global("CutplaneNormal"), new Vector3(-1, 0, 0)), Is.LessThan(1e-4f));
 
             start.CutPlaneActive = false;
-            ExampleScene.RunUntil(() => !start.CutPlaneActive);
+            RunUntil(() => !start.CutPlaneActive);
             Assert.That(Shader.GetGlobalVector("CutplanePosition").y, Is.EqualTo(float.NegativeInfinity), "an inactive plane cuts nothing");
         }
     }

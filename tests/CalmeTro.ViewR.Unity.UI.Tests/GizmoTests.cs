@@ -2,6 +2,7 @@ using System.Linq;
 using CalmeTro.IndependentViewport.Camera;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.Gizmo;
 using CalmeTro.ViewR.Unity.UI.Interactive;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
@@ -22,9 +23,8 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// is dragged. Right, a triangle at (1, 0, 2) in the model's right-handed space, lies flat at
     /// Unity's (1, 2, 0); the viewport camera looks down on it from 3 above.
     /// </summary>
-    public class GizmoTests
+    public class GizmoTests : MainSceneFixture
     {
-        MainScene m_Scene;
         INodeViewModel m_Right;
         ViewRUser m_User;
         ViewRGizmo m_Gizmo;
@@ -34,7 +34,6 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         public void SetUp()
         {
             CommandManager.ClearUndoHistory();
-            m_Scene = ExampleScene.Load();
             // Snapping is the player's setting (the config bundle's UserConfig): off unless a test turns it on.
             m_Scene.Container.Resolve<IInteractionViewModel>().IsTransformationSnapEnabled = false;
             var file = ImportSaveTests.ImportAssembly(m_Scene);

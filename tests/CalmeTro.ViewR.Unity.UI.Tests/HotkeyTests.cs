@@ -1,6 +1,7 @@
 using CalmeTro.BaseEngine.Interfaces;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Common.UI.Input;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.Window;
 using NUnit.Framework;
 using UnityEngine;
@@ -12,7 +13,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// The scene's ApplicationManager (set up by the bootstrapper) with Ctrl+Z and plain F bound to
     /// commands, as the UI configuration adds them; keys come in through Unity's Input.
     /// </summary>
-    public class HotkeyTests
+    public class HotkeyTests : MainSceneFixture
     {
         int m_Undo, m_F;
 
@@ -20,7 +21,6 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         public void SetUp()
         {
             m_Undo = m_F = 0;
-            ExampleScene.Load();
             ApplicationManager.Instance.AddInputBinding(new InputBinding { Command = new RelayCommand(_ => m_Undo++), InputGesture = new InputGesture(Key.Z, new[] { Key.LeftControl }) });
             ApplicationManager.Instance.AddInputBinding(new InputBinding { Command = new RelayCommand(_ => m_F++), InputGesture = new InputGesture(Key.F, new Key[0]) });
         }

@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.ViewModel;
@@ -16,18 +17,16 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// SaveSceneCommandFactory with the AML scene saver (ServicesInstaller).
     /// assembly.dae: node Assembly with Left (a quad at -1, 0, 0) and Right (a triangle at 1, 0, 2).
     /// </summary>
-    public class ImportSaveTests
+    public class ImportSaveTests : MainSceneFixture
     {
         static readonly string Dae = Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "assembly.dae");
 
-        MainScene m_Scene;
         IImportViewModel m_Import;
         SceneViewModel m_SceneViewModel;
 
         [SetUp]
         public void SetUp()
         {
-            m_Scene = ExampleScene.Load();
             m_Import = m_Scene.Container.Resolve<IImportViewModel>();
             m_SceneViewModel = m_Scene.Container.Resolve<SceneViewModel>();
         }
@@ -36,7 +35,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         public static INodeViewModel ImportAssembly(MainScene scene)
         {
             scene.Container.Resolve<IImportViewModel>().ImportFilePath = Dae;
-            ExampleScene.RunUntil(() => Shown(scene).Count(v => v.NodeViewModel.Name == "Left" || v.NodeViewModel.Name == "Right") == 2);
+            RunUntil(() => Shown(scene).Count(v => v.NodeViewModel.Name == "Left" || v.NodeViewModel.Name == "Right") == 2);
             return scene.Container.Resolve<SceneViewModel>().NodeViewModels.Last();
         }
 
@@ -74,16 +73,16 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         {
             ImportAssembly(m_Scene);
             string before = string.Join(";", m_Scene.Scene.transform.Cast<Transform>().Select(Describe));
-            string aml = Path.Combine(ExampleScene.Root, "scene-" + Guid.NewGuid().ToString("N") + ".aml");
+            string aml = Path.Combine(Application.persistentDataPath, "scene-" + Guid.NewGuid().ToString("N") + ".aml");
             var save = m_Scene.Container.Resolve<ISaveViewModel>();
 
             save.FilePath = aml;
-            ExampleScene.RunUntil(() => !save.InProgress);
+            RunUntil(() => !save.InProgress);
             Assert.That(File.Exists(aml));
 
             var firstRoot = m_SceneViewModel.NodeViewModels.Single();
             m_Import.LoadFilePath = aml;
-            ExampleScene.RunUntil(() => !m_Import.ImportActive && m_SceneViewModel.NodeViewModels.Count == 1 && m_SceneViewModel.NodeViewModels[0] != firstRoot
+            RunUntil(() => !m_Import.ImportActive && m_SceneViewModel.NodeViewModels.Count == 1 && m_SceneViewModel.NodeViewModels[0] != firstRoot
                                          && Shown(m_Scene).Length == 4);
 
             Assert.That(string.Join(";", m_Scene.Scene.transform.Cast<Transform>().Select(Describe)), Is.EqualTo(before));

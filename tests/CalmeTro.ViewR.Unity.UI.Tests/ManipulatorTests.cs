@@ -1,6 +1,7 @@
 using System.Linq;
 using CalmeTro.ViewR.Common.UI.Command;
 using CalmeTro.ViewR.Unity.Common.User;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.Interactive;
 using CalmeTro.ViewR.Unity.UI.Manipulator;
 using CalmeTro.ViewR.ViewModel;
@@ -16,7 +17,7 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// The properties window on the scene's manipulator object (the presenter ServicesInstaller
     /// gives StartViewModel), opened with Ctrl+T on the viewport user's selection.
     /// </summary>
-    public class ManipulatorTests
+    public class ManipulatorTests : MainSceneFixture
     {
         [TearDown]
         public void TearDown()
@@ -29,10 +30,9 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
         public void CtrlT_OpensTheWindowOnTheSelection_ShowingItsPosition_AndAppliesAnEditedOne()
         {
             CommandManager.ClearUndoHistory();
-            var scene = ExampleScene.Load();
-            var file = ImportSaveTests.ImportAssembly(scene);
+            var file = ImportSaveTests.ImportAssembly(m_Scene);
             var right = ((INodeViewModel)file.Transform.Children[0]).Transform.Children.Cast<INodeViewModel>().Single(n => n.Name == "Right");
-            scene.Container.Resolve<ViewRUsers>().ViewPortUser.Selector.Select(right);
+            m_Scene.Container.Resolve<ViewRUsers>().ViewPortUser.Selector.Select(right);
             var window = Object.FindObjectOfType<ManipulatorView>().transform.Find("Window");
             InputField Field(string name) => window.Find(name).GetComponent<InputField>();
             void Click(string button) => window.Find(button).GetComponent<UnityEngine.UI.Button>().OnPointerClick(new PointerEventData(EventSystem.current));

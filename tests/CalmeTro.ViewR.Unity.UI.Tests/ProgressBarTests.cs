@@ -1,4 +1,5 @@
 using System.Threading.Tasks;
+using CalmeTro.ViewR.Unity.Setup.Tests;
 using CalmeTro.ViewR.Unity.UI.Interactive;
 using NUnit.Framework;
 using UnityEngine;
@@ -10,13 +11,12 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
     /// The scene's UIThreadSyncedProgressBar (MainInstaller binds it) set from a worker thread, as
     /// importers and recorders report progress.
     /// </summary>
-    public class ProgressBarTests
+    public class ProgressBarTests : MainSceneFixture
     {
         [Test]
         public void ProgressFromAWorkerThread_AppearsOnTheNextFrame_LatestValueClamped()
         {
-            var scene = ExampleScene.Load();
-            var bar = scene.Container.Resolve<UIThreadSyncedProgressBar>();
+            var bar = m_Scene.Container.Resolve<UIThreadSyncedProgressBar>();
 
             Task.Run(() => { bar.IsEnabled = true; bar.Progress = 0.3f; bar.Progress = 1.7f; }).Wait();
             Assert.That(bar.gameObject.activeSelf, Is.False, "nothing changes off the main thread");
