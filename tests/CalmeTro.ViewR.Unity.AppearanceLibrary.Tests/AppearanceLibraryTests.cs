@@ -13,7 +13,7 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.Tests
 {
     /// <summary>
     /// The appearance catalogue in StreamingAssets/AppearanceLibrary and the conversion of ViewR
-    /// materials to Unity materials (shaders as the Unity example ships them in Resources/Shaders).
+    /// materials to Unity materials (shaders from the example's Resources/Shaders).
     /// </summary>
     public class AppearanceLibraryTests
     {
@@ -22,8 +22,7 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.Tests
         [OneTimeSetUp]
         public void SetUp()
         {
-            foreach (var shader in new[] { "SYNEVELStandardOpaque", "SYNEVELStandardTransparent", "SYNEVELRoughnessOpaque", "SYNEVELRoughnessTransparent", "SYNEVELGlow" })
-                Resources.Add("Shaders/" + shader, Shader.Find(shader));
+            _ = UnityHost.MainScene.Loaded;   // the player's Resources: MainScene's static constructor registers them
             m_Temp = Path.Combine(Path.GetTempPath(), "viewr-appearance-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(m_Temp);
         }
