@@ -6,12 +6,12 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
     [SetUpFixture]
     public class TestSetup
     {
-        // The players' avatar importer keeps its folder below HOME (test.runsettings): it goes again.
+        // The players' avatar importer keeps its folder below HOME (Setup.Tests' test.runsettings): it goes again.
         [OneTimeTearDown]
         public void RemoveTheHome()
         {
             var home = System.Environment.GetFolderPath(System.Environment.SpecialFolder.UserProfile);
-            if (home.Contains("Collaboration.Unity.Tests.home") && Directory.Exists(home)) Directory.Delete(home, true);
+            if (home.Contains("Setup.Tests.home") && Directory.Exists(home)) Directory.Delete(home, true);
         }
     }
 }
