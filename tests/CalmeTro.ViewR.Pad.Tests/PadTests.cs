@@ -30,7 +30,6 @@ namespace CalmeTro.ViewR.Pad.Tests
     /// <summary>Pads in the example's main scene: its Prefabs/Pad with the browser stand-in, and its runtime pad.</summary>
     public class PadTests : MainSceneFixture
     {
-        private UnityHost.MainScene Scene => m_Scene;
         private string m_Dir;
 
         [SetUp]
@@ -48,7 +47,7 @@ namespace CalmeTro.ViewR.Pad.Tests
             return ViewOf(node);
         }
 
-        private NodeView ViewOf(INode node) => Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
+        private NodeView ViewOf(INode node) => m_Scene.Scene.GetComponentsInChildren<NodeView>().FirstOrDefault(v => v.NodeViewModel.Node == node);
 
         private static List<JObject> Listen(GameObject pad)
         {
@@ -108,19 +107,19 @@ namespace CalmeTro.ViewR.Pad.Tests
             node.Components.Add(new MeshComponent(mesh));
             var nodeViewModel = Show(node).NodeViewModel;
             var users = Container.Resolve<ViewRUsers>();
-            var pad = Scene.RuntimePad;
+            var pad = m_Scene.RuntimePad;
             GizmoButton[] ButtonsOf(ViewRUser user) => UnityEngine.Object.FindObjectsOfType<ViewRGizmo>().Single(g => g.User == user).transform.Find("Buttons").GetComponentsInChildren<GizmoButton>();
 
             // The viewport user's gizmo: visibility, reset, undo, level up and down, origin/box; its
             // user has no info button (NodeViewModelItemCreator leaves it to the other users).
             users.ViewPortUser.Selector.Select(nodeViewModel);
-            RunFrames(1);
+            Frames(1);
             Assert.That(ButtonsOf(users.ViewPortUser).Select(b => b.GetType().Name), Is.EqualTo(new[] { "NodeViewModelToggleVisibilityButton", "GizmoButton", "GizmoButton",
                 "HierarchySelectionGizmoButton", "HierarchySelectionGizmoButton", "PositionProviderButton" }));
             Assert.That(pad.gameObject.activeSelf, Is.False, "hidden until an info button shows it");
 
             users.HmdUser.Selector.Select(nodeViewModel);
-            RunFrames(1);
+            Frames(1);
             var info = ButtonsOf(users.HmdUser).OfType<InfoViewButton>().Single();
             Container.Resolve<IVRPointerEventSystem>().PointerClick(null, info.gameObject, new VRPointerEventData(null, info.gameObject, UnityEngine.Vector3.zero, UnityEngine.Quaternion.identity, UnityEngine.Vector3.forward, 1f, users.HmdUser, null));
             Assert.That(pad.gameObject.activeSelf);
