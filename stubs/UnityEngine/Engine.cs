@@ -27,6 +27,14 @@ namespace UnityEngine
         static readonly FrameSynchronizationContext s_Context = new FrameSynchronizationContext();
         static Thread s_MainThread;
 
+        // The player loads its script assemblies (its Managed folder: here the program's folder) at
+        // start, so code that looks for types in the loaded assemblies finds every part's.
+        static Engine()
+        {
+            foreach (var file in System.IO.Directory.GetFiles(AppDomain.CurrentDomain.BaseDirectory, "*.dll"))
+                try { Assembly.LoadFrom(file); } catch (Exception) { }
+        }
+
         /// <summary>Registers a scene of the build: LoadScene(buildIndex) runs setup, which creates its objects.</summary>
         public static void AddScene(int buildIndex, string name, Action setup) => SceneManager.Register(buildIndex, name, setup);
 

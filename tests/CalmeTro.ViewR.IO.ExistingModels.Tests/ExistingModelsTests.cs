@@ -51,25 +51,23 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
             public IFileReader Make(string filepath) => m_Reader;
         }
 
-        string m_Dir, m_OldTmp;
+        string m_Dir;
+        static readonly string Library = Path.Combine(TemporaryFilePath.GetTempPath(), "AssetBundleLibrary");
 
+        // The readers keep their copies of bundle files in the shared temp folder's library: it
+        // starts and ends empty.
         [OneTimeSetUp]
-        public void RedirectTemp()
+        public void CreateFolder()
         {
-            // The readers keep their copies under the system temp folder: point it at ours.
-            m_OldTmp = Environment.GetEnvironmentVariable("TMPDIR");
-            m_Dir = Path.Combine(Path.GetTempPath(), "viewr-existing-" + Guid.NewGuid().ToString("N"));
-            Directory.CreateDirectory(m_Dir);
-            Environment.SetEnvironmentVariable("TMPDIR", m_Dir);
-            // A player loads all its script assemblies at start, so 037 finds 036's builders.
-            Assert.That(typeof(AssetBundleInterfaceWriterBuilder).Assembly, Is.Not.Null);
+            if (Directory.Exists(Library)) Directory.Delete(Library, true);
+            Directory.CreateDirectory(m_Dir = Path.Combine(Path.GetTempPath(), "viewr-existing-" + Guid.NewGuid().ToString("N")));
         }
 
         [OneTimeTearDown]
-        public void RemoveTemp()
+        public void RemoveFolders()
         {
-            Environment.SetEnvironmentVariable("TMPDIR", m_OldTmp);
             Directory.Delete(m_Dir, true);
+            if (Directory.Exists(Library)) Directory.Delete(Library, true);
         }
 
         [SetUp]
@@ -135,9 +133,8 @@ namespace CalmeTro.ViewR.IO.ExistingModels.Tests
             var bundle = new UnityEngine.AssetBundle("robot").Add("Robot", prefab);
             var path = Path.Combine(m_Dir, "robot.unity3d");
             File.WriteAllBytes(path, new byte[] { 1 });
-            var library = Path.Combine(TemporaryFilePath.GetTempPath(), "AssetBundleLibrary");
             foreach (var name in new[] { "robot", "robot_2", "robot_3" })
-                UnityEngine.AssetBundle.Register(Path.Combine(library, name + ".unity3d"), bundle);
+                UnityEngine.AssetBundle.Register(Path.Combine(Library, name + ".unity3d"), bundle);
             return path;
         }
 
