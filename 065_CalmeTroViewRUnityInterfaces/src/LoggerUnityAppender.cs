@@ -22,17 +22,17 @@ namespace CalmeTro.ViewR.Unity.Interfaces
             {
                 Debug.Log(message);
             }
-            else if (level == SmartLog.LoggingLevel.Info || level == SmartLog.LoggingLevel.VerboseInfo)
+            else if (level == SmartLog.LoggingLevel.Info || level == SmartLog.LoggingLevel.VerboseInfo || level == SmartLog.LoggingLevel.UserInfo)
             {
                 // Rich-text colour tags only render in the Unity console; other log sinks see them
                 // as plain text.
                 Debug.Log("<color=green>" + "Info: " + message + "</color>");
             }
-            else if (level == SmartLog.LoggingLevel.Warning || level == SmartLog.LoggingLevel.VerboseWarning)
+            else if (level == SmartLog.LoggingLevel.Warning || level == SmartLog.LoggingLevel.VerboseWarning || level == SmartLog.LoggingLevel.UserWarning)
             {
                 Debug.LogWarning(("Warning: " + message));
             }
-            else if (level == SmartLog.LoggingLevel.Error || level == SmartLog.LoggingLevel.VerboseError)
+            else if (level == SmartLog.LoggingLevel.Error || level == SmartLog.LoggingLevel.VerboseError || level == SmartLog.LoggingLevel.UserError)
             {
                 Debug.LogError(("Error: " + message));
             }

@@ -1,5 +1,4 @@
 using System.IO;
-using CalmeTro.Logger;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using NUnit.Framework;
@@ -12,7 +11,7 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
 {
     /// <summary>
     /// The main scene's UI part (MainScene.UI.cs): the progress bar as the UI configuration binds
-    /// it, SmartLog's messages on the console (the appender's levels), fit view.
+    /// it, SmartLog's messages on the console, fit view.
     /// </summary>
     public class MainSceneUITests : MainSceneFixture
     {
@@ -36,13 +35,12 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
         }
 
         [Test]
-        public void SmartLogMessages_ReachTheConsoleThroughTheScenesAppender_TheUserLevelsLeftOut()
+        public void ImportOfAMissingFile_ReportsImportFailedOnTheConsole()
         {
-            SmartLog.Warn("disk almost full");
-            SmartLog.UserInfo("Import successful");
+            Container.Resolve<IImportViewModel>().ImportFilePath = Path.Combine(Dir, "Data", "missing.dae");
+            RunUntil(() => !Container.Resolve<IImportViewModel>().ImportActive);
 
-            Assert.That(Out.ToString() + Errors, Does.Contain("Warning: [Warning, ").And.Contain("]: disk almost full"));
-            Assert.That(Out.ToString() + Errors, Does.Not.Contain("Import successful"), "levels the appender does not list stay off the console");
+            Assert.That(Out.ToString(), Does.Contain("Info: [UserInfo, ").And.Contain("]: Import failed"));
         }
 
         [Test]
