@@ -5,8 +5,7 @@
 // (DrawingView), and beside them the review's ReviewAccessor (Keypad3: drawing) and 064's
 // EvaluationModeActivator over both controllers. ServicesInstaller's collaboration gets the two
 // controllers. The player's Resources for them: the teleport marker, the measurement segment with
-// its label (064's MeasurementSegmentUI), the menu's colours ("cidata" bundle) and the evaluation
-// mode's settings in the "config" bundle.
+// its label (064's MeasurementSegmentUI) and the menu's colours ("cidata" bundle).
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -67,9 +66,6 @@ namespace UnityHost
             foreach (var color in new[] { ("Background", Color.grey), ("BackgroundDisabled", Color.black), ("Highlight", Color.green) })
                 ciData.Colors.Add(new CIData.Entry<Color> { Identifier = color.Item1, Value = color.Item2 });
             AssetBundle.Register(Path.Combine(Application.streamingAssetsPath, "AssetBundles", "cidata.default"), new AssetBundle("cidata").Add("CIData", ciData));
-
-            AssetBundle.LoadFromFile(Path.Combine(Application.streamingAssetsPath, "AssetBundles", "config.default"))
-                .Add(nameof(EvaluationModeSettings), ScriptableObject.CreateInstance<EvaluationModeSettings>());
         }
 
         partial void BuildRig()

@@ -8,9 +8,12 @@
 // the event system, the application manager, the network service executor, the point cloud importer (set to wake before the
 // SceneContext, so ImporterFactory finds it), the hierarchy panel, and the disassembly's
 // AGXInstaller (bound for LicenseInstallerMain, installed only with a licence holding it).
-// The player's Resources (blank shaders and materials, the hierarchy layer prefab) and its "config"
-// asset bundle (CoreData, UserConfig) are registered once; StreamingAssets/Config and Config/Devices
-// ship as files beside the program.
+// The player's Resources (blank shaders and materials) and its "config" asset bundle (CoreData,
+// UserConfig) are registered once; StreamingAssets/Config and Config/Devices ship as files beside
+// the program. The scene's parts add their own Resources and objects: MainScene.UI.cs (Resources,
+// logging, tweens, UI configuration, hierarchy rows), .Selection.cs (layers, gizmo, manipulator
+// window), .Rig.cs (the HMD user's hands, drawing, evaluation), .Powerwall.cs (powerwall rig,
+// trackers, voice commands), .Content.cs (pads, runtime pad, gizmo buttons), .Collaboration.cs.
 using System.IO;
 using System.Reflection;
 using CalmeTro.IndependentViewport.Camera;
@@ -23,6 +26,7 @@ using CalmeTro.ViewR.Review;
 using CalmeTro.ViewR.Unity.Common;
 using CalmeTro.ViewR.Unity.Common.Bootstrapping;
 using CalmeTro.ViewR.Unity.Environment;
+using CalmeTro.ViewR.Unity.Evaluation;
 using CalmeTro.ViewR.Unity.Powerwall;
 using CalmeTro.ViewR.Unity.Scene.Landing;
 using CalmeTro.ViewR.Unity.SDK.Converter;
@@ -62,14 +66,12 @@ namespace UnityHost
 
         public DiContainer Container => Context.Container;
 
-        // What the scene's parts (MainScene.*.cs) add to: the SceneContext's object and installers,
-        // ServicesInstaller and its objects, the main installer, the viewport user's installer.
-        private GameObject m_ContextObject, m_ServicesObjects, m_CutplaneObject;
-        private EventSystem m_EventSystem;
+        // What the scene's parts (MainScene.*.cs) add to: ServicesInstaller and its objects, the main
+        // installer, the viewport user's installer.
+        private GameObject m_ServicesObjects;
         private MainInstaller m_MainInstaller;
         private ServicesInstaller m_ServicesInstaller;
         private UserInstaller m_ViewportInstaller;
-        private readonly System.Collections.Generic.List<MonoInstaller> m_Installers = new System.Collections.Generic.List<MonoInstaller>();
 
         // The parts' own Resources and objects.
         static partial void AddUIResources();
@@ -96,7 +98,8 @@ namespace UnityHost
             coreData.ApplicationType = ApplicationType.DeviceDependentVR;
             coreData.CutplaneAvailable = true;
             AssetBundle.Register(Path.Combine(Application.streamingAssetsPath, "AssetBundles", "config.default"),
-                new AssetBundle("config").Add("CoreData", coreData).Add(UserConfig.UserConfigName, ScriptableObject.CreateInstance<UserConfig>()));
+                new AssetBundle("config").Add("CoreData", coreData).Add(UserConfig.UserConfigName, ScriptableObject.CreateInstance<UserConfig>())
+                    .Add(nameof(EvaluationModeSettings), ScriptableObject.CreateInstance<EvaluationModeSettings>()));
 
             // The project's Script Execution Order: the point cloud importer is the shared instance
             // before the SceneContext installs.
@@ -116,7 +119,7 @@ namespace UnityHost
             var s = new MainScene();
             new GameObject("PointCloudImporter").AddComponent<PlyPointCloudImporter>();
             new GameObject("Bootstrapper").AddComponent<BootstrapperBase>();
-            var eventSystem = s.m_EventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
+            var eventSystem = new GameObject("EventSystem").AddComponent<EventSystem>();
             new GameObject("ApplicationManager").AddComponent<ApplicationManager>();
             s.Scene = new GameObject("Scene");
             s.Sun = new GameObject("Sun").AddComponent<Light>();
@@ -137,7 +140,7 @@ namespace UnityHost
             }
             Bind(s.UserHeads[0].AddComponent<SteamVRHMDActivityLevelProvider>());
 
-            var cutplaneGo = s.m_CutplaneObject = new GameObject("Cutplane");
+            var cutplaneGo = new GameObject("Cutplane");
             s.Cutplane = cutplaneGo.AddComponent<Cutplane>();
             Child("Plane", cutplaneGo).AddComponent<MeshRenderer>().material = new Material(Shader.Find("Standard"));
             Set(s.Cutplane, "m_Head", s.UserHeads[1]);
@@ -155,7 +158,7 @@ namespace UnityHost
             s.HierarchyContent.AddComponent<RectTransform>();
             Set(hierarchy.AddComponent<HierarchyView>(), "m_Content", s.HierarchyContent);
 
-            var context = s.m_ContextObject = new GameObject("SceneContext");
+            var context = new GameObject("SceneContext");
             s.LicenseInstaller = context.AddComponent<LicenseInstallerMain>();
             var main = s.m_MainInstaller = context.AddComponent<MainInstaller>();
             main.UIThreadProgressBar = progressBar;
@@ -173,12 +176,6 @@ namespace UnityHost
             string[] fields = { "m_HMDUserHead", "m_ViewPortUserHead", "m_PowerwallUserHead", "m_HMDUserParent", "m_ViewPortParent", "m_PowerwallParent" };
             for (int i = 0; i < 6; i++)
                 Set(users, fields[i], i < 3 ? s.UserHeads[i] : s.UserParents[i - 3]);
-            s.m_Installers.AddRange(new MonoInstaller[]
-            {
-                s.LicenseInstaller, main, services, viewModels, context.AddComponent<ComponentBuilderInstaller>(), review,
-                context.AddComponent<DrawingInstaller>(), users, context.AddComponent<ViewRUsersInstallerBuilder>()
-            });
-
             s.BuildUI();
             s.BuildSelection();
             s.BuildRig();
@@ -187,7 +184,11 @@ namespace UnityHost
             s.BuildCollaboration();
 
             s.Context = context.AddComponent<SceneContext>();
-            s.Context.Installers = s.m_Installers.ToArray();
+            s.Context.Installers = new MonoInstaller[]
+            {
+                s.LicenseInstaller, main, services, viewModels, context.AddComponent<ComponentBuilderInstaller>(), review,
+                context.AddComponent<DrawingInstaller>(), users, context.AddComponent<ViewRUsersInstallerBuilder>()
+            };
             Loaded = s;
         }
 
