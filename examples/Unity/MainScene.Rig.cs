@@ -3,9 +3,10 @@
 // the ControllerPresenter (its locomotion and modes; bound for the environment's teleport range)
 // and the controller menu (ImmersiveMenuView, "Controller"); on the right hand the drawing sphere
 // (DrawingView), and beside them the review's ReviewAccessor (Keypad3: drawing) and 064's
-// EvaluationModeActivator over both controllers. ServicesInstaller's collaboration gets the two
-// controllers. The player's Resources for them: the teleport marker, the measurement segment with
-// its label (064's MeasurementSegmentUI) and the menu's colours ("cidata" bundle).
+// EvaluationModeActivator over both controllers, ServicesInstaller's GrabModeActivator (077's grab
+// tool) and 071's CameraAnimationModeActivator over them too. ServicesInstaller's collaboration gets
+// the two controllers. The player's Resources for them: the teleport marker, the measurement segment
+// with its label (064's MeasurementSegmentUI) and the menu's colours ("cidata" bundle).
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
@@ -14,8 +15,10 @@ using CalmeTro.ViewR.Review;
 using CalmeTro.ViewR.Review.Draw;
 using CalmeTro.ViewR.Unity.Common.UI;
 using CalmeTro.ViewR.Unity.Evaluation;
+using CalmeTro.ViewR.Unity.SDK.Converter;
 using CalmeTro.ViewR.Unity.UI.Immersive;
 using CalmeTro.ViewR.Unity.VR;
+using CalmeTro.ViewR.Unity.VR.Mode;
 using SteamVR;
 using UnityEngine;
 using UnityEngine.UI;
@@ -91,6 +94,16 @@ namespace UnityHost
 
             var evaluation = Child("EvaluationModeActivator", m_ServicesObjects).AddComponent<EvaluationModeActivator>();
             Set(evaluation, "m_controllerPresenter", new List<ControllerPresenter>(HmdControllers));
+
+            // Grab mode on both hands (the activator is ServicesInstaller's): a grab tool reaching
+            // 10 cm along the hand; and the SDK camera animation's mode.
+            var grabTool = Engine.CreatePrefab("GrabTool").AddComponent<GrabTool>();
+            grabTool.pointerOrigin = grabTool.gameObject;
+            grabTool.pointerLength = 0.1f;
+            var grabMode = m_ServicesObjects.GetComponentInChildren<GrabModeActivator>();
+            grabMode.controllerPresenter.AddRange(HmdControllers);
+            grabMode.LeftHandGrabToolPrefab = grabMode.RightHandGrabToolPrefab = grabTool.gameObject;
+            Child("CameraAnimationModeActivator", m_ServicesObjects).AddComponent<CameraAnimationModeActivator>().controllerPresenter = new List<ControllerPresenter>(HmdControllers);
         }
 
         // One hand of the HMD user: SteamVR's controller of that device, the ray, the presenter and

@@ -12,8 +12,9 @@
 // UserConfig) are registered once; StreamingAssets/Config and Config/Devices ship as files beside
 // the program. The scene's parts add their own Resources and objects: MainScene.UI.cs (Resources,
 // logging, tweens, UI configuration, hierarchy rows), .Selection.cs (layers, gizmo, manipulator
-// window), .Rig.cs (the HMD user's hands, drawing, evaluation), .Powerwall.cs (powerwall rig,
-// trackers, voice commands), .Content.cs (pads, runtime pad, gizmo buttons), .Collaboration.cs.
+// window), .Rig.cs (the HMD user's hands, drawing, evaluation, grab mode, camera animation),
+// .Powerwall.cs (powerwall rig, trackers, voice commands), .Content.cs (pads, runtime pad, gizmo
+// buttons), .Collaboration.cs.
 using System.IO;
 using System.Reflection;
 using CalmeTro.IndependentViewport.Camera;

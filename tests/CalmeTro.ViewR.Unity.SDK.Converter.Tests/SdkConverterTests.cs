@@ -1,4 +1,5 @@
 using System.IO;
+using CalmeTro.ViewR.Common.Devices;
 using CalmeTro.ViewR.Pad;
 using CalmeTro.ViewR.RuntimePad;
 using CalmeTro.ViewR.Unity.Common.User;
@@ -8,6 +9,7 @@ using CalmeTro.ViewR.Unity.VR.VREvents;
 using EmbeddedBrowser;
 using NUnit.Framework;
 using UnityEngine;
+using UnityHost.Tests;
 
 namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
 {
@@ -15,7 +17,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
     /// SDK objects of a model loaded into the example's main scene, replaced by the scene's
     /// ISDKObjectsHandler (073's ViewModelInstaller, from the scene's SdkObjectHandlerFactory).
     /// </summary>
-    public class SdkConverterTests : MainSceneFixture
+    public class SdkConverterTests : MainSceneRig
     {
         private GameObject m_Root;
         private ISDKObjectsHandler m_Handler;
@@ -83,7 +85,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
         }
 
         [Test]
-        public void ACameraAnimationMovesTheHmdUsersRigSoItsHeadTakesTheAttachersPose()
+        public void StartCameraanimationInTheHandMenu_MovesTheHmdUsersRigSoItsHeadTakesTheAttachersPose()
         {
             var users = Container.Resolve<ViewRUsers>();
             m_Scene.UserHeads[0].transform.localPosition = new Vector3(0, 1.7f, 0);
@@ -94,7 +96,8 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter.Tests
 
             m_Handler.ReplaceSDKObjects(m_Root, "");
             Frames(1);
-            m_Root.transform.Find("Fly-through camera").GetComponent<CameraAnimation>().StartAnimation();
+            Menu(Hand(DeviceIdentifier.RightHand), "StartAnimation");
+            Assert.IsInstanceOf<CameraAnimationMode>(m_Scene.HmdControllers[1].ModeController.CurrentMode);
             Frames(1);
 
             var head = users.HmdUser.UserHead.transform;
