@@ -1,8 +1,9 @@
 // Stands in for the embedded web browser of the player's pad prefabs (outside code: a browser that
 // draws pages onto the pad), as 052's IPadBrowserInterface sees it. LoadUrl takes the URL; on the
 // next frame, as a browser loads asynchronously, a file:// page (or a local file path) is read from
-// disk and UrlLoaded is raised. Pages it can't read (a missing file, http, the browser's own
-// localGame:// assets) never load. Nothing is drawn.
+// disk and UrlLoaded is raised; a localGame:// page is read likewise from the BrowserAssets folder
+// beside the program (localGame://pad/MetaInfo.html: BrowserAssets/pad/MetaInfo.html). Pages it
+// can't read (a missing file, http) never load. Nothing is drawn.
 using System;
 using System.IO;
 using CalmeTro.ViewR.Pad;
@@ -33,7 +34,8 @@ namespace EmbeddedBrowser
         {
             if (!m_Loading) return;
             m_Loading = false;
-            var path = Url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(Url).LocalPath : Url;
+            var path = Url.StartsWith("file:", StringComparison.OrdinalIgnoreCase) ? new Uri(Url).LocalPath
+                : Url.StartsWith("localGame://", StringComparison.OrdinalIgnoreCase) ? Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "BrowserAssets", Url.Substring("localGame://".Length)) : Url;
             if (!Path.IsPathRooted(path) || !File.Exists(path)) return;
             Page = File.ReadAllText(path);
             UrlLoaded?.Invoke(this, EventArgs.Empty);

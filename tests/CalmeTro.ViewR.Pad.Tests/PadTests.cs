@@ -100,14 +100,17 @@ namespace CalmeTro.ViewR.Pad.Tests
         }
 
         [Test]
-        public void ASelectedNodesGizmoShowsItsButtons_AndTheHmdUsersInfoButtonOpensTheRuntimePadOnIt_HiddenWithTheSelection()
+        public void ASelectedNodesGizmoShowsItsButtons_AndTheHmdUsersInfoButtonOpensTheRuntimePadOnIt_WithItsMetadata_HiddenWithTheSelection()
         {
             var node = new Node { Name = "Housing" };
             var mesh = new Mesh { Vertices = new List<Vector3> { new Vector3(0, 0, 0), new Vector3(2, 0, 0), new Vector3(0, 1, 0) }, Triangles = new List<List<uint>> { new List<uint> { 0, 1, 2 } } };
             node.Components.Add(new MeshComponent(mesh));
+            node.Components.Add(new MetaDataComponent { MetaData = new[] { new MetaData("Material", "General", "Steel") } });
             var nodeViewModel = Show(node).NodeViewModel;
             var users = Container.Resolve<ViewRUsers>();
             var pad = m_Scene.RuntimePad;
+            var messages = Listen(pad.gameObject);
+            (string, string, string) Entry(JObject m) => ((string)m["Name"], (string)m["Category"], (string)m["Value"]);
             GizmoButton[] ButtonsOf(ViewRUser user) => UnityEngine.Object.FindObjectsOfType<ViewRGizmo>().Single(g => g.User == user).transform.Find("Buttons").GetComponentsInChildren<GizmoButton>();
 
             // The viewport user's gizmo: visibility, reset, undo, level up and down, origin/box; its
@@ -125,6 +128,17 @@ namespace CalmeTro.ViewR.Pad.Tests
             Assert.That(pad.gameObject.activeSelf);
             Assert.That(pad.GetComponentInChildren<Browser>().Url, Is.EqualTo("localGame://pad/MetaInfo.html"));
             Assert.That(UnityEngine.Vector3.Distance(pad.transform.position, info.transform.position), Is.LessThan(1f), "opened beside the button");
+            // Its page loads (the example's BrowserAssets/pad/MetaInfo.html) and gets the part's entries.
+            RunUntil(() => messages.Count >= 4);
+            Assert.That(pad.GetComponentInChildren<Browser>().Page, Does.Contain("/MetaInfo"));
+            Assert.That(messages.Select(Entry), Is.EqualTo(new[] { ("Material", "General", "Steel"), ("Name", "General", nodeViewModel.ID), ("Triangles", "General", "1"), ("Bounding Box", "General", "X: 2.00 m, Y: 1.00 m, Z: 0.00 m") }));
+
+            // A part without metadata: the single placeholder entry (sent once per info button the
+            // selector's gizmos made so far, 074's InfoViewButton keeps its subscription).
+            messages.Clear();
+            users.HmdUser.Selector.Select(Show(new Node { Name = "Empty" }).NodeViewModel);
+            RunUntil(() => messages.Count > 0);
+            Assert.That(messages.Select(Entry).Distinct(), Is.EqualTo(new[] { ("Information", "General", "There is no information available.") }));
 
             users.HmdUser.Selector.ClearSelection();
             Assert.That(pad.gameObject.activeSelf, Is.False);
