@@ -133,8 +133,8 @@ namespace CalmeTro.ViewR.Pad.Tests
             Assert.That(pad.GetComponentInChildren<Browser>().Page, Does.Contain("/MetaInfo"));
             Assert.That(messages.Select(Entry), Is.EqualTo(new[] { ("Material", "General", "Steel"), ("Name", "General", nodeViewModel.ID), ("Triangles", "General", "1"), ("Bounding Box", "General", "X: 2.00 m, Y: 1.00 m, Z: 0.00 m") }));
 
-            // A part without metadata: the single placeholder entry (sent once per info button the
-            // selector's gizmos made so far, 074's InfoViewButton keeps its subscription).
+            // A part without metadata: the single placeholder entry (sent by each live info button
+            // that follows the selection).
             messages.Clear();
             users.HmdUser.Selector.Select(Show(new Node { Name = "Empty" }).NodeViewModel);
             RunUntil(() => messages.Count > 0);

@@ -51,6 +51,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Buttons
         protected override void OnDestroy()
         {
             base.OnDestroy();
+            if (Selector != null) Selector.ActiveItemChanged -= SelectorOnActiveItemChanged;
             if (m_instance != null) Destroy(m_instance);
         }
 
