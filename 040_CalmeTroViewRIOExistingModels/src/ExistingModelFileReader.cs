@@ -84,7 +84,14 @@ namespace CalmeTro.ViewR.IO.ExistingModels {
             string tempFilePath = Path.Combine(assetBundleDirectory, Path.GetFileName(filepath));
             // Picks a path that is not yet taken, so File.Copy never hits an existing file.
             tempFilePath = FindValidPath(tempFilePath);
-            File.Copy(filepath, tempFilePath);
+            try
+            {
+                File.Copy(filepath, tempFilePath);
+            }
+            catch (Exception e)
+            {
+                throw new CouldNotReadFileException("Could not read file", e);
+            }
             return tempFilePath;
         }
 

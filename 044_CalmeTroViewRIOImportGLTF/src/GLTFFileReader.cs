@@ -56,9 +56,8 @@ namespace CalmeTro.ViewR.IO.Import.GLTF
             }
             catch (Exception e)
             {
-                // The error is logged, then rethrown so the task faults.
                 Logger.SmartLog.Error($"{e.ToString()}");
-                throw;
+                throw new CouldNotReadFileException("Could not read file", e);
             }
         }
 

@@ -1,4 +1,5 @@
 using System.IO;
+using System.Linq;
 using CalmeTro.ViewR.Unity.Common.User;
 using CalmeTro.ViewR.Unity.UI.ViewModel;
 using NUnit.Framework;
@@ -41,6 +42,25 @@ namespace CalmeTro.ViewR.Unity.Setup.Tests
             RunUntil(() => !Container.Resolve<IImportViewModel>().ImportActive);
 
             Assert.That(Out.ToString(), Does.Contain("Info: [UserInfo, ").And.Contain("]: Import failed"));
+        }
+
+        [Test]
+        public void ImportOfABrokenGltfAndOfAMissingBundle_FailsAndEnds_AGoodFileImportedAfterThemIsInTheScene()
+        {
+            var import = Container.Resolve<IImportViewModel>();
+            var scene = Container.Resolve<Data.Hierarchy.Application>().GetActiveScene();
+            var failed = 0;
+            foreach (var file in new[] { "broken.gltf", "missing.unity3d" })
+            {
+                import.ImportFilePath = Path.Combine(Dir, "Data", file);
+                RunUntil(() => !import.ImportActive);
+                Assert.That(Out.ToString().Split(new[] { "]: Import failed" }, System.StringSplitOptions.None).Length - 1, Is.EqualTo(++failed), file);
+                Assert.That(scene.Nodes, Is.Empty, file + ": nothing added");
+            }
+
+            import.ImportFilePath = Assembly;
+            RunUntil(() => View("Right") != null);
+            Assert.That(scene.Nodes.Count(), Is.EqualTo(1));
         }
 
         [Test]
