@@ -157,10 +157,10 @@ namespace CalmeTro.ViewR.Collaboration
             m_CollaborationServer = m_CollaborationFactory.CollaborationServer;
             m_CollaborationClient.OnConnectionStatusChanged += delegate(object sender, EventArgs args)
             {
-                OnConnectionStatusChanged?.Invoke(this, null);
                 // Bumping the count makes peers treat the avatar as changed and fetch the
                 // container again after reconnecting.
                 AvatarRepresenter.ChangedCount += 1; // Update Avatar Container
+                OnConnectionStatusChanged?.Invoke(this, null);
             }; // Forward Callback
             // Equivalent to setting true, as the early return guarantees it was false.
             Initialized = !Initialized;

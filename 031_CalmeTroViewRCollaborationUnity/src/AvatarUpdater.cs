@@ -145,7 +145,6 @@ namespace CalmeTro.ViewR.Collaboration.Unity
             m_HeadAppearanceSetters[key].mesh = mesh;
             m_HeadAppearanceSetters[key].texture = texture;
 
-            m_AvatarParts[key].DisplayName = avatarContainerPayload.Name;
             m_AvatarParts[key].AvatarChangedCount = avatarContainerPayload.AvatarChangedCount;
         }
 

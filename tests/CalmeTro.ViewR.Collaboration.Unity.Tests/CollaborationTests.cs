@@ -27,6 +27,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
 
             m_Host.StartCollaboration(true, "host", 31331);
             RunUntil(() => m_Host.Connected);
+            m_Host.WatchAvatarContainers();
             m_Host.MovePart(0.5f, 0.25f, 0);
             RunUntil(() => m_Host.ServerPartPosition == "(0.5/0.25/0)");
             m_Guest.StartCollaboration(false, "guest", 31332);
@@ -47,6 +48,13 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (1.0, 1.7, 2.0), yaw 90");
             m_Guest.MoveHead(-2, 1.6f, 0.5f, -45);
             RunUntil(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (-2.0, 1.6, 0.5), yaw 315");
+            // Its name stays on its tag while it stands still, and on the container's arrival; the
+            // container has the count the guest's packets carry: the host asks again only on a change.
+            Holds(() => m_Host.AvatarOf(m_Guest.PlayerName) == "guest at (-2.0, 1.6, 0.5), yaw 315", 5000);
+            var count = m_Guest.AvatarCount;
+            Assert.That(m_Host.AvatarContainers, Is.EqualTo($"guest #{count}"));
+            m_Guest.SelectAvatar("guest");
+            RunUntil(() => m_Host.AvatarContainers == $"guest #{count}, guest #{count + 1}");
         }
 
         [Test, Order(2)]
@@ -78,5 +86,8 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
                 Thread.Sleep(2);
             }
         }
+
+        // Frames of both players for ms milliseconds; holds at every one.
+        private void Holds(Func<bool> holds, int ms) => Assert.Throws<TimeoutException>(() => RunUntil(() => !holds(), ms));
     }
 }

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using CalmeTro.ViewR.Collaboration.Truthtables;
@@ -27,6 +28,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
     public sealed class ViewRPlayer : MarshalByRefObject
     {
         private MainScene m_Scene;
+        private readonly List<string> m_AvatarContainers = new List<string>();
 
         public static ViewRPlayer InItsOwnDomain(string name)
         {
@@ -83,6 +85,19 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             ViewModel.AvatarRepresenter.SelectAvatar("default", displayName);
         }
 
+        /// <summary>The default avatar again, with the display name: the avatar changed.</summary>
+        public void SelectAvatar(string displayName) => ViewModel.AvatarRepresenter.SelectAvatar("default", displayName);
+
+        /// <summary>From now on, after each avatar container reaching this player: its avatar's tag and the container's avatar count.</summary>
+        public void WatchAvatarContainers() => Participants.OnAvatarAppearanceChanged += (s, c) =>
+            m_AvatarContainers.Add(AvatarOf(Participants.Users[c.Id].DissonanceId).Split(' ')[0] + " #" + c.AvatarChangedCount);
+
+        /// <summary>Those notes, each once (the session's TCP forwarding may hand a container over twice).</summary>
+        public string AvatarContainers => string.Join(", ", m_AvatarContainers.Distinct());
+
+        /// <summary>The count of this player's avatar changes, which its avatar packets carry.</summary>
+        public int AvatarCount => ViewModel.AvatarRepresenter.ChangedCount;
+
         public void Leave() => ViewModel.Role = CollaborationViewModel.Type.None;
 
         public bool Connected => ViewModel.Connected;
@@ -91,8 +106,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
         public string PlayerName => Collaboration.GetComponent<DissonanceComms>().LocalPlayerName;
 
         /// <summary>Whether the session's participants here include the player (by the server's lookup).</summary>
-        public bool Knows(string player) =>
-            Collaboration.GetComponent<GameObjectContext>().Container.Resolve<ICollaborationParticipants>().Users.Values.Any(u => u.DissonanceId == player);
+        public bool Knows(string player) => Participants.Users.Values.Any(u => u.DissonanceId == player);
 
         public bool HasModel => Part != null;
 
@@ -129,6 +143,8 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
         public string Selected => (User.Selector.ActiveItem as INodeViewModel)?.Name;
 
         private ICollaborationViewModel ViewModel => m_Scene.Container.Resolve<ICollaborationViewModel>();
+
+        private ICollaborationParticipants Participants => Collaboration.GetComponent<GameObjectContext>().Container.Resolve<ICollaborationParticipants>();
 
         private GameObject Collaboration => ((AvatarRepresenter)ViewModel.AvatarRepresenter).Avatar.transform.parent.gameObject;
 
