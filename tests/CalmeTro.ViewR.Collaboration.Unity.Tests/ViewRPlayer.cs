@@ -82,7 +82,7 @@ namespace CalmeTro.ViewR.Collaboration.Unity.Tests
             ViewModel.ConnectionIPAdress = "127.0.0.1";
             ViewModel.ConnectionPort = 31330;
             ViewModel.Role = host ? CollaborationViewModel.Type.Host : CollaborationViewModel.Type.Client;
-            ViewModel.AvatarRepresenter.SelectAvatar("default", displayName);
+            SelectAvatar(displayName);
         }
 
         /// <summary>The default avatar again, with the display name: the avatar changed.</summary>

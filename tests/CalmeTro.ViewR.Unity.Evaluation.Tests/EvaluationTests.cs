@@ -1,15 +1,10 @@
 using System.Linq;
 using CalmeTro.ViewR.Common.Devices;
-using CalmeTro.ViewR.Data;
-using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Unity.VR.Mode;
 using NUnit.Framework;
 using SteamVR;
 using UnityEngine;
 using UnityHost.Tests;
-using ViewRMesh = CalmeTro.ViewR.Data.Geometry.Mesh;
-using ViewRMaterial = CalmeTro.ViewR.Data.Geometry.Material;
-using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 
 namespace CalmeTro.ViewR.Unity.Evaluation.Tests
 {
@@ -19,17 +14,8 @@ namespace CalmeTro.ViewR.Unity.Evaluation.Tests
         [Test]
         public void MeasurementBetweenTwoPointedPoints_ItsLabelShowsTheDistanceInMillimetres()
         {
-            // A wall of the model 2 m ahead, 4 m wide and 3 m high (ViewR's axes: y forward, z up).
-            var wall = new ViewRMesh
-            {
-                Vertices = new[] { new ViewRVector3(-2, 2, 0), new ViewRVector3(2, 2, 0), new ViewRVector3(2, 2, 3), new ViewRVector3(-2, 2, 3) }.ToList(),
-                Triangles = new[] { new[] { 0u, 1u, 2u, 0u, 2u, 3u, 2u, 1u, 0u, 3u, 2u, 0u }.ToList() }.ToList(),
-                Materials = new[] { new ViewRMaterial { Name = "Grey", Color = new Data.Geometry.Color(0.5f, 0.5f, 0.5f), Opacity = 1 } }.ToList()
-            };
-            var node = new Node { Name = "Wall" };
-            node.Components.Add(new MeshComponent(wall));
-            m_Scene.Container.Resolve<IApplication>().GetActiveScene().AddNode(node);
-            RunUntil(() => Physics.Raycast(new Ray(new Vector3(0, 1, 0), Vector3.forward), out _, 10f));
+            // A wall of the model 2 m ahead, 4 m wide and 3 m high.
+            AddPanel("Wall", -2, 2, 2, 0, 3);
 
             var hand = Hand(DeviceIdentifier.RightHand);
             hand.transform.localPosition = new Vector3(0, 1, 0);

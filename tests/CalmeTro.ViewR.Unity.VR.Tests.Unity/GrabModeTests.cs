@@ -1,14 +1,9 @@
 using System.Linq;
 using CalmeTro.ViewR.Common.Devices;
-using CalmeTro.ViewR.Data;
-using CalmeTro.ViewR.Data.Hierarchy;
 using CalmeTro.ViewR.Unity.VR.Mode;
 using NUnit.Framework;
 using UnityEngine;
 using UnityHost.Tests;
-using ViewRMesh = CalmeTro.ViewR.Data.Geometry.Mesh;
-using ViewRMaterial = CalmeTro.ViewR.Data.Geometry.Material;
-using ViewRVector3 = CalmeTro.ViewR.Data.Geometry.Vector3;
 
 namespace CalmeTro.ViewR.Unity.VR.Tests.Unity
 {
@@ -18,17 +13,8 @@ namespace CalmeTro.ViewR.Unity.VR.Tests.Unity
         [Test]
         public void GrabModeFromTheMenu_TheTriggerDragsAPartWithTheHand_AndWorkModeEndsIt()
         {
-            // A plate of the model 1 m ahead, 0.2 m wide and high, 1 m above the floor (ViewR's axes: y forward, z up).
-            var plate = new ViewRMesh
-            {
-                Vertices = new[] { new ViewRVector3(-0.1f, 1, 0.9f), new ViewRVector3(0.1f, 1, 0.9f), new ViewRVector3(0.1f, 1, 1.1f), new ViewRVector3(-0.1f, 1, 1.1f) }.ToList(),
-                Triangles = new[] { new[] { 0u, 1u, 2u, 0u, 2u, 3u, 2u, 1u, 0u, 3u, 2u, 0u }.ToList() }.ToList(),
-                Materials = new[] { new ViewRMaterial { Name = "Grey", Color = new Data.Geometry.Color(0.5f, 0.5f, 0.5f), Opacity = 1 } }.ToList()
-            };
-            var node = new Node { Name = "Plate" };
-            node.Components.Add(new MeshComponent(plate));
-            Container.Resolve<IApplication>().GetActiveScene().AddNode(node);
-            RunUntil(() => View("Plate") != null && Physics.Raycast(new Ray(new Vector3(0, 1, 0), Vector3.forward), out _, 2f));
+            // A plate of the model 1 m ahead, 0.2 m wide and high, 1 m above the floor.
+            AddPanel("Plate", -0.1f, 0.1f, 1, 0.9f, 1.1f);
             var part = View("Plate").transform;
 
             var hand = Hand(DeviceIdentifier.RightHand);
