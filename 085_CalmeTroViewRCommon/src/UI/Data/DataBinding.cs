@@ -1,6 +1,7 @@
 using System;
 using System.ComponentModel;
 using System.Reflection;
+using System.Threading;
 
 namespace CalmeTro.ViewR.Common.UI.Data
 {
@@ -9,7 +10,9 @@ namespace CalmeTro.ViewR.Common.UI.Data
     /// INotifyPropertyChanged: from the source to the target in OneWay, OneTimeSource, Default and
     /// TwoWay, from the target to the source in OneWayToSource and TwoWay. OneTime copies the
     /// source's value only when UpdateTarget is called. A value that does not fit the other side's
-    /// type is converted where it can be, otherwise dropped.
+    /// type is converted where it can be, otherwise dropped. A source changed on another thread
+    /// updates the target on the thread that connected it (the UI's), through its
+    /// SynchronizationContext.
     /// </summary>
     public class DataBinding
     {
@@ -26,6 +29,7 @@ namespace CalmeTro.ViewR.Common.UI.Data
         private object m_Target;
         private PropertyInfo m_TargetProperty;
         private bool m_IsUpdating;
+        private SynchronizationContext m_Context;
 
         public DataBinding(object source, string path, BindingMode mode = BindingMode.Default)
         {
@@ -49,6 +53,7 @@ namespace CalmeTro.ViewR.Common.UI.Data
             Disconnect();
             m_Target = target;
             m_TargetProperty = targetProperty;
+            m_Context = SynchronizationContext.Current;
 
             if (FollowsSource && Source is INotifyPropertyChanged source)
                 source.PropertyChanged += Source_PropertyChanged;
@@ -77,8 +82,9 @@ namespace CalmeTro.ViewR.Common.UI.Data
 
         private void Source_PropertyChanged(object sender, PropertyChangedEventArgs e)
         {
-            if (string.IsNullOrEmpty(e.PropertyName) || e.PropertyName == Path)
-                UpdateTarget();
+            if (!string.IsNullOrEmpty(e.PropertyName) && e.PropertyName != Path) return;
+            if (m_Context == null || SynchronizationContext.Current == m_Context) UpdateTarget();
+            else m_Context.Post(_ => { if (m_Target != null) UpdateTarget(); }, null);
         }
 
         private void Target_PropertyChanged(object sender, PropertyChangedEventArgs e)
