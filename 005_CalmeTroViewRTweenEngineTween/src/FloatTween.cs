@@ -13,11 +13,11 @@ namespace CalmeTro.ViewR.TweenEngine.Tween
         {
             m_distance = Math.Abs(m_startValue - m_endValue);
             // Step count is a float, so a distance of 0.25 with step size 0.1 gives 2.5 steps and
-            // the final step overshoots 1.
+            // the final step is clamped to 1.
             m_steps = m_distance / m_stepSize;
 
             m_interrupted = false;
-            m_lerpValue = 0.0f;
+            m_lerpValue = m_steps > 0 ? 0.0f : 1.0f;
         }
 
         protected override void OnTweenUpdate()
@@ -25,7 +25,7 @@ namespace CalmeTro.ViewR.TweenEngine.Tween
             if (m_lerpValue < 1 && m_interrupted == false)
             {
                 // Advances the lerp parameter in place; with 4 steps each update adds 0.25.
-                var addValue = m_lerpValue += (1.0f / m_steps);
+                var addValue = m_lerpValue = Math.Min(1.0f, m_lerpValue + (1.0f / m_steps));
                 m_lerpResult = ((1 - (addValue)) * m_startValue) + ((addValue) * m_endValue);
                 FireOnStepAction(m_lerpResult);
             }

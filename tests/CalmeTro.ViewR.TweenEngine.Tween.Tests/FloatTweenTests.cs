@@ -74,13 +74,13 @@ namespace CalmeTro.ViewR.TweenEngine.Tween.Tests
         }
 
         [Test]
-        public void AFractionalStepCountOvershootsOnTheLastStepButFinishesOnTheEnd()
+        public void AFractionalStepCountStopsTheLastStepOnTheEndAndFinishesOnTheEnd()
         {
             Start(0.1f, 0f, 0.25f);
             m_Frames.Tick(5);
 
             Assert.That(m_Steps, Has.Count.EqualTo(3));
-            Assert.That(m_Steps[2], Is.EqualTo(0.3f).Within(1e-5f));
+            Assert.That(m_Steps[2], Is.EqualTo(0.25f).Within(1e-5f));
             Assert.That(m_Finished, Is.EqualTo(new[] { 0.25f }));
         }
     }
