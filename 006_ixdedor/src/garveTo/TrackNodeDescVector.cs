@@ -221,7 +221,7 @@ public class TrackNodeDescVector : ixdedor.CSBase, IDisposable, System.Collectio
   public TrackNodeDescVector GetRange(int index, int count) {
     IntPtr cPtr = garveToSWIGPINVOKE.TrackNodeDescVector_GetRange(swigCPtr, index, count);
     // Null when the native call returns a null pointer.
-    TrackNodeDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, false);
+    TrackNodeDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, true);
     if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -248,7 +248,7 @@ public class TrackNodeDescVector : ixdedor.CSBase, IDisposable, System.Collectio
 
   public static TrackNodeDescVector Repeat(TrackNodeDesc value, int count) {
     IntPtr cPtr = garveToSWIGPINVOKE.TrackNodeDescVector_Repeat(TrackNodeDesc.getCPtr(value), count);
-    TrackNodeDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, false);
+    TrackNodeDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackNodeDescVector(cPtr, true);
     if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
