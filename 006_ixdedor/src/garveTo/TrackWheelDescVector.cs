@@ -305,8 +305,8 @@ public class TrackWheelDescVector : ixdedor.CSBase, IDisposable, IEnumerable
 
 	public TrackWheelDescVector GetRange(int index, int count) {
 	  IntPtr cPtr = garveToSWIGPINVOKE.TrackWheelDescVector_GetRange(swigCPtr, index, count);
-	  // The returned range wrapper is created without ownership of its native vector.
-	  TrackWheelDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelDescVector(cPtr, false);
+	  // The returned range wrapper owns its newly created native vector.
+	  TrackWheelDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelDescVector(cPtr, true);
 	  if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
 	  return ret;
 	}
@@ -333,9 +333,9 @@ public class TrackWheelDescVector : ixdedor.CSBase, IDisposable, IEnumerable
 
 	public static TrackWheelDescVector Repeat(TrackWheelDesc value, int count) {
 	  IntPtr cPtr = garveToSWIGPINVOKE.TrackWheelDescVector_Repeat(TrackWheelDesc.getCPtr(value), count);
-	  // Like GetRange, the result is wrapped without ownership and is null if native code returns
+	  // Like GetRange, the result is wrapped with ownership and is null if native code returns
 	  // no vector.
-	  TrackWheelDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelDescVector(cPtr, false);
+	  TrackWheelDescVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelDescVector(cPtr, true);
 	  if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
 	  return ret;
 	}
