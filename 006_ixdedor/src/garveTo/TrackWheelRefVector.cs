@@ -303,7 +303,7 @@ public class TrackWheelRefVector : ixdedor.CSBase, IDisposable, IEnumerable<Trac
 
   public TrackWheelRefVector GetRange(int index, int count) {
     IntPtr cPtr = garveToSWIGPINVOKE.TrackWheelRefVector_GetRange(swigCPtr, index, count);
-    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, false);
+    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, true);
     if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -330,7 +330,7 @@ public class TrackWheelRefVector : ixdedor.CSBase, IDisposable, IEnumerable<Trac
 
   public static TrackWheelRefVector Repeat(TrackWheelRef value, int count) {
     IntPtr cPtr = garveToSWIGPINVOKE.TrackWheelRefVector_Repeat(TrackWheelRef.getCPtr(value), count);
-    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, false);
+    TrackWheelRefVector ret = (cPtr == IntPtr.Zero) ? null : new TrackWheelRefVector(cPtr, true);
     if (garveToSWIGPINVOKE.SWIGPendingException.Pending) throw garveToSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
