@@ -304,8 +304,8 @@ public class CharVector : CSBase
 
   public CharVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.CharVector_GetRange(swigCPtr, index, count);
-    // The wrapper does not own the returned native vector, so disposing it releases nothing.
-    CharVector ret = (cPtr == IntPtr.Zero) ? null : new CharVector(cPtr, false);
+    // The wrapper owns the returned native vector, so disposing it releases the native vector.
+    CharVector ret = (cPtr == IntPtr.Zero) ? null : new CharVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -332,9 +332,9 @@ public class CharVector : CSBase
 
   public static CharVector Repeat(char value, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.CharVector_Repeat(value, count);
-    // As with GetRange, the result is non-owning. It is null only when native code returns a zero
+    // As with GetRange, the result is owning. It is null only when native code returns a zero
     // pointer.
-    CharVector ret = (cPtr == IntPtr.Zero) ? null : new CharVector(cPtr, false);
+    CharVector ret = (cPtr == IntPtr.Zero) ? null : new CharVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
