@@ -434,9 +434,9 @@ public class NameVector : CSBase, System.IDisposable, System.Collections.IEnumer
    */
   public NameVector GetRange(int index, int count) {
     global::System.IntPtr cPtr = ixdedorSWIGPINVOKE.NameVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped without ownership, so this wrapper never deletes the native
-    // memory behind it.
-    NameVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new NameVector(cPtr, false);
+    // The returned vector is wrapped with ownership, so this wrapper deletes the native memory
+    // behind it.
+    NameVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new NameVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -479,8 +479,8 @@ public class NameVector : CSBase, System.IDisposable, System.Collections.IEnumer
    */
   public static NameVector Repeat(string value, int count) {
     global::System.IntPtr cPtr = ixdedorSWIGPINVOKE.NameVector_Repeat(ixdedorSWIG.StringToUtf8Bytes(value), count);
-    // As in GetRange, the result is wrapped with ownership false, and a zero pointer yields null.
-    NameVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new NameVector(cPtr, false);
+    // As in GetRange, the result is wrapped with ownership true, and a zero pointer yields null.
+    NameVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new NameVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
