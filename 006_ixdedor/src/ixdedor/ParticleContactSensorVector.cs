@@ -288,9 +288,9 @@ public class ParticleContactSensorVector : CSBase, IDisposable, System.Collectio
 
     public ParticleContactSensorVector GetRange(int index, int count) {
       IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleContactSensorVector_GetRange(swigCPtr, index, count);
-      // The range wrapper is created non-owning, so disposing it does not free the native vector
-      // that GetRange returned.
-      ParticleContactSensorVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, false);
+      // The range wrapper owns the native vector that GetRange returned, so disposing it frees that
+      // vector.
+      ParticleContactSensorVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, true);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -317,8 +317,8 @@ public class ParticleContactSensorVector : CSBase, IDisposable, System.Collectio
 
     public static ParticleContactSensorVector Repeat(ParticleContactSensorRef value, int count) {
       IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleContactSensorVector_Repeat(ParticleContactSensorRef.getCPtr(value), count);
-      // As with GetRange, the returned vector is wrapped without ownership.
-      ParticleContactSensorVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, false);
+      // As with GetRange, the returned vector is wrapped with ownership.
+      ParticleContactSensorVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleContactSensorVector(cPtr, true);
       if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
