@@ -306,11 +306,11 @@ public class ParticleDistributionModelRefVector : CSBase, IDisposable, IEnumerab
   }
 
   /// <summary>
-  /// The returned vector wrapper does not own its native storage.
+  /// The returned vector wrapper owns its native storage.
   /// </summary>
   public ParticleDistributionModelRefVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleDistributionModelRefVector_GetRange(swigCPtr, index, count);
-    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, false);
+    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -336,11 +336,11 @@ public class ParticleDistributionModelRefVector : CSBase, IDisposable, IEnumerab
   }
 
   /// <summary>
-  /// Like GetRange, the result does not own its native storage.
+  /// Like GetRange, the result owns its native storage.
   /// </summary>
   public static ParticleDistributionModelRefVector Repeat(ParticleDistributionModelRef value, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleDistributionModelRefVector_Repeat(ParticleDistributionModelRef.getCPtr(value), count);
-    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, false);
+    ParticleDistributionModelRefVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleDistributionModelRefVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
