@@ -325,9 +325,9 @@ namespace ixdedor
 
         public ParticleDistributionModelVector GetRange(int index, int count) {
           global::System.IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleDistributionModelVector_GetRange(swigCPtr, index, count);
-          // The returned range is wrapped with cMemoryOwn false, so disposing it never frees the
+          // The returned range is wrapped with cMemoryOwn true, so disposing it frees the
           // native vector.
-          ParticleDistributionModelVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, false);
+          ParticleDistributionModelVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, true);
           if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
@@ -354,8 +354,8 @@ namespace ixdedor
 
         public static ParticleDistributionModelVector Repeat(ParticleEmitter.DistributionModel value, int count) {
           global::System.IntPtr cPtr = ixdedorSWIGPINVOKE.ParticleDistributionModelVector_Repeat(ParticleEmitter.DistributionModel.getCPtr(value), count);
-          // Like GetRange, the repeated vector is wrapped without ownership.
-          ParticleDistributionModelVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, false);
+          // Like GetRange, the repeated vector is wrapped with ownership.
+          ParticleDistributionModelVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new ParticleDistributionModelVector(cPtr, true);
           if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
