@@ -327,9 +327,9 @@ public class RigidBodyVector : CSBase, IDisposable, IEnumerable<RigidBody>, ILis
 
   public RigidBodyVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.RigidBodyVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped with cMemoryOwn false, so disposing it does not release the
+    // The returned vector is wrapped with cMemoryOwn true, so disposing it releases the
     // native range.
-    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, false);
+    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -356,8 +356,8 @@ public class RigidBodyVector : CSBase, IDisposable, IEnumerable<RigidBody>, ILis
 
   public static RigidBodyVector Repeat(RigidBody value, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.RigidBodyVector_Repeat(RigidBody.getCPtr(value), count);
-    // Like GetRange, the result is a non-owning wrapper.
-    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, false);
+    // Like GetRange, the result is an owning wrapper.
+    RigidBodyVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
