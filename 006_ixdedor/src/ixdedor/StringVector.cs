@@ -301,7 +301,7 @@ public class StringVector : CSBase, IDisposable, System.Collections.IEnumerable,
 
   public StringVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.StringVector_GetRange(swigCPtr, index, count);
-    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, false);
+    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -328,7 +328,7 @@ public class StringVector : CSBase, IDisposable, System.Collections.IEnumerable,
 
   public static StringVector Repeat(string value, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.StringVector_Repeat(ixdedorSWIG.StringToUtf8Bytes(value), count);
-    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, false);
+    StringVector ret = (cPtr == IntPtr.Zero) ? null : new StringVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
