@@ -346,9 +346,9 @@ public class RigidBodyDistributionModelVector : CSBase, IDisposable, System.Coll
 
   public RigidBodyDistributionModelVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.RigidBodyDistributionModelVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped with cMemoryOwn false, so disposing it does not release the
+    // The returned vector is wrapped with cMemoryOwn true, so disposing it releases the
     // native range.
-    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, false);
+    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -375,8 +375,8 @@ public class RigidBodyDistributionModelVector : CSBase, IDisposable, System.Coll
 
   public static RigidBodyDistributionModelVector Repeat(RigidBodyEmitter.DistributionModel value, int count) {
     IntPtr cPtr = ixdedorSWIGPINVOKE.RigidBodyDistributionModelVector_Repeat(RigidBodyEmitter.DistributionModel.getCPtr(value), count);
-    // Like GetRange, the result does not own its native vector.
-    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, false);
+    // Like GetRange, the result owns its native vector.
+    RigidBodyDistributionModelVector ret = (cPtr == IntPtr.Zero) ? null : new RigidBodyDistributionModelVector(cPtr, true);
     if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
