@@ -557,9 +557,9 @@ namespace ixdedor {
 
         public ObjectRefVector GetRange(int index, int count) {
             IntPtr cPtr = ixdedorSWIGPINVOKE.ObjectRefVector_GetRange(swigCPtr, index, count);
-            // The new vector is wrapped without ownership, so its native memory isn't released
+            // The new vector is wrapped with ownership, so its native memory is released
             // when the wrapper is disposed.
-            ObjectRefVector ret = (cPtr == IntPtr.Zero) ? null : new ObjectRefVector(cPtr, false);
+            ObjectRefVector ret = (cPtr == IntPtr.Zero) ? null : new ObjectRefVector(cPtr, true);
             if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
@@ -586,9 +586,9 @@ namespace ixdedor {
 
         public static ObjectRefVector Repeat(ObjectRef value, int count) {
             IntPtr cPtr = ixdedorSWIGPINVOKE.ObjectRefVector_Repeat(ObjectRef.getCPtr(value), count);
-            // As with GetRange, the result doesn't own its native vector; a zero pointer from
+            // As with GetRange, the result owns its native vector; a zero pointer from
             // native code gives null.
-            ObjectRefVector ret = (cPtr == IntPtr.Zero) ? null : new ObjectRefVector(cPtr, false);
+            ObjectRefVector ret = (cPtr == IntPtr.Zero) ? null : new ObjectRefVector(cPtr, true);
             if (ixdedorSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorSWIGPINVOKE.SWIGPendingException.Retrieve();
             return ret;
         }
