@@ -27,9 +27,11 @@ public class ixdedorSWIG {
   internal static string Utf8BytesToString(IntPtr pNativeData) {
     if (pNativeData == IntPtr.Zero)
       return null;
-    // The byte count comes from the ANSI read, which stops at the first zero byte. The bytes are
-    // then copied raw and decoded as UTF-8, so the ANSI decoding is used only for the length.
-    int len = Marshal.PtrToStringAnsi(pNativeData).Length;
+    // The byte count comes from scanning for the first zero byte. The bytes are
+    // then copied raw and decoded as UTF-8.
+    int len = 0;
+    while (Marshal.ReadByte(pNativeData, len) != 0)
+      ++len;
     var bytes = new byte[len];
     Marshal.Copy(pNativeData, bytes, 0, len);
     return System.Text.Encoding.UTF8.GetString(bytes);
