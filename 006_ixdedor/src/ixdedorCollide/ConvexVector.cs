@@ -249,7 +249,7 @@ public class ConvexVector : ixdedor.CSBase, System.IDisposable, System.Collectio
   }
 
   /// <summary>
-  /// Only wrappers built by these constructors own their native vector.
+  /// Wrappers built by these constructors own their native vector.
   /// </summary>
   public ConvexVector() : this(ixdedorCollideSWIGPINVOKE.new_ConvexVector__SWIG_0(), true) {
   }
@@ -286,9 +286,9 @@ public class ConvexVector : ixdedor.CSBase, System.IDisposable, System.Collectio
 
   public  ConvexVector GetRange(int index, int count) {
     System.IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ConvexVector_GetRange(swigCPtr, index, count);
-    // A zero native pointer gives null. The returned wrapper is marked as not owning its native
+    // A zero native pointer gives null. The returned wrapper is marked as owning its native
     // vector.
-    ConvexVector ret = (cPtr == System.IntPtr.Zero) ? null : new ConvexVector(cPtr, false);
+    ConvexVector ret = (cPtr == System.IntPtr.Zero) ? null : new ConvexVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -315,8 +315,8 @@ public class ConvexVector : ixdedor.CSBase, System.IDisposable, System.Collectio
 
   public static  ConvexVector Repeat(ConvexRef value, int count) {
     System.IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ConvexVector_Repeat(ConvexRef.getCPtr(value), count);
-    // A zero native pointer gives null. The wrapper does not own its native vector.
-    ConvexVector ret = (cPtr == System.IntPtr.Zero) ? null : new ConvexVector(cPtr, false);
+    // A zero native pointer gives null. The wrapper owns its native vector.
+    ConvexVector ret = (cPtr == System.IntPtr.Zero) ? null : new ConvexVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
