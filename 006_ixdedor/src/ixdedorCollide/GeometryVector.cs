@@ -302,9 +302,9 @@ public class GeometryVector : ixdedor.CSBase, IDisposable, IEnumerable, System.C
 
   public GeometryVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GeometryVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped with cMemoryOwn false, so disposing it never frees its native
+    // The returned vector is wrapped with cMemoryOwn true, so disposing it frees its native
     // storage.
-    GeometryVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryVector(cPtr, false);
+    GeometryVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -331,8 +331,8 @@ public class GeometryVector : ixdedor.CSBase, IDisposable, IEnumerable, System.C
 
   public static GeometryVector Repeat(Geometry value, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GeometryVector_Repeat(Geometry.getCPtr(value), count);
-    // Like GetRange, the result is wrapped without ownership.
-    GeometryVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryVector(cPtr, false);
+    // Like GetRange, the result is wrapped with ownership.
+    GeometryVector ret = (cPtr == IntPtr.Zero) ? null : new GeometryVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
