@@ -281,8 +281,8 @@ public class GroupIdPairVector : ixdedor.CSBase, IDisposable, IEnumerable, Syste
 
   public GroupIdPairVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GroupIdPairVector_GetRange(swigCPtr, index, count);
-    // The returned vector does not own its native storage.
-    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, false);
+    // The returned vector owns its native storage.
+    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -309,7 +309,7 @@ public class GroupIdPairVector : ixdedor.CSBase, IDisposable, IEnumerable, Syste
 
   public static GroupIdPairVector Repeat(GroupIdPair value, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GroupIdPairVector_Repeat(GroupIdPair.getCPtr(value), count);
-    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, false);
+    GroupIdPairVector ret = (cPtr == IntPtr.Zero) ? null : new GroupIdPairVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
