@@ -125,9 +125,9 @@ public class GroupSet : ixdedor.CSBase, System.IDisposable, System.Collections.I
   public GroupSet GetRange(int index, int count)
   {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GroupSet_GetRange(swigCPtr, index, count);
-    // The returned list is wrapped without ownership, so disposing it never deletes the native
+    // The returned list is a new copy owned by the wrapper, so disposing it deletes the native
     // list.
-    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, false);
+    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -174,9 +174,9 @@ public class GroupSet : ixdedor.CSBase, System.IDisposable, System.Collections.I
   public static GroupSet Repeat(uint value, int count)
   {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.GroupSet_Repeat(value, count);
-    // As with GetRange, the result is wrapped without ownership; null comes back only if the
+    // As with GetRange, the result is owned by the wrapper; null comes back only if the
     // native call returned no list.
-    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, false);
+    GroupSet ret = (cPtr == IntPtr.Zero) ? null : new GroupSet(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
