@@ -255,9 +255,9 @@ public class ParticleGeometryContactVector : ixdedor.CSBase, IDisposable, System
 
   public ParticleGeometryContactVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ParticleGeometryContactVector_GetRange(swigCPtr, index, count);
-    // The result is wrapped with cMemoryOwn false, so disposing or finalizing the returned vector
-    // never frees its native memory. A zero pointer comes back as null.
-    ParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleGeometryContactVector(cPtr, false);
+    // The result is wrapped with cMemoryOwn true, so disposing or finalizing the returned vector
+    // frees its native memory. A zero pointer comes back as null.
+    ParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleGeometryContactVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -284,9 +284,9 @@ public class ParticleGeometryContactVector : ixdedor.CSBase, IDisposable, System
 
   public static ParticleGeometryContactVector Repeat(SWIGTYPE_p_ixdedor__Physics__ParticleGeometryContactPtr value, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ParticleGeometryContactVector_Repeat(SWIGTYPE_p_ixdedor__Physics__ParticleGeometryContactPtr.getCPtr(value), count);
-    // As with GetRange, a zero pointer gives null, and the returned wrapper never frees the native
+    // As with GetRange, a zero pointer gives null, and the returned wrapper frees the native
     // vector.
-    ParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleGeometryContactVector(cPtr, false);
+    ParticleGeometryContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticleGeometryContactVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
