@@ -249,9 +249,9 @@ public class ParticlePairContactVector : ixdedor.CSBase, IDisposable, System.Col
 
   public ParticlePairContactVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ParticlePairContactVector_GetRange(swigCPtr, index, count);
-    // The returned vector is wrapped without ownership, so its native memory is never freed
-    // through it. A zero pointer yields null.
-    ParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, false);
+    // The returned vector is wrapped with ownership, so its native memory is freed through it.
+    // A zero pointer yields null.
+    ParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -278,8 +278,8 @@ public class ParticlePairContactVector : ixdedor.CSBase, IDisposable, System.Col
 
   public static ParticlePairContactVector Repeat(SWIGTYPE_p_ixdedor__Physics__ParticlePairContactPtr value, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ParticlePairContactVector_Repeat(SWIGTYPE_p_ixdedor__Physics__ParticlePairContactPtr.getCPtr(value), count);
-    // A zero pointer yields null, and the returned wrapper does not own the native vector.
-    ParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, false);
+    // A zero pointer yields null, and the returned wrapper owns the native vector.
+    ParticlePairContactVector ret = (cPtr == IntPtr.Zero) ? null : new ParticlePairContactVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
