@@ -295,9 +295,9 @@ public class ShapeRefVector : global::ixdedor.CSBase, IEnumerable<ShapeRef>, IDi
 
   public ShapeRefVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ShapeRefVector_GetRange(swigCPtr, index, count);
-    // GetRange and Repeat wrap their native results as non-owning, so disposing the returned
-    // vector does not free it.
-    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, false);
+    // GetRange and Repeat wrap their native results as owning, so disposing the returned
+    // vector frees it.
+    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, true);
     // The wrapper is built before the pending-exception check, so a native error still throws
     // after the wrapper has been created.
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
@@ -326,7 +326,7 @@ public class ShapeRefVector : global::ixdedor.CSBase, IEnumerable<ShapeRef>, IDi
 
   public static ShapeRefVector Repeat(ShapeRef value, int count) {
     IntPtr cPtr = ixdedorCollideSWIGPINVOKE.ShapeRefVector_Repeat(ShapeRef.getCPtr(value), count);
-    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, false);
+    ShapeRefVector ret = (cPtr == IntPtr.Zero) ? null : new ShapeRefVector(cPtr, true);
     if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
