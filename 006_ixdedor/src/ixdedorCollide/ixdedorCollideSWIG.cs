@@ -246,6 +246,7 @@ public class ixdedorCollideSWIG {
   /// </summary>
   public static bool findIntersectionLineSegmentMesh(ixdedor.Vec3 lineP0, ixdedor.Vec3 lineP1, Mesh mesh, ref double lineT, ref uint triangleIndex) {
     bool ret = ixdedorCollideSWIGPINVOKE.findIntersectionLineSegmentMesh(lineP0, lineP1, Mesh.getCPtr(mesh), ref lineT, ref triangleIndex);
+    if (ixdedorCollideSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorCollideSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
 
