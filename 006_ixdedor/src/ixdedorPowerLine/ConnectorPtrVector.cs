@@ -19,7 +19,7 @@ public class ConnectorPtrVector : ixdedor.CSBase, IDisposable, System.Collection
 
   /// <summary>
   /// cMemoryOwn decides whether Dispose frees the native vector. GetRange and Repeat build their
-  /// results with false, so disposing those results never calls delete_ConnectorPtrVector.
+  /// results with true, so disposing those results frees the native vector.
   /// </summary>
   public ConnectorPtrVector(IntPtr cPtr, bool cMemoryOwn): base(false) {
     swigCMemOwn = cMemoryOwn;
@@ -319,7 +319,7 @@ public class ConnectorPtrVector : ixdedor.CSBase, IDisposable, System.Collection
 
   public ConnectorPtrVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.ConnectorPtrVector_GetRange(swigCPtr, index, count);
-    ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, false);
+    ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, true);
     if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -346,7 +346,7 @@ public class ConnectorPtrVector : ixdedor.CSBase, IDisposable, System.Collection
 
   public static ConnectorPtrVector Repeat(Connector value, int count) {
     IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.ConnectorPtrVector_Repeat(Connector.getCPtr(value), count);
-    ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, false);
+    ConnectorPtrVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorPtrVector(cPtr, true);
     if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
