@@ -330,7 +330,7 @@ namespace ixdedorPowerLine
 
         public PhysicalDimensionRefVector GetRange(int index, int count) {
           global::System.IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.PhysicalDimensionRefVector_GetRange(swigCPtr, index, count);
-          PhysicalDimensionRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new PhysicalDimensionRefVector(cPtr, false);
+          PhysicalDimensionRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new PhysicalDimensionRefVector(cPtr, true);
           if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
@@ -357,7 +357,7 @@ namespace ixdedorPowerLine
 
         public static PhysicalDimensionRefVector Repeat(PhysicalDimensionRef value, int count) {
           global::System.IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.PhysicalDimensionRefVector_Repeat(PhysicalDimensionRef.getCPtr(value), count);
-          PhysicalDimensionRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new PhysicalDimensionRefVector(cPtr, false);
+          PhysicalDimensionRefVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new PhysicalDimensionRefVector(cPtr, true);
           if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
           return ret;
         }
