@@ -313,7 +313,7 @@ public class SplinePointVector : global::ixdedor.CSBase, System.IDisposable, Sys
     global::System.IntPtr cPtr = ixdedorUtilSWIGPINVOKE.SplinePointVector_GetRange(swigCPtr, index, count);
     // Returns null when the native call yields a zero pointer. The pending-exception check still
     // runs after that.
-    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, false);
+    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, true);
     if (ixdedorUtilSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -340,7 +340,7 @@ public class SplinePointVector : global::ixdedor.CSBase, System.IDisposable, Sys
 
   public static SplinePointVector Repeat(Spline.Point value, int count) {
     global::System.IntPtr cPtr = ixdedorUtilSWIGPINVOKE.SplinePointVector_Repeat(Spline.Point.getCPtr(value), count);
-    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, false);
+    SplinePointVector ret = (cPtr == global::System.IntPtr.Zero) ? null : new SplinePointVector(cPtr, true);
     if (ixdedorUtilSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
