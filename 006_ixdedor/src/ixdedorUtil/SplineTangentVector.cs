@@ -312,8 +312,8 @@ public class SplineTangentVector : ixdedor.CSBase, IDisposable, IEnumerable, IEn
 
     public SplineTangentVector GetRange(int index, int count) {
       IntPtr cPtr = ixdedorUtilSWIGPINVOKE.SplineTangentVector_GetRange(swigCPtr, index, count);
-      // Wrapped with cMemoryOwn false, so disposing the result does not free the native vector.
-      SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, false);
+      // Wrapped with cMemoryOwn true, so disposing the result frees the native vector.
+      SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, true);
       if (ixdedorUtilSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
@@ -340,8 +340,8 @@ public class SplineTangentVector : ixdedor.CSBase, IDisposable, IEnumerable, IEn
 
     public static SplineTangentVector Repeat(Spline.Tangent value, int count) {
       IntPtr cPtr = ixdedorUtilSWIGPINVOKE.SplineTangentVector_Repeat(Spline.Tangent.getCPtr(value), count);
-      // As with GetRange, the result is wrapped without ownership.
-      SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, false);
+      // As with GetRange, the result is wrapped with ownership.
+      SplineTangentVector ret = (cPtr == IntPtr.Zero) ? null : new SplineTangentVector(cPtr, true);
       if (ixdedorUtilSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorUtilSWIGPINVOKE.SWIGPendingException.Retrieve();
       return ret;
     }
