@@ -81,10 +81,10 @@ namespace CalmeTro.AdvancedScreenToolkit
                 case AdvancedScreenMode.TopBottom:
                     SetTargetDisplay(1, 1);
                     SetCameraState(true, true);
-                    SetOffset(Vector3.up, Vector3.down);
-                    // Camera 0 gets the lower half of the viewport and camera 1 the upper half,
-                    // while their offsets put camera 0 up and camera 1 down.
-                    SetCameraRect(new Rect(0, 0, 1, .5f), new Rect(0, 0.5f, 1, .5f));
+                    SetOffset(Vector3.left, Vector3.right);
+                    // Camera 0 gets the upper half of the viewport and camera 1 the lower half,
+                    // while their offsets put camera 0 left and camera 1 right.
+                    SetCameraRect(new Rect(0, 0.5f, 1, .5f), new Rect(0, 0, 1, .5f));
                     break;
                 case AdvancedScreenMode.DualHead:
                     SetTargetDisplay(1, 2);
