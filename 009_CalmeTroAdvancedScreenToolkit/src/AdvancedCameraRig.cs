@@ -100,11 +100,11 @@ namespace CalmeTro.AdvancedScreenToolkit
 
         private void SetCameraRect(Rect cam0, Rect cam1)
         {
-            // Indices 0 and 1 are read directly, so the model needs at least two camera entries.
+            // Index 1 is skipped for a layout with a single camera model.
             if (m_advancedLayoutModel.AdvancedCameraModels[0] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[0].CameraRect = cam0;
 
-            if (m_advancedLayoutModel.AdvancedCameraModels[1] != null)
+            if (m_advancedLayoutModel.AdvancedCameraModels.Length > 1 && m_advancedLayoutModel.AdvancedCameraModels[1] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[1].CameraRect = cam1;
 
         }
@@ -114,7 +114,7 @@ namespace CalmeTro.AdvancedScreenToolkit
             if (m_advancedLayoutModel.AdvancedCameraModels[0] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[0].CameraActive = cam0;
 
-            if (m_advancedLayoutModel.AdvancedCameraModels[1] != null)
+            if (m_advancedLayoutModel.AdvancedCameraModels.Length > 1 && m_advancedLayoutModel.AdvancedCameraModels[1] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[1].CameraActive = cam1;
 
         }
@@ -124,14 +124,15 @@ namespace CalmeTro.AdvancedScreenToolkit
             if (m_advancedLayoutModel.AdvancedCameraModels[0] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[0].TargetDisplay = m_advancedLayoutModel.AdvancedCameraRigModel.TargetDisplayOffset + cam0;
 
-            if (m_advancedLayoutModel.AdvancedCameraModels[1] != null)
+            if (m_advancedLayoutModel.AdvancedCameraModels.Length > 1 && m_advancedLayoutModel.AdvancedCameraModels[1] != null)
                 m_advancedLayoutModel.AdvancedCameraModels[1].TargetDisplay = m_advancedLayoutModel.AdvancedCameraRigModel.TargetDisplayOffset + cam1;
         }
 
         private void SetOffset(Vector3 dir0, Vector3 dir1)
         {
             m_advancedLayoutModel.AdvancedCameraModels[0].CameraOffset = dir0 * (m_advancedLayoutModel.AdvancedCameraRigModel.EyeDistance * 0.5f);
-            m_advancedLayoutModel.AdvancedCameraModels[1].CameraOffset = dir1 * (m_advancedLayoutModel.AdvancedCameraRigModel.EyeDistance * .5f);
+            if (m_advancedLayoutModel.AdvancedCameraModels.Length > 1)
+                m_advancedLayoutModel.AdvancedCameraModels[1].CameraOffset = dir1 * (m_advancedLayoutModel.AdvancedCameraRigModel.EyeDistance * .5f);
         }
 
         /// <summary>

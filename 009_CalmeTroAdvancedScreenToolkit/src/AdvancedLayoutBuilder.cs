@@ -17,9 +17,8 @@ namespace CalmeTro.AdvancedScreenToolkit
             results.AdvancedLayoutModel = advancedLayoutModel;
 
             var screen = new AdvancedScreenBuilder().Build(advancedLayoutModel);
-            // Holds exactly two cameras. A model with more than two camera models overflows this
-            // array, and one with fewer leaves null entries that the loop below reparents.
-            var cams = new AdvancedCamera[2];
+            // Holds one camera per camera model.
+            var cams = new AdvancedCamera[advancedLayoutModel.AdvancedCameraModels.Length];
 
             for (var i = 0; i < advancedLayoutModel.AdvancedCameraModels.Length; i++)
             {
