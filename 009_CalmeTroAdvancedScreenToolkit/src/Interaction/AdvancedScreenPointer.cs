@@ -36,9 +36,9 @@ namespace CalmeTro.AdvancedScreenToolkit.Interaction
                 AdvancedScreen screen = hit.collider.GetComponent<AdvancedScreen>();
                 if (screen != null) 
                 {
-                    // Offset from the screen's pivot in world axes only; screen rotation and scale
-                    // are not applied.
-                    Vector3 localPointerPos = hit.point - screen.transform.position;
+                    // Offset from the screen's pivot in the screen's local axes, with its rotation
+                    // and scale applied.
+                    Vector3 localPointerPos = screen.transform.InverseTransformPoint(hit.point);
 
                     // X is mirrored: an offset of 0.5 on a 2-wide screen at 1920 px gives 1920 -
                     // 480 = 1440.
