@@ -92,8 +92,20 @@ namespace CalmeTro.InterProcessCommunication
 
                 if (numberOfBytes > 0)
                 {
-                    // Assumes all four prefix bytes arrived in one read; a partial prefix would be
-                    // misread as a size.
+                    // Any prefix bytes missing from the first read are read synchronously before
+                    // the size is decoded.
+                    var messageSizeBuffer = (byte[]) result.AsyncState;
+                    while (numberOfBytes < sizeof(int))
+                    {
+                        var readBytes = m_NetworkStream.Read(messageSizeBuffer, numberOfBytes, sizeof(int) - numberOfBytes);
+                        if (readBytes == 0)
+                        {
+                            throw new EndOfStreamException();
+                        }
+
+                        numberOfBytes += readBytes;
+                    }
+
                     var receivedMsgBuffer = ReadByteMessage(result);
                     OnBytesReceived(receivedMsgBuffer);
                     // Re-arms the read only after handlers return, so messages are delivered one
