@@ -76,10 +76,23 @@ namespace CalmeTro.InterProcessCommunication
         private void ProcessClientConnection(
             IAsyncResult result)
         {
-            // Runs on a thread-pool thread; throws if the listener was stopped before any client
-            // came.
-            m_Client = m_TcpListener.EndAcceptTcpClient(result);
+            // Runs on a thread-pool thread; returns quietly if the listener was stopped before any
+            // client came.
+            try
+            {
+                m_Client = m_TcpListener.EndAcceptTcpClient(result);
+            }
+            catch (ObjectDisposedException)
+            {
+                return;
+            }
+            catch (SocketException)
+            {
+                return;
+            }
+
             CalmeTro.Logger.SmartLog.Log("Client Connected");
+            StartListeningOnClient();
 
             try
             {
@@ -90,17 +103,16 @@ namespace CalmeTro.InterProcessCommunication
             {
                 CalmeTro.Logger.SmartLog.UserError(e.Message);
             }
-
-            StartListeningOnClient();
         }
 
         public void Send(
             byte[] byteMsgToSend)
         {
             // Messages sent before a client connects are silently dropped.
-            if (ClientIsConnected)
+            var messenger = m_StreamMessenger;
+            if (ClientIsConnected && messenger != null)
             {
-                m_StreamMessenger.Send(byteMsgToSend);
+                messenger.Send(byteMsgToSend);
             }
         }
 
