@@ -69,9 +69,9 @@ namespace CalmeTro.Networklib
             {
                 if (netInterface.OperationalStatus != OperationalStatus.Up) continue;
                 infos.Add(netInterface.NetworkInterfaceType + " - " + netInterface.Name);
-                // Takes the second unicast address; an interface with fewer than two throws out of
-                // this method.
-                ipAddresses.Add(netInterface.GetIPProperties().UnicastAddresses[1].Address.ToString());
+                // Takes the second unicast address, or the first when the interface has only one.
+                var unicastAddresses = netInterface.GetIPProperties().UnicastAddresses;
+                ipAddresses.Add(unicastAddresses[unicastAddresses.Count > 1 ? 1 : 0].Address.ToString());
             }
         }
 
