@@ -132,8 +132,8 @@ namespace CalmeTro.Networklib
             else
             {
                 // An empty list means no connected peer matches the resolved address, so an
-                // unknown name and a server that is not connected both throw here.
-                throw new Exception("Unknown Servername!");
+                // unknown name and a server that is not connected both report false here.
+                return false;
             }
             return false;
         }
