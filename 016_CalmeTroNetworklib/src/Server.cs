@@ -24,7 +24,7 @@ namespace CalmeTro.Networklib
 
 
         #region DisconnectHandling
-        private string m_LastPeerName;
+        private readonly Dictionary<NetPeer, string> m_PendingPeerNames = new Dictionary<NetPeer, string>();
         private void ConnectionRequestEventCallback(ConnectionRequest request)
         {
             // Checked at request time, so peers still mid-handshake are not counted; several
@@ -39,10 +39,10 @@ namespace CalmeTro.Networklib
                     && peerKey == ConnectionSettings.BaseKey
                     && peerParameterDict.TryGetValue("clientName", out peerName))
                 {
-                    // Only one pending name is held. A second accepted request before the first
-                    // peer connects overwrites it.
-                    m_LastPeerName = peerName;
-                    request.Accept();
+                    // Pending names are held per accepted peer until that peer connects.
+                    NetPeer acceptedPeer = request.Accept();
+                    if (acceptedPeer != null)
+                        m_PendingPeerNames[acceptedPeer] = peerName;
                 }
                 else
                     request.Reject();
@@ -55,13 +55,14 @@ namespace CalmeTro.Networklib
         {
             List<NetPeer> peers = new List<NetPeer>();
             NetManager.GetPeers(peers, ConnectionState.Connected);
-            // Get from last OnConnectionRequest, safe because of ThreadSafety and Single connection
-            if (m_LastPeerName != null)
+            // Get the name stored for this peer when its connection request was accepted
+            string pendingName;
+            if (m_PendingPeerNames.TryGetValue(peer, out pendingName))
             {
-                var conInfo = new ConnectionInfo(m_LastPeerName);
+                var conInfo = new ConnectionInfo(pendingName);
                 m_ConnectionInfos[peer.Id] = conInfo;
-                // Cleared so the same name is never given to a later peer.
-                m_LastPeerName = null;
+                // Removed so the same name is never given to a later peer.
+                m_PendingPeerNames.Remove(peer);
             }
             base.OnPeerConnected(peer);
         }
@@ -69,6 +70,7 @@ namespace CalmeTro.Networklib
         protected override void OnPeerDisconnected(NetPeer peer, DisconnectInfo disconnectinfo)
         {
             string peerName = "";
+            m_PendingPeerNames.Remove(peer);
             ConnectionInfo peerConnectionInfo;
             // A peer may have no entry, so a missing id is tolerated here.
             if (m_ConnectionInfos.TryGetValue(peer.Id, out peerConnectionInfo))
