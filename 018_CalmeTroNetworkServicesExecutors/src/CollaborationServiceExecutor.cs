@@ -160,12 +160,13 @@ namespace CalmeTro.NetworkServices.Executors
         }
         
         /// <summary>
-        /// When a component is already cached, only its values change and nothing is added, so
-        /// repeated saves never put a second component on the root node.
+        /// When a component is already cached on the current root node, only its values change and
+        /// nothing is added, so repeated saves never put a second component on the root node.
         /// </summary>
         private void WriteNetworkComponentOnRootNode()
         {
-            if (m_NetworkComponent != null)
+            if (m_NetworkComponent != null && m_SceneViewModel.NodeViewModels.Count > 0 &&
+                m_SceneViewModel.NodeViewModels[0].Node.Components.Contains(m_NetworkComponent))
             {
                 m_NetworkComponent.IP= m_CollaborationViewModel.IPAddressServer;
                 m_NetworkComponent.StandardPort = m_CollaborationViewModel.StandardPortServer;
