@@ -145,7 +145,7 @@ namespace CalmeTro.NetworkServices.Executors.Scene
         private void ByteMessageServer_BytesReceived(object sender, BytesReceivedEventArgs e)
         {
             m_ReceivedBytes.Add(e.ReceivedBytes);
-            m_ReceivedMessageCount++;
+            Interlocked.Increment(ref m_ReceivedMessageCount);
             UpdateProgress(0.9f, 0.001f);
         }
 
