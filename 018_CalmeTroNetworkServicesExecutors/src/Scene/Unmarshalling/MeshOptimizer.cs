@@ -103,10 +103,10 @@ namespace CalmeTro.NetworkServices.Executors.Scene.Unmarshalling
             var transformedVertices = TransformVertices(mesh.Vertices, transform);
             var transformedNormals = TransformNormals(mesh.Normals, transform);
             
-            // Only a negative x scale flips winding; reversing each index list turns every
-            // triangle's order around so faces keep pointing outward. A negative y or z scale
-            // leaves the winding as is.
-            var isToInvert = transform.LocalScale.x < 0;
+            // An odd number of negative scale axes flips winding; reversing each index list turns
+            // every triangle's order around so faces keep pointing outward. An even number of
+            // negative axes leaves the winding as is.
+            var isToInvert = transform.LocalScale.x * transform.LocalScale.y * transform.LocalScale.z < 0;
             return new Mesh()
             {
                 Vertices = transformedVertices.ToList(),
