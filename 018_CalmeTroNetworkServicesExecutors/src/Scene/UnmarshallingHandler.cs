@@ -132,15 +132,23 @@ namespace CalmeTro.NetworkServices.Executors.Scene
             IScene activeScene = m_Application.GetActiveScene();
             // Completion finishes once every top-level node has been added, or faults if a block
             // throws.
-            await CreatePipeline(activeScene, topLevelElements).Completion;
+            try
+            {
+                await CreatePipeline(activeScene, topLevelElements).Completion;
+            }
+            catch
+            {
+                m_DataCache.ClearCache();
+                throw;
+            }
              
             SmartLog.UserInfo($"End combining messages after {m_Stopwatch.Elapsed.TotalSeconds - startOfCombineProcMS} ms");
 
             m_Stopwatch.Stop();
             SmartLog.UserInfo($"Finished Scene building after {m_Stopwatch.Elapsed.TotalSeconds} ms.");
 
-            // The cache is cleared only on success. If the pipeline throws, the cache keeps its
-            // entries.
+            // The cache is cleared here on success, and in the catch above if the pipeline
+            // throws.
             m_DataCache.ClearCache();
         }
 
