@@ -74,12 +74,12 @@ namespace CalmeTro.NetworkServices.General.Invoker
         }
 
         /// <summary>
-        /// AsParallel without AsOrdered may return the bytes in a different order from the input
+        /// AsOrdered keeps the bytes in the same order as the input
         /// array.
         /// </summary>
         private static byte[][] SerializeMessages(PayloadBase[] messages)
         {
-            return messages.AsParallel().Select(PayloadSerializer.Serialize).ToArray();
+            return messages.AsParallel().AsOrdered().Select(PayloadSerializer.Serialize).ToArray();
         }
 
         /// <summary>
