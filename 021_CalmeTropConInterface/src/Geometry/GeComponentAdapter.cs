@@ -35,9 +35,10 @@ namespace CalmeTro.pConInterface.Geometry
 
     public override bool Equals(object obj)
     {
-      // Compares the host component with obj directly, so two adapters over one component are not
-      // equal to each other.
-      return m_GeComponent.Equals(obj);
+      // Two adapters are equal when they wrap the same host component; any other obj is compared
+      // with the host component directly.
+      var other = obj as GeComponentAdapter;
+      return other != null ? m_GeComponent.Equals(other.m_GeComponent) : m_GeComponent.Equals(obj);
     }
 
     public override int GetHashCode()
