@@ -27,8 +27,9 @@ namespace CalmeTro.pConInterface.Geometry
     
     public override bool Equals(object obj)
     {
-      // Compares the host instance with obj, not with another adapter's wrapped instance.
-      return m_GeComponentInstance.Equals(obj);
+      // Compares the host instance with another adapter's wrapped instance, or with obj otherwise.
+      var other = obj as GeComponentInstanceAdapter;
+      return other != null ? m_GeComponentInstance.Equals(other.m_GeComponentInstance) : m_GeComponentInstance.Equals(obj);
     }
 
     public override int GetHashCode()
