@@ -56,6 +56,8 @@ namespace CalmeTro.pConInterface.Geometry
 
     public override bool Equals(object obj)
     {
+      if (obj is GeMeshAdapter other)
+        return m_GeMesh.Equals(other.m_GeMesh);
       return m_GeMesh.Equals(obj);
     }
 
