@@ -8,13 +8,24 @@ namespace CalmeTro.pConInterface.View
   {
     private readonly ViewManager m_ViewManager;
     private X3g.Plugin.View m_LastSelectedView;
+    private X3g.Plugin.View m_SelectedViewAdapterHost;
+    private IViewAdapter m_SelectedViewAdapter;
     public event EventHandler SelectedViewChanged;
     public event EventHandler RenderingFrame;
 
     public IViewAdapter SelectedView
     {
-      // A new adapter is built on every read, so each one subscribes its own camera handler.
-      get { return new ViewAdapter(m_ViewManager.SelectedView); }
+      // One adapter is kept per selected host view and reused across reads.
+      get
+      {
+        var view = m_ViewManager.SelectedView;
+        if (m_SelectedViewAdapter == null || m_SelectedViewAdapterHost != view)
+        {
+          m_SelectedViewAdapterHost = view;
+          m_SelectedViewAdapter = new ViewAdapter(view);
+        }
+        return m_SelectedViewAdapter;
+      }
     }
 
     public ViewManagerAdapter(ViewManager viewManager)
