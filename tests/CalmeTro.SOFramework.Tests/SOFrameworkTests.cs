@@ -139,7 +139,7 @@ namespace CalmeTro.SOFramework.Tests
             go.SetActive(true);   // Awake executes on startup
             Assert.AreEqual("Points: 42 / 42", text.text);
             connector.Execute();
-            Assert.AreEqual("42", text.text);
+            Assert.AreEqual("Points: 42 / 42", text.text);
             Object.DestroyImmediate(go);
         }
     }

@@ -6,6 +6,8 @@ namespace CalmeTro.SOFramework.Automation
 {
     public class SOStringConnector : SOConnector<SOString, string>
     {
+        private string originalText;
+
         public override void Execute()
         {
             Text text = GetComponent<Text>();
@@ -13,11 +15,13 @@ namespace CalmeTro.SOFramework.Automation
             {
                 // Placeholder built from the asset's name: an asset named Score gives "{{Score}}".
                 string param = "{{" + this.SOObject.name + "}}";
-                if (text.text.Contains(param))
+                if (originalText == null)
+                    originalText = text.text;
+                if (originalText.Contains(param))
                 {
                     // Only the placeholder is swapped, and every copy of it, so the rest of the
                     // text stays. With no placeholder, the whole text is replaced.
-                    text.text = text.text.Replace(param, SOObject.Value);
+                    text.text = originalText.Replace(param, SOObject.Value);
                 }
                 else
                 {
