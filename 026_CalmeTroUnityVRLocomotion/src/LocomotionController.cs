@@ -162,10 +162,9 @@ namespace CalmeTro.Unity.VR.Locomotion
         /// <returns>True if the activation success, false otherwise.</returns>
         public bool TryActivateLocomotion(Type locomotionState)
         {
-            // locomotionState?.GetType() yields the runtime type of the Type object, not the state
-            // type, so this comparison never matches DefaultLocomotionState and deactivation falls
-            // through to the transition below. A null argument passes the check too.
-            if (locomotionState?.GetType() == typeof(DefaultLocomotionState) || !LocomotionAllowed) return false;
+            // Returning to DefaultLocomotionState is always permitted, even when locomotion is not
+            // allowed. A null argument passes the check too.
+            if (locomotionState != typeof(DefaultLocomotionState) && !LocomotionAllowed) return false;
             TargetLocomotionType = locomotionState;
 
             // Runs one state machine step synchronously, so the LocomotionChangeAction transitions
@@ -209,6 +208,8 @@ namespace CalmeTro.Unity.VR.Locomotion
             // Transforms must be set before the transitions can fire, because the actions check
             // Initialized.
             locomotion.Initalize(m_frame, m_userHead, m_locomotionRoot);
+            if (locomotion.GetType().Equals(typeof(HoverState)))
+                ((HoverState)locomotion).UseRotation = m_useRotation;
             // Every method state is reached only from the default and leads back only to it,
             // forming a star around the default state.
             AddTransition(m_defaultLocomotionState, new LocomotionChangeAction(locomotion, this), locomotion);
