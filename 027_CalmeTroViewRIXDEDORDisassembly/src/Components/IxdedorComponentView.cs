@@ -63,12 +63,16 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Components {
             m_IxdedorAntiGravityFactory = antiGravityFactory;
 
             m_ThisTransform = m_NodeView.NodeViewModel.Transform;
-            // Handlers are never removed, so calling Init twice doubles them.
-            m_ThisTransform.LocalPositionChanged += (s, args) => TransformChanged();
-            m_ThisTransform.LocalRotationChanged += (s, args) => TransformChanged();
-            m_ThisTransform.VisibilityChanged += (s, args) => HandleChange();
-            m_ThisTransform.VisibilityInHierarchyChanged += (s, args) => HandleChange();
+            // Handlers are removed only in Dispose, so calling Init twice doubles them.
+            m_ThisTransform.LocalPositionChanged += OnTransformMoved;
+            m_ThisTransform.LocalRotationChanged += OnTransformMoved;
+            m_ThisTransform.VisibilityChanged += OnVisibilityChanged;
+            m_ThisTransform.VisibilityInHierarchyChanged += OnVisibilityChanged;
         }
+
+        private void OnTransformMoved<TSender, TArgs>(TSender sender, TArgs args) => TransformChanged();
+
+        private void OnVisibilityChanged<TSender, TArgs>(TSender sender, TArgs args) => HandleChange();
 
         public void Init(INodeView nodeView) {
             m_NodeView = nodeView;
@@ -102,6 +106,12 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Components {
         }
 
         public void Dispose() {
+            if (m_ThisTransform != null) {
+                m_ThisTransform.LocalPositionChanged -= OnTransformMoved;
+                m_ThisTransform.LocalRotationChanged -= OnTransformMoved;
+                m_ThisTransform.VisibilityChanged -= OnVisibilityChanged;
+                m_ThisTransform.VisibilityInHierarchyChanged -= OnVisibilityChanged;
+            }
             RemoveMeshCollider();
             RemoveRigidBody();
             RemoveAntiGravity();
