@@ -200,7 +200,7 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly {
         private IPointerTool CreateIxdedorPointerTool()
         {
             return new DualPointerTool(m_IxdedorEnterExitBehaviour,
-                new DefaultClickBehaviour(), m_IxdedorDragBehaviour);
+                m_IxdedorClickBehaviour, m_IxdedorDragBehaviour);
         }
     }
 }
