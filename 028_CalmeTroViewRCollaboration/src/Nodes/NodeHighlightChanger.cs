@@ -101,7 +101,7 @@ namespace CalmeTro.ViewR.Collaboration.Nodes
                 string nodeId = node.Value;   // Node Selected ID
 
                 // Node is highlighted by the same user
-                if (previousHighlightedNodes.ContainsValue(nodeId))
+                if (previousHighlightedNodes.ContainsKey(id) && previousHighlightedNodes[id] == nodeId)
                     continue;
 
                 // Sender is highlighting a new node
