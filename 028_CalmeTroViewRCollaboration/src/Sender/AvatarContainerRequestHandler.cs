@@ -34,10 +34,9 @@ namespace CalmeTro.ViewR.Collaboration.Sender
 
             foreach (var id in requestedIds)
             {
-                // One unknown id ends the whole request, so ids after it in the list are not sent
-                // either.
+                // An unknown id is skipped; ids after it in the list are still sent.
                 if (!m_TruthtableAvatarContainer.ContainsKey(id))
-                    return;
+                    continue;
 
                 var process = new ProcessPayload
                 {
