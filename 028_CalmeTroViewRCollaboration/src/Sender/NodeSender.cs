@@ -60,8 +60,10 @@ namespace CalmeTro.ViewR.Collaboration.Sender
                 // after the send, so a skip lasts only one tick.
                 if (m_NodeBuffer.Contains(id))
                     continue;
-                // Throws if an ID was queued but has since left the node dictionary.
-                var transform = m_NodeDictionary[id].Transform;
+                // Skips an ID that was queued but has since left the node dictionary.
+                if (!m_NodeDictionary.TryGetValue(id, out var node))
+                    continue;
+                var transform = node.Transform;
                 // The five lists are filled in step, so index i in each list describes the same
                 // node.
                 nodePayload.IdList.Add(id);
