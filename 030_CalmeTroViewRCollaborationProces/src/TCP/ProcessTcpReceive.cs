@@ -30,7 +30,14 @@ namespace CalmeTro.ViewR.Collaboration.Processes.TCP
 
         public void Execute(INetworkComponent processor, ISender sender, Guid callerGuid, byte[] payload)
         {
-            m_ReceiveTask?.Wait();
+            try
+            {
+                m_ReceiveTask?.Wait();
+            }
+            catch (AggregateException)
+            {
+                m_Listener?.Stop();
+            }
 
             string ipAddress = Helper.GetLocalIPAddress();
             int port = m_CollaborationViewModel.StandardPortClient;
