@@ -24,7 +24,13 @@ namespace CalmeTro.ViewR.Collaboration.Processes.TCP
 
         public void Execute(INetworkComponent processor, ISender sender, Guid callerGuid, byte[] payload)
         {
-            m_SendTask?.Wait();
+            try
+            {
+                m_SendTask?.Wait();
+            }
+            catch (AggregateException)
+            {
+            }
 
             TcpPackagePayload receivedPayload = Serializer.Deserialize<TcpPackagePayload>(new MemoryStream(payload));
             processor.ProcessSystem.CallProcess("TcpReceive", null, (o, args) => SendPackage(args.Payload, receivedPayload.Data), Target.SingleClient, receivedPayload.PeerId);
