@@ -77,8 +77,8 @@ namespace CalmeTro.ViewR.Collaboration.Unity
         /// <param name="name">The name of the avatar to delete</param>
         public void DeleteAvatar(string name)
         {
-            // Compares with the bare default name, without the extension.
-            if (string.Equals(name, m_AvatarFile.Default))
+            // Compares with the default name, with or without the extension.
+            if (string.Equals(name, m_AvatarFile.Default) || string.Equals(name, m_AvatarFile.GetAvatarContainerFileName(m_AvatarFile.Default)))
             {
                 this.ImportStatus = "Cannot delete default Avatar.";
                 return;
