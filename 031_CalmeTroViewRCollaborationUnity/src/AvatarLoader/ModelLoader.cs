@@ -52,6 +52,9 @@ namespace CalmeTro.ViewR.Collaboration.Unity.AvatarLoader
                     ReadMeshDataFromPly(inputStream, out vertices, out triangles, out uv, out indexMap);
                     mesh = new Mesh
                     {
+                        indexFormat = vertices.Length > 65535
+                            ? UnityEngine.Rendering.IndexFormat.UInt32
+                            : UnityEngine.Rendering.IndexFormat.UInt16,
                         vertices = vertices,
                         triangles = triangles,
                         uv = uv,
