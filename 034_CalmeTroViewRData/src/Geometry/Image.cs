@@ -37,7 +37,7 @@ namespace CalmeTro.ViewR.Data.Geometry
 
         public bool Equals(Image other)
         {
-            return Path == other.Path;
+            return Equals((object)other);
         }
 
         /// <summary>

@@ -16,7 +16,7 @@ namespace CalmeTro.ViewR.Data.Geometry
         {
             // Compares Bytes by reference, so two separate arrays with the same content are not
             // equal.
-            return base.Equals(other) && Equals(Bytes, other.Bytes);
+            return base.Equals((object)other) && Equals(Bytes, other.Bytes);
         }
 
         public override bool Equals(object obj)
