@@ -185,7 +185,7 @@ namespace CalmeTro.ViewR.Data.Spline
         {
             List<float> calcutatedKnots = new List<float>();
             int knotLength = ControlPoints.Length + Degree + 1;
-            float intervalSize = 1.0f / (knotLength - 1);
+            float intervalSize = 1.0f / (ControlPoints.Length - Degree);
 
             int clampedKnot = Degree + 1;
 
@@ -196,7 +196,7 @@ namespace CalmeTro.ViewR.Data.Spline
                 else if (i >= (knotLength - clampedKnot))
                     calcutatedKnots.Add(1);
                 else
-                    calcutatedKnots.Add((-intervalSize) + (i * intervalSize));
+                    calcutatedKnots.Add((i - Degree) * intervalSize);
             }
 
             return calcutatedKnots.ToArray();
