@@ -102,9 +102,8 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 		{
 			XElement floatArray = inputSourceElement.Elements().First(s => s.Name.LocalName == "float_array");
 
-			// Splitting on single spaces means runs of spaces or newlines produce tokens that fail
-			// to parse.
-			float[] array = floatArray.Value.Split(' ').
+			// Values are separated by any run of whitespace, including newlines.
+			float[] array = floatArray.Value.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries).
 				Select(s => float.Parse(s, NumberStyles.Any, CultureInfo.InvariantCulture)).ToArray();
 
 			return array;
