@@ -29,8 +29,8 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
         }
 
         /// <summary>
-        /// Errors are logged rather than rethrown, so callers, including the packaged formats,
-        /// cannot see that writing the AML failed.
+        /// Errors are logged and then rethrown, so callers, including the packaged formats,
+        /// can see that writing the AML failed.
         /// </summary>
         public static void SaveSceneToAML(IScene scene, string path, Action<float> progress)
         {
@@ -44,6 +44,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
             catch (Exception e)
             {
                 SmartLog.Error(e.ToString());
+                throw;
             }
         }
 
