@@ -21,7 +21,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
 			imageCopier.CopyImagesToTextureFolder(imagesWithFileNames);
 
 			// The value is the fragment reference into ImageLibrary.dae. Its id is the file name
-			// without extension, so a.png and a.jpg would map to the same fragment, and
+			// without extension, which is kept distinct per image, and
 			// ToDictionary throws if an image appears twice.
 			var imageToPathInLibraryMap = imagesWithFileNames
 				.ToDictionary(el => el.Image, el => "./ImageLibrary.dae#" + Path.GetFileNameWithoutExtension(el.FileName));
@@ -51,6 +51,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
 			// copied only once.
 			images = images.Distinct().ToList();
 			List<ImageStoringFileName> imagesWithFileNames = new List<ImageStoringFileName>();
+			var usedIds = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 			foreach (var image in images)
 			{
 				// In-memory images get a temporary file path, and this sets Path on the shared
@@ -60,7 +61,13 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
 				
 				// The file name is the last segment after normalizing both separator kinds.
 				var nameParts = image.Path.Replace('/', '\\').Split('\\');
-				imagesWithFileNames.Add(new ImageStoringFileName(nameParts[nameParts.Length - 1], image));
+				var fileName = nameParts[nameParts.Length - 1];
+				var baseName = Path.GetFileNameWithoutExtension(fileName);
+				var extension = Path.GetExtension(fileName);
+				var suffix = 1;
+				while (!usedIds.Add(Path.GetFileNameWithoutExtension(fileName)))
+					fileName = baseName + "_" + suffix++ + extension;
+				imagesWithFileNames.Add(new ImageStoringFileName(fileName, image));
 			}
 
 			return imagesWithFileNames;
