@@ -17,7 +17,8 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
             return new XElement(ColladaMetaInformations.ColladaNamespace + "phong",
                 CreateDiffuseElement(material),
                 CreateTransparenElement(material),
-                new XElement(ColladaMetaInformations.ColladaNamespace + "transparency", material.Opacity));
+                new XElement(ColladaMetaInformations.ColladaNamespace + "transparency",
+                    new XElement(ColladaMetaInformations.ColladaNamespace + "float", material.Opacity)));
         }
 
         private static XElement CreateTransparenElement(Material material)
