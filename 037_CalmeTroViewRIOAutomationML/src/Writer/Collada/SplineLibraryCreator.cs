@@ -91,11 +91,11 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
             var source = new XElement(
                 ColladaMetaInformations.ColladaNamespace + "source",
                 new XAttribute("id", id),
-                CreateFloatArray(weights));
+                CreateFloatArray(weights, id + "-array"));
 
             var techniqueCommon = new XElement(ColladaMetaInformations.ColladaNamespace + "technique_common");
-            // The accessor source is the source ID plus "-array", yet the float_array written by
-            // CreateFloatArray carries no id attribute.
+            // The accessor source is the source ID plus "-array", which is the id given to the
+            // float_array.
             techniqueCommon.Add(CreateWeightsAccessor("#"+id + "-array", weights));
             source.Add(techniqueCommon);
 
@@ -109,7 +109,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
             var element = new XElement(
                 ColladaMetaInformations.ColladaNamespace + "source",
                 new XAttribute("id", id),
-                CreateFloatArray(FlatControlPoints(controlPoints)));
+                CreateFloatArray(FlatControlPoints(controlPoints), id + "-array"));
 
             var techniqueCommon = new XElement(ColladaMetaInformations.ColladaNamespace + "technique_common");
             // Count is the number of points, not floats, since stride 3 groups each triple into
@@ -127,7 +127,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
             var element = new XElement(
                 ColladaMetaInformations.ColladaNamespace + "source",
                 new XAttribute("id", id),
-                CreateFloatArray(knots));
+                CreateFloatArray(knots, id + "-array"));
 
             var techniqueCommon = new XElement(ColladaMetaInformations.ColladaNamespace + "technique_common");
             // Knots use one float per entry, so count equals the knot count and no stride is
@@ -148,6 +148,14 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
                 ColladaMetaInformations.ColladaNamespace + "float_array",
                 new XAttribute("count", values.Count),
                 SerializeFloats(values));
+
+            return element;
+        }
+
+        static XElement CreateFloatArray(IReadOnlyCollection<float> values, string id)
+        {
+            var element = CreateFloatArray(values);
+            element.SetAttributeValue("id", id);
 
             return element;
         }
