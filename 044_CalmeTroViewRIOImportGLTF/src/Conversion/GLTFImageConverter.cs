@@ -40,7 +40,11 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
 
                 var gltfImageByte = new GLTFImageByte();
 
-                if (img.Uri != null)
+                if (img.Uri != null && img.Uri.StartsWith("data:", StringComparison.OrdinalIgnoreCase))
+                {
+                    gltfImageByte.Bytes = Convert.FromBase64String(img.Uri.Substring(img.Uri.IndexOf(',') + 1));
+                }
+                else if (img.Uri != null)
                 {
                     gltfImageByte.Bytes = File.ReadAllBytes(ResolveImagePath(directoryPath, img.Uri));
                 }
