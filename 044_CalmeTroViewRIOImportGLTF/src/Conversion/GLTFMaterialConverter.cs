@@ -111,7 +111,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             if (pbrMetallicRoughness.BaseColorTexture != null)
             { 
                 // Returns null if the image was not loaded; the cast is then applied to null.
-                material.Albedo = (Image)m_ImageConverter.GetImage(pbrMetallicRoughness.BaseColorTexture.Index.Id.ToString());
+                material.Albedo = (Image)m_ImageConverter.GetImage(pbrMetallicRoughness.BaseColorTexture.Index.Value.Source.Id.ToString());
             }
 
             material.Color = GLTFDataTypeConverter.ToViewRColor(pbrMetallicRoughness.BaseColorFactor);
@@ -139,7 +139,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
 
             if (pbrMetallicRoughness.MetallicRoughnessTexture != null)
             { 
-                var gltfImage = m_ImageConverter.GetImage(pbrMetallicRoughness.MetallicRoughnessTexture.Index.Id.ToString());
+                var gltfImage = m_ImageConverter.GetImage(pbrMetallicRoughness.MetallicRoughnessTexture.Index.Value.Source.Id.ToString());
                 // The flag is set on the shared cached image, so every material that uses this
                 // texture sees the change.
                 gltfImage.FlipAlpha = true;
@@ -155,7 +155,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             if (material == null)
                 return null;
 
-            material.NormalMap = (Image)m_ImageConverter.GetImage(normalTexture.Index.Id.ToString());
+            material.NormalMap = (Image)m_ImageConverter.GetImage(normalTexture.Index.Value.Source.Id.ToString());
             var textureTransform = GetTextureTransform(normalTexture);
             if (textureTransform != null)
             {
