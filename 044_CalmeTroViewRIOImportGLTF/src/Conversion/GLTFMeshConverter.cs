@@ -56,8 +56,8 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
         }
 
         /// <summary>
-        /// Attaches the cached mesh to the node. Any negative scale component is flipped to
-        /// positive, and the mirroring is applied to the mesh data instead.
+        /// Attaches the cached mesh to the node. While the mesh still needs flipping, any negative
+        /// scale component is flipped to positive, and the mirroring is applied to the mesh data instead.
         /// </summary>
         public void SetMeshComponent(ref Data.Hierarchy.Node node, string id)
         {
@@ -71,7 +71,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             bool scaleY = Math.Sign(scale.y) == -1;
             bool scaleZ = Math.Sign(scale.z) == -1;
 
-            if (scaleX || scaleY || scaleZ)
+            if ((scaleX || scaleY || scaleZ) && gltfMesh.NeedsToBeFlipped)
             {
                 // Once the scale is flipped, the triangle winding is reversed instead of mirroring
                 // the vertices.
@@ -149,6 +149,10 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
                 {
                     mesh = SetMaterialsInMesh(meshPrimitive.Material.Id.ToString(), mesh);
                 }
+                else
+                {
+                    mesh.Materials.Add(new Material { Name = Guid.NewGuid().ToString() });
+                }
             }
 
             m_Meshes[id] = new GLTFMesh(mesh);
@@ -183,13 +187,12 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             var triangle = attribute.AccessorContent.AsTriangles.ToList();
             var triangles = mesh.Triangles ?? new List<List<uint>>();
 
-            // The indices of a later primitive are shifted past the highest index used so far,
-            // because their vertices are appended after the earlier ones. For example, if the
-            // previous maximum was 7, index 0 becomes 8. This assumes the earlier primitive used
-            // all of its vertices.
-            if (triangles.Count >= 1 && mesh.Triangles != null)
+            // The indices of a later primitive are shifted by the number of vertices appended
+            // before its own, because their vertices are appended after the earlier ones. For
+            // example, if 8 vertices came before, index 0 becomes 8.
+            if (meshAttributes.ContainsKey(SemanticProperties.POSITION))
             {
-                var indicesShift = mesh.Triangles[triangles.Count - 1].Max() + 1;
+                var indicesShift = (uint)(mesh.Vertices.Count - meshAttributes[SemanticProperties.POSITION].AccessorContent.AsVertices.Count());
                 for (var i = 0; i < triangle.Count; i++)
                     triangle[i] += indicesShift;
             }
