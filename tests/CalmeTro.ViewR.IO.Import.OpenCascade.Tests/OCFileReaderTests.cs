@@ -71,7 +71,7 @@ namespace CalmeTro.ViewR.IO.Import.OpenCascade.Tests
             Assert.That(MeshOf(box).Vertices.Count, Is.EqualTo(24));
             Assert.That(MeshOf(tetra).Vertices.Count, Is.EqualTo(12));
             Assert.That(MeshOf(box).Vertices.Max(v => v.z), Is.EqualTo(0.03f).Within(1e-6));
-            Assert.That(MeshOf(box).Materials.Single().Name, Is.EqualTo("OpenCascadeMaterial"));
+            Assert.That(MeshOf(box).Materials.Single().Name, Is.EqualTo("Color_CCCCCC"));
         }
 
         [Test]

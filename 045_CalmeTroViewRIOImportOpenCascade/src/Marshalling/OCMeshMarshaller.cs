@@ -130,15 +130,14 @@ namespace CalmeTro.ViewR.IO.Import.OpenCascade.Marshalling
 					materials.Add( material );
 				} );
 
-			// The result carries a single material named "OpenCascadeMaterial" regardless of what
-			// the callback received.
+			// The result carries the materials the callback received.
 			var res = new Mesh()
 			{
 				Vertices = vertices,
 				UVs = uvs,
 				Normals = normals,
 				Triangles = lTris,
-				Materials = new List<Material>() { new Material() { Name = "OpenCascadeMaterial" } }
+				Materials = materials
 			};
 			return res;
 
@@ -198,7 +197,7 @@ namespace CalmeTro.ViewR.IO.Import.OpenCascade.Marshalling
 				UVs = uvs,
 				Normals = normals,
 				Triangles = lTris,
-				Materials = new List<Material>() { new Material() { Name = "OpenCascadeMaterial" } }
+				Materials = materials
 			};
 			return res;
 
