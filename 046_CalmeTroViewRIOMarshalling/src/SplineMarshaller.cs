@@ -14,8 +14,8 @@ namespace CalmeTro.ViewR.IO.Marshalling
     public class SplineMarshaller
     {
         /// <summary>
-        /// This list is never cleared, so each call to MarshalTransferData returns splines from all
-        /// earlier calls as well.
+        /// This list is cleared at the start of each call to MarshalTransferData, so each call returns
+        /// only the splines of the scene it was given.
         /// </summary>
         List<SplineTransferDataAndHandles> m_SplineTransferDatas = new List<SplineTransferDataAndHandles>();
 
@@ -24,6 +24,7 @@ namespace CalmeTro.ViewR.IO.Marshalling
         /// </summary>
         public SplineTransferDataAndHandles[] MarshalTransferData(IScene scene)
         {
+            m_SplineTransferDatas.Clear();
             foreach (var rootNode in scene.Nodes)
             {
                 //for each root-node
