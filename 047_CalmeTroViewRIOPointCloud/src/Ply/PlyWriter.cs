@@ -63,7 +63,7 @@ namespace CalmeTro.ViewR.IO.PointCloud.Ply
             using (var writer = new BinaryWriter(File.Open(path, FileMode.Append)))
             {
                 var vertices = mesh.vertices;
-                // A mesh without colors yields an empty array.
+                // A mesh without colors yields an empty array; its points are then written white.
                 var colors = mesh.colors32;
 
                 var length = mesh.vertexCount;
@@ -77,7 +77,7 @@ namespace CalmeTro.ViewR.IO.PointCloud.Ply
                         writer.Write(p.y);
                         writer.Write(p.z);
 
-                        var c = colors[i];
+                        var c = i < colors.Length ? colors[i] : new Color32(255, 255, 255, 255);
                         writer.Write(c.r);
                         writer.Write(c.g);
                         writer.Write(c.b);
