@@ -15,6 +15,7 @@ namespace CalmeTro.ViewR.IO.PointCloud
         private bool m_IsEnabled;
         private PointCloud m_pointCloud;
         private float m_pointSize;
+        private bool m_pointSizeSet;
 
         private INodeView m_nodeView;
         private List<Transform> m_pointCloudSubComponents = new List<Transform>();
@@ -53,6 +54,7 @@ namespace CalmeTro.ViewR.IO.PointCloud
             set
             {
                 m_pointSize = value;
+                m_pointSizeSet = true;
                 UpdatePointSize(m_pointSize);
             }
         }
@@ -108,6 +110,11 @@ namespace CalmeTro.ViewR.IO.PointCloud
 
         private void BuildChildren(Mesh[] meshes)
         {
+            foreach (Transform pointmesh in m_pointCloudSubComponents)
+            {
+                Object.Destroy(pointmesh.gameObject);
+            }
+            m_pointCloudSubComponents.Clear();
             // One material slot per mesh, so UpdatePointSize can reach every part.
             m_materials = new Material[meshes.Length];
             for (int i = 0; i < meshes.Length; i++)
@@ -116,7 +123,7 @@ namespace CalmeTro.ViewR.IO.PointCloud
                 // below always find them.
                 GameObject pPointCloudPart = new GameObject("PointCloudMesh", typeof(MeshRenderer), typeof(MeshFilter));
                 pPointCloudPart.GetComponent<MeshFilter>().mesh = meshes[i];
-                pPointCloudPart.GetComponent<MeshRenderer>().material = m_materials[i] = Resources.Load<Material>("Materials/MeshPointsDX11QuadCircle");
+                pPointCloudPart.GetComponent<MeshRenderer>().material = m_materials[i] = new Material(Resources.Load<Material>("Materials/MeshPointsDX11QuadCircle"));
                 //adding instance to parent element
                 pPointCloudPart.transform.SetParent(transform);
                 // SetParent keeps the world pose by default, so the local transform is reset
@@ -127,6 +134,10 @@ namespace CalmeTro.ViewR.IO.PointCloud
                 // Tracked so that Dispose and UpdatePointStatus can reach every part.
                 m_pointCloudSubComponents.Add(pPointCloudPart.transform);
             }
+            if (m_pointSizeSet)
+            {
+                UpdatePointSize(m_pointSize);
+            }
         }
 
         /// <summary>
@@ -134,6 +145,10 @@ namespace CalmeTro.ViewR.IO.PointCloud
         /// </summary>
         private void UpdatePointSize(float pointSize)
         {
+            if (m_materials == null)
+            {
+                return;
+            }
             foreach (var material in m_materials)
             {
                 material.SetFloat("_Size", pointSize);
