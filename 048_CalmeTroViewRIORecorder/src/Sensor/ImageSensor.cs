@@ -70,7 +70,7 @@ namespace CalmeTro.ViewR.IO.Recorder.Sensor
         /// </summary>
         private byte[] TakeScreenshot(int resolutionWidth, int resolutionHeight)
         {
-            if (m_outputTexture != null) Destroy(m_outputTexture);
+            if (m_outputTexture != null) { Destroy(m_outputTexture); m_outputTexture = null; }
 
             // The aspect is matched to the output size so the image is not stretched. ResetAspect
             // below returns the camera to its normal aspect.
@@ -120,7 +120,7 @@ namespace CalmeTro.ViewR.IO.Recorder.Sensor
 
             // The equirect target and the readback texture are rebuilt together, so both always
             // share the same size for ReadPixels.
-            if (m_equirectangular == null || m_equirectangular.width != resolution.Width || m_equirectangular.height != resolution.Height)
+            if (m_equirectangular == null || m_outputTexture == null || m_equirectangular.width != resolution.Width || m_equirectangular.height != resolution.Height)
             {
                 if (m_equirectangular != null) Destroy(m_equirectangular);
                 m_equirectangular = new RenderTexture(resolution.Width, resolution.Height, 24);
