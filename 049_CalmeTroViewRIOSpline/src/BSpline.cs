@@ -87,7 +87,7 @@ namespace CalmeTro.ViewR.IO.Spline
             try
             {
                 var result = m_tinyBSpline.evaluate(u).result.ToList();
-                var divWeightFactor = result[3] > 0 ? 1 / result[3] : 1;
+                var divWeightFactor = result.Count > 3 && result[3] > 0 ? 1 / result[3] : 1;
                 return new Vector3(result[0] * divWeightFactor, result[1] * divWeightFactor, result[2] * divWeightFactor);
             }
             catch (Exception e)
@@ -158,7 +158,9 @@ namespace CalmeTro.ViewR.IO.Spline
             {
                 if (m_tinyBSpline.dim > 3)
                 {
-                    m_controlPoints.Add(new ControlPoint(m_tinyBSpline.ctrlp[i], m_tinyBSpline.ctrlp[i + 1], m_tinyBSpline.ctrlp[i + 2], m_tinyBSpline.ctrlp[i + 3]));
+                    var weight = m_tinyBSpline.ctrlp[i + 3];
+                    var divWeight = weight > 0 ? 1 / weight : 1;
+                    m_controlPoints.Add(new ControlPoint(m_tinyBSpline.ctrlp[i] * divWeight, m_tinyBSpline.ctrlp[i + 1] * divWeight, m_tinyBSpline.ctrlp[i + 2] * divWeight, weight));
                 }
                 else
                 {
