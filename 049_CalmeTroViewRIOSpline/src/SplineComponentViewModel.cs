@@ -23,7 +23,7 @@ namespace CalmeTro.ViewR.IO.Spline
             }
             set
             {
-                m_IsEnabled = value;
+                SetProperty(ref m_IsEnabled, value);
             }
         }
 
