@@ -29,7 +29,7 @@ namespace CalmeTro.ViewR.IO.Spline
             GeometrySettings = geometrySettings;
             NodeViewModel = nodeViewModel;
             ControlPointParent = new GameObject("ControlPoints");
-            ControlPointParent.transform.parent = ParentGameObject.transform;
+            ControlPointParent.transform.SetParent(ParentGameObject.transform, false);
 
             // The connector sits on the ControlPoints parent, so its LineRenderer's local space is
             // that object's space.
@@ -96,9 +96,8 @@ namespace CalmeTro.ViewR.IO.Spline
         public virtual void AddGizmoScripts(GameObject controlPointGameObject, int splineDataIndex)
         {
             var controlPointManipulator = controlPointGameObject.AddComponent<SplineControlPointManipulator>();
-            // Reads the manipulator's NodeViewModel before it is assigned a few lines below, so
-            // Init receives the value it holds at this point.
-            controlPointGameObject.AddComponent<DragComponentView>().Init(controlPointManipulator.NodeViewModel, ApplicationType.Editor);
+            // Init receives the same NodeViewModel that is assigned to the manipulator a few lines below.
+            controlPointGameObject.AddComponent<DragComponentView>().Init(NodeViewModel, ApplicationType.Editor);
 
             controlPointManipulator.MySplineComponentView = SplineComponentView;
             // This index links the handle to its entry in SplineData.ControlPoints.
