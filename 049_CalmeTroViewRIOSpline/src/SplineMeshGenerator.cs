@@ -143,6 +143,8 @@ namespace CalmeTro.ViewR.IO.Spline
         public virtual void UpdateMesh(GameObject meshObject)
         {
             #region Meshing
+            if (MeshFilter.sharedMesh != null)
+                UnityEngine.Object.Destroy(MeshFilter.sharedMesh);
             Mesh mesh = new Mesh();
             mesh.Clear();
 
