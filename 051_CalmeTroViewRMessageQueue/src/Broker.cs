@@ -40,13 +40,13 @@ namespace CalmeTro.ViewR.MessageQueue
                 {
                     var item = m_queue.Dequeue();
                     // Handlers run while the lock is held, so a handler that registers or
-                    // unregisters works only on this thread; changing the dictionary here throws
-                    // during enumeration.
-                    foreach (var regex in m_requestHandlers.Keys)
+                    // unregisters works only on this thread; delivery walks a snapshot of the
+                    // dictionary, so such changes take effect from the next message.
+                    foreach (var entry in m_requestHandlers.ToList())
                     {
-                        var match = regex.Match(item.Item1);
+                        var match = entry.Key.Match(item.Item1);
                         if (match.Success)
-                            m_requestHandlers[regex](item.Item1, item.Item2);
+                            entry.Value(item.Item1, item.Item2);
                     }
                 }
             }
