@@ -35,10 +35,12 @@ namespace CalmeTro.ViewR.Transformation.Math
                                     return TransformPoint(transformable.Transform.Parent, position);
                                 return position;
                             case Space.Object:
-                                // Local to Object undoes the offset and rotation but not this
-                                // object's scale, unlike the Object to Local branch, which applies
-                                // scale.
-                                return transformable.Transform.LocalRotation.Inverse() * (position - transformable.Transform.LocalPosition);
+                                // Local to Object undoes the offset, rotation and this object's
+                                // scale, the reverse of the Object to Local branch.
+                                return ApplyInverseScalePositionRotation(position,
+                                    transformable.Transform.LocalScale,
+                                    transformable.Transform.LocalPosition,
+                                    transformable.Transform.LocalRotation);
                             default:
                                 break;
                         }
