@@ -35,9 +35,12 @@ namespace CalmeTro.ViewR.Transformation.Math
                                     return TransformVector(transformable.Transform.Parent, vector);
                                 return vector;
                             case Space.Object:
-                                // Local to Object only undoes the rotation here, so this object's
-                                // scale is left in the result.
-                                return transformable.Transform.LocalRotation.Inverse() * vector;
+                                // Local to Object undoes this object's rotation and then its scale.
+                                return ApplyInverseScalePositionRotationAdvanced(vector,
+                                    transformable.Transform.LocalScale,
+                                    Vector3.Zero,
+                                    transformable.Transform.LocalRotation
+                                );
                             default:
                                 break;
                         }
@@ -48,7 +51,11 @@ namespace CalmeTro.ViewR.Transformation.Math
                             case Space.World:
                                 return TransformVector(transformable, vector);
                             case Space.Local:
-                                return transformable.Transform.LocalRotation * vector;
+                                return ApplyScalePositionRotationAdvanced(vector,
+                                    transformable.Transform.LocalScale,
+                                    Vector3.Zero,
+                                    transformable.Transform.LocalRotation
+                                );
                             default:
                                 break;
                         }
