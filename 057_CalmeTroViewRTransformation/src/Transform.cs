@@ -123,9 +123,15 @@ namespace CalmeTro.ViewR.Transformation
 			get { return m_parent; }
 			set
 			{
-				// Only a direct self-reference is refused. Longer cycles are not checked, and the
-				// parent walks in the Math classes would loop forever on one.
-				if (value == Transformable)
+				// A self-reference or any longer cycle is refused, since the parent walks in the
+				// Math classes would loop forever on one.
+				var ancestor = value;
+				while (ancestor != null && ancestor != Transformable)
+				{
+					ancestor = ancestor.Transform.Parent;
+				}
+
+				if (ancestor != null)
 				{
 					SmartLog.UserError("Can't set self view model as parent");
 					
@@ -133,6 +139,7 @@ namespace CalmeTro.ViewR.Transformation
 				}
 
 				m_parent = value;
+				ComputeVisibilityInHierarchy();
 				ParentChanged?.Invoke(this, EventArgs.Empty);
 			}
 		}
