@@ -16,7 +16,7 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.ImageConverters
         /// Unknown format strings fall back to RGBA32, so Bytes must then hold Width times Height
         /// times 4 bytes.
         /// </summary>
-        public Dictionary<string, TextureFormat> FormatMapping = new Dictionary<string, TextureFormat>() {  {"RGB24",TextureFormat.RGB24 }, { "RGBA32",TextureFormat.RGBA32 }, {"GRAY8",TextureFormat.Alpha8 } };
+        public Dictionary<string, TextureFormat> FormatMapping = new Dictionary<string, TextureFormat>() {  {"RGB24",TextureFormat.RGB24 }, { "RGBA32",TextureFormat.RGBA32 }, {"GRAY8",TextureFormat.RGB24 } };
 
         public Texture2D Make(ImageConst image)
         {
@@ -26,7 +26,7 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.ImageConverters
             // The staging texture is created without mipmaps, then copied into the level 0 of a
             // mipmapped texture; Apply then builds the remaining levels.
             Texture2D _tex = new Texture2D(rawImage.Width, rawImage.Height, format, false);
-            _tex.LoadRawTextureData(rawImage.Bytes);
+            _tex.LoadRawTextureData(rawImage.ImageFormat == "GRAY8" ? ExpandGray(rawImage.Bytes) : rawImage.Bytes);
 
             Texture2D tex = new Texture2D(rawImage.Width, rawImage.Height, format, true);
             Graphics.CopyTexture(_tex, 0, 0, tex, 0, 0);
@@ -36,6 +36,18 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.ImageConverters
             GameObject.Destroy(_tex);
 
             return tex;
+        }
+
+        private static byte[] ExpandGray(byte[] gray)
+        {
+            byte[] rgb = new byte[gray.Length * 3];
+            for (int i = 0; i < gray.Length; i++)
+            {
+                rgb[i * 3] = gray[i];
+                rgb[i * 3 + 1] = gray[i];
+                rgb[i * 3 + 2] = gray[i];
+            }
+            return rgb;
         }
 
         private TextureFormat ParseFormat(string format)
