@@ -181,8 +181,8 @@ namespace CalmeTro.ViewR.Unity.Configuration.UI
                 string command = pInternalElement.Attribute.First(attr => attr.Name == "Command").Value;
                 string key = pInternalElement.Attribute.First(attr => attr.Name == "Key").Value;
                 // Modifiers joined with '+', for example "LeftControl+LeftShift" gives two
-                // modifiers. An empty value gives one empty entry, which makes Enum.Parse throw.
-                var modifierStrings = pInternalElement.Attribute.First(attr => attr.Name == "Modifiers").Value.Split('+');
+                // modifiers. An empty value gives no modifiers.
+                var modifierStrings = pInternalElement.Attribute.First(attr => attr.Name == "Modifiers").Value.Split(new[] { '+' }, StringSplitOptions.RemoveEmptyEntries);
 
                 // A binding to an unknown or unresolved command is dropped without an error.
                 if (pCommandDictionary.TryGetValue(command, out IApplicationCommand applicationCommand))
