@@ -28,7 +28,7 @@ namespace CalmeTro.ViewR.Unity.Configuration.Utils
         /// <param name="pIEToUpdateFrom">InternalElement, which contains attributes with the same name, as in class of T (or object).</param>
         public static void PropertyUpdater<T>(T pObjectToUpdate, InternalElementType pIEToUpdateFrom, UnityViewModelBase pMainViewModel)
         {
-            Type objectType = typeof(T);
+            Type objectType = pObjectToUpdate?.GetType() ?? typeof(T);
             // Attributes are applied in file order, so a later attribute with the same name
             // overwrites an earlier one.
             for (int i = 0; i < pIEToUpdateFrom.Attribute.Count; i++)
@@ -56,8 +56,8 @@ namespace CalmeTro.ViewR.Unity.Configuration.Utils
                         }
                     }
 
-                    // Searches a property in the specific class with the same name as in the attribute
-                    PropertyInfo propInfo = objectType.GetProperty(propName, BindingFlags.Public | BindingFlags.Instance | BindingFlags.DeclaredOnly);
+                    // Searches a property in the runtime class or its base classes with the same name as in the attribute
+                    PropertyInfo propInfo = objectType.GetProperty(propName, BindingFlags.Public | BindingFlags.Instance);
                     // Unknown or read-only attributes are skipped silently; the value is set as a
                     // string, so the property must be of type string.
                     if (propInfo?.CanWrite == true)
