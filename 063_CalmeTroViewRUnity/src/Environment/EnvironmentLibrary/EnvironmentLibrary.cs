@@ -84,6 +84,7 @@ namespace CalmeTro.ViewR.Unity.Environment.EnvironmentLibrary
             }
 
             cmap.Apply();
+            UnityEngine.Object.Destroy(tmpTexture);
             return cmap;
         }
 
@@ -127,6 +128,7 @@ namespace CalmeTro.ViewR.Unity.Environment.EnvironmentLibrary
             output.wrapMode = TextureWrapMode.Clamp;
             output.Apply();
             var result = output.GetPixels();
+            UnityEngine.Object.Destroy(output);
             return result;
 
         }
