@@ -20,6 +20,8 @@ namespace CalmeTro.ViewR.Unity.Environment
         private readonly Light                      m_Sun;
         private readonly ControllerPresenter[]      m_ControllerPresenters;
         private          float                      m_CurrentlyUsedTeleportRange;
+        private          Material                   m_AppliedSkyMaterial;
+        private          Texture2D                  m_AppliedSkyTexture;
 
         public EnvironmentViewModel(AmbientOcclusionController aoController, BloomController bloomController, MeshRenderer grid, Light sun, ControllerPresenter[] controllerPresenters)
         {
@@ -90,6 +92,12 @@ namespace CalmeTro.ViewR.Unity.Environment
                         skyboxRotation += 360;
                     newSkyMat.SetFloat("_Rotation", skyboxRotation);
                     RenderSettings.skybox = newSkyMat;
+                    if (m_AppliedSkyMaterial != null)
+                        UnityEngine.Object.Destroy(m_AppliedSkyMaterial);
+                    if (m_AppliedSkyTexture != null)
+                        UnityEngine.Object.Destroy(m_AppliedSkyTexture);
+                    m_AppliedSkyMaterial = newSkyMat;
+                    m_AppliedSkyTexture = tmpTexture;
                     EnvironmentMapApplied?.Invoke(this, null);
                 });
                 result = true;
