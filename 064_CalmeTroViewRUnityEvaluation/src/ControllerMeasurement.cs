@@ -86,12 +86,12 @@ namespace CalmeTro.ViewR.Unity.Evaluation
                 GameObject.Destroy(m_sphere.GetComponent<Collider>());
                 
             // The starting size only. Evaluate rescales the sphere every frame while it is
-            // visible.
+            // visible and a user is present.
             m_sphere.transform.localScale = Vector3.one * 0.015f;
 
             AbstractUser abstractUser = m_mode.ControllerPresenter.GetAbstractUser();
-            // m_user stays null without a user, and Evaluate then skips billboarding. The sphere
-            // scaling in Evaluate still reads m_user.
+            // m_user stays null without a user, and Evaluate then skips billboarding and the
+            // sphere scaling.
             if (abstractUser != null)
             {
                 m_user = abstractUser.UserHead.transform;
@@ -119,7 +119,8 @@ namespace CalmeTro.ViewR.Unity.Evaluation
                     m_sphere.transform.position = result.position;
                     // The marker grows with distance to keep a roughly constant apparent size: at
                     // 2 m it is 0.02 units across.
-                    m_sphere.transform.localScale = Vector3.one * Vector3.Distance(m_user.position, result.position) * .01f;
+                    if (m_user != null)
+                        m_sphere.transform.localScale = Vector3.one * Vector3.Distance(m_user.position, result.position) * .01f;
 
                     m_line.LineColor = Color.green;
                 }
@@ -153,7 +154,8 @@ namespace CalmeTro.ViewR.Unity.Evaluation
             {
                 // The open segment always runs from the first picked point to the current aim.
                 RecalculateActiveSegment(new Vector3[] { m_points[0], result.position });
-                RefreshBillboardDirection(m_activeSegment);
+                if (m_user != null)
+                    RefreshBillboardDirection(m_activeSegment);
             }
         }
 
@@ -168,10 +170,13 @@ namespace CalmeTro.ViewR.Unity.Evaluation
 
             foreach (GameObject measurementSegment in m_measurementSegements)
             {
-                // Only finished segments are destroyed here. An open m_activeSegment is not in
+                // Finished segments are destroyed here. An open m_activeSegment is not in
                 // this list.
                 GameObject.Destroy(measurementSegment.gameObject);
             }
+
+            if (m_activeSegment != null)
+                GameObject.Destroy(m_activeSegment);
         }
 
         private void Controller_TriggerClickChanged(bool value)
