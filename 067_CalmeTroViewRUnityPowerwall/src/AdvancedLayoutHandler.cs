@@ -103,7 +103,10 @@ namespace CalmeTro.ViewR.Unity.Powerwall
             var loaded = m_Serialization.DeserializeToModel(AdvancedLayoutModel, AdvancedLayoutModel.LayoutID);
 
             if (loaded)
+            {
+                m_ViewHeight = ViewHeight;
                 OnLayoutLoaded();
+            }
 
             return loaded;
         }
