@@ -86,7 +86,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall
             target.enabled = sourceCamera.enabled;
             target.aspect = sourceCamera.aspect;
             target.rect = sourceCamera.rect;
-            target.depth = sourceCamera.depth;
+            target.depth = sourceCamera.depth + 1;
             target.fieldOfView = sourceCamera.fieldOfView;
             target.targetDisplay = sourceCamera.targetDisplay;
             target.allowMSAA = false;
