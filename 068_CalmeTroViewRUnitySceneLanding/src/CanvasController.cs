@@ -100,7 +100,7 @@ namespace CalmeTro.ViewR.Unity.Scene.Landing
 				// The body's top edge moves down by the header height, for example 60 for a
 				// 60-high header, or reaches the top when the header is off.
 				m_body.offsetMax = new Vector2(m_body.offsetMax.x, m_headerEnabled ? -m_header.rect.height : 0);
-				m_body.offsetMin = new Vector2(m_body.offsetMin.x, m_footerEnabled ? -m_footer.rect.height : 0);
+				m_body.offsetMin = new Vector2(m_body.offsetMin.x, m_footerEnabled ? m_footer.rect.height : 0);
 			}
 		}
 	}

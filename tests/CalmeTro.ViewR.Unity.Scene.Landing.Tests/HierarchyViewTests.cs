@@ -99,7 +99,7 @@ namespace CalmeTro.ViewR.Unity.Scene.Landing.Tests
         {
             var controller = m_Scene.Canvas;
             var body = (RectTransform)controller.transform.Find("body");
-            Assert.That((body.offsetMax.y, body.offsetMin.y), Is.EqualTo((-60f, -40f)));
+            Assert.That((body.offsetMax.y, body.offsetMin.y), Is.EqualTo((-60f, 40f)));
 
             controller.HeaderEnabled = false;
             Assert.That((controller.transform.Find("header").gameObject.activeSelf, body.offsetMax.y), Is.EqualTo((false, 0f)));
