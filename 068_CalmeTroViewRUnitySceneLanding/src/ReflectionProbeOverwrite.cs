@@ -27,5 +27,13 @@ namespace CalmeTro.ViewR.Unity.Scene.Landing
 				GetComponent<ReflectionProbe>().customBakedTexture = m_coreData.CubeMap;
 			}
 		}
+
+		private void OnDestroy()
+		{
+			if (m_coreData != null)
+			{
+				m_coreData.DataChanged -= CoreDataChanged;
+			}
+		}
 	}
 }
