@@ -33,11 +33,16 @@ namespace CalmeTro.ViewR.Unity.SDK
             if (state == null)
                 return;
 
+            // Keep the active state running if reactivation is not allowed
+            if (m_CurrentState == state && !AllowReactivation)
+                return;
+
             // If there is a current state activated, tell it to exit and remember the requested state, becxause we cant set it right away, we want to smoothly transition
             if (m_CurrentState != null)
             {
                 // The listener is removed again in CurrentStateExited. StateExited may fire
                 // synchronously inside ExitState when no exit timeline is set.
+                m_CurrentState.StateExited.RemoveListener(CurrentStateExited);
                 m_CurrentState.StateExited.AddListener(CurrentStateExited);
                 Debug.Log("Listener attached" + m_CurrentState);
                 m_CurrentState.ExitState();
