@@ -35,6 +35,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
                 // The component list is collected once up front. Components destroyed during a
                 // pass compare equal to null under Unity's overloaded equality, so they get
                 // skipped.
+                var convertedObjects = new HashSet<GameObject>();
                 foreach (var sdkObject in sdkObjects)
                 {
                     if (sdkObject == null || ((comp = sdkObject as MonoBehaviour) == null)) continue;
@@ -42,7 +43,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
                     var gObj = comp.gameObject;
                     // CanConvert checks the whole GameObject. An object holding more than one
                     // authoring type is offered to every matching converter.
-                    if (gObj == null || !converter.CanConvert(comp.gameObject)) continue;
+                    if (gObj == null || !converter.CanConvert(comp.gameObject) || !convertedObjects.Add(gObj)) continue;
 
                     converter.ConvertToViewRObject(gObj, filePath);
                 }
