@@ -38,7 +38,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
             // recurse.
             if (!value) return;
 
-            // In single-toggle mode ActiveToggleButtonChanged is never raised.
+            // In single-toggle mode the other buttons are switched off before ActiveToggleButtonChanged is raised.
             if (ForceSingleToggle)
             {
                 m_childButtons.ForEach(x =>
@@ -49,7 +49,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
                     }
                 });
             }
-            else ActiveToggleButtonChanged?.Invoke();
+            ActiveToggleButtonChanged?.Invoke();
         }
     }
 }
