@@ -22,7 +22,25 @@ namespace CalmeTro.ViewR.Unity.UI.Button
         /// <summary>
         /// The command this button is bound to.
         /// </summary>
-        public ICommand Command { get; set; }
+        public ICommand Command
+        {
+            get => this.mCommand;
+            set
+            {
+                if (this.mCommand != null)
+                {
+                    this.mCommand.CanExecuteChanged -= this.CanExecuteChanged;
+                }
+                this.mCommand = value;
+                if (this.mCommand != null)
+                {
+                    this.mCommand.CanExecuteChanged += this.CanExecuteChanged;
+                }
+                this.CanExecuteChanged(this, EventArgs.Empty);
+            }
+        }
+
+        private ICommand mCommand;
 
         /// <summary>
         /// The command parameter which is passed on with the <see cref="Command"/>.
@@ -97,6 +115,17 @@ namespace CalmeTro.ViewR.Unity.UI.Button
             if (this.Command != null)
             {
                 this.IsEnabled = this.Command.CanExecute(this.CommandParameter);
+            }
+        }
+
+        /// <summary>
+        /// Removes the handler so a command that outlives the button does not call back into it.
+        /// </summary>
+        private void OnDestroy()
+        {
+            if (this.mCommand != null)
+            {
+                this.mCommand.CanExecuteChanged -= this.CanExecuteChanged;
             }
         }
     }
