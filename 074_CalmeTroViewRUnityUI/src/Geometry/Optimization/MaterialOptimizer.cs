@@ -29,12 +29,12 @@ namespace CalmeTro.ViewR.Unity.UI.Geometry.Optimization
 
             foreach (var mesh in meshrender)
             {
-                // Reading .material makes a per-renderer instance, so the stored material is the
-                // first renderer's own copy.
-                var materialname = mesh.material.name;
+                // Reading .sharedMaterial makes no per-renderer instance, so the stored material is the
+                // first renderer's shared material.
+                var materialname = mesh.sharedMaterial.name;
 
                 if (!dict.ContainsKey(materialname))
-                    dict.Add(materialname, mesh.material);
+                    dict.Add(materialname, mesh.sharedMaterial);
 
                 // Each renderer gets the material first stored under that name.
                 mesh.sharedMaterial = dict[materialname];
