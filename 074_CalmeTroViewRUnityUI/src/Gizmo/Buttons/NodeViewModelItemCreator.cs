@@ -124,6 +124,13 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Buttons {
         /// </summary>
         [Inject]
         private ISceneViewModel m_SceneViewModel;
+
+        /// <summary>
+        /// Per gizmo, the info button made for an item without info. It is left out of the list
+        /// but lives until the gizmo's next buttons are made, so the pad keeps following the
+        /// selection.
+        /// </summary>
+        private readonly Dictionary<IGizmo, InfoViewButton> m_UnlistedInfoButtons = new Dictionary<IGizmo, InfoViewButton>();
         
         /// <summary>
         /// <see cref="IGizmoButtonCreator.CanHandle"/>
@@ -194,14 +201,20 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Buttons {
             gizmoButtons.Add(positionProviderButton);
 
             // InfoView
+            if (m_UnlistedInfoButtons.TryGetValue(gizmo, out var unlistedInfoButton)) {
+                m_UnlistedInfoButtons.Remove(gizmo);
+                if (unlistedInfoButton != null) Destroy(unlistedInfoButton.gameObject);
+            }
             if (!IsViewPortUser(gizmo)) {
                 var infoButton = Instantiate(m_InfoViewButton).GetComponent<InfoViewButton>();
                 infoButton.ButtonSprite = m_infoSprite;
                 infoButton.Init(gizmo, this.m_RuntimePad);
                 // The button is created and initialised before this check, so when no info is
-                // available it is made but left out of the list.
+                // available it is made, left out of the list and destroyed with the next buttons.
                 if (infoButton.IsInfoAvailable(gizmo.User.Selector.ActiveItem)) {
                     gizmoButtons.Add(infoButton);
+                } else {
+                    m_UnlistedInfoButtons[gizmo] = infoButton;
                 }
             }
 
