@@ -102,10 +102,10 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo.Components
         {
             if (!m_yUpPlane.HasValue)
                 m_yUpPlane = GetPlane(e);
-            // The result of Raycast is ignored. On a miss, enter holds whatever Unity's
-            // Plane.Raycast returned, 0 when parallel or negative when behind, so the point may
-            // land at or behind the pointer.
-            m_yUpPlane.Value.Raycast(new Ray(e.PointerPosition, e.PointerDirection), out float enter);
+            // On a miss (ray parallel to or pointing away from the plane) the last hit point is
+            // kept, so the gizmo stays where it was.
+            if (!m_yUpPlane.Value.Raycast(new Ray(e.PointerPosition, e.PointerDirection), out float enter))
+                return (m_lastPointLHS, enter);
             return (e.PointerPosition + (e.PointerDirection * enter), enter);
         }
 
