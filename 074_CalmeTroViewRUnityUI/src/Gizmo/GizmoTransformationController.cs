@@ -221,7 +221,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
         {
             // The sum is taken into the active item's local space and back out again, so it goes
             // through the same conversion used when the items were moved.
-            var localTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform.TransformScale(m_GizmoTranslationSum, Space.World, Space.Local);
+            var localTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform.TransformScale(CurrentDeltaTranslation, Space.World, Space.Local);
             var worldTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform.TransformVector(localTfPos,Space.Local, Space.World);
             
             foreach (var item in Gizmo.CurrentTransformables)
@@ -296,10 +296,10 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
         /// <param name="deltaTranslation"></param>
         private void TranslateAllTransformablesInWorldSpace(in Vector3 deltaTranslation)
         {
-            // Each frame's delta is snapped by itself here, unlike the single item path, which
-            // snaps the running total.
+            // Like the single item path, snapping acts on the running total and the items move by
+            // the difference of the two snapped sums.
             Vector3 tmpGizmoTranslationSum = m_TransformSnapEnabled
-                ? m_SnapController.SnapPosition(deltaTranslation)
+                ? m_SnapController.SnapPosition(m_GizmoTranslationSum) - m_SnapController.SnapPosition(m_PreviousTranslationSum)
                 : deltaTranslation;
 
             var localTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform
@@ -454,7 +454,7 @@ namespace CalmeTro.ViewR.Unity.UI.Gizmo
             if (!Gizmo.CurrentTransformables.Any()) return;
 
             var localTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform
-                .TransformScale(m_GizmoTranslationSum, Space.World, Space.Local);
+                .TransformScale(CurrentDeltaTranslation, Space.World, Space.Local);
             
             var worldTfPos = Gizmo.GizmoTransformable.CurrentTransformable.Transform
                 .TransformVector(localTfPos, Space.Local, Space.World);
