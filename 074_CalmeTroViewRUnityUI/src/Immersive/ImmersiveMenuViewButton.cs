@@ -36,6 +36,8 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
 		public bool IsInside(float angle) {
 			// DeltaAngle handles wrap-around: a segment from 300 to 420 has half width 60, middle
 			// 360, so 10 and 350 both count as inside.
+			if (MaxAngle - MinAngle >= 360f)
+				return true;
 			var halfWidth = Mathf.Abs(Mathf.DeltaAngle(MinAngle, MaxAngle)) * 0.5f;
 			var middle = MinAngle + halfWidth;
 			var difference = Mathf.Abs(Mathf.DeltaAngle(middle, angle));
