@@ -21,6 +21,7 @@ namespace CalmeTro.ViewR.Unity.UI.Interactive
         private IView m_SidebarView;
         private IView m_LeftControllerView;
         private IView m_RightControllerView;
+        private bool m_UIElementsRegistered;
 
 
         private void Start()
@@ -43,16 +44,16 @@ namespace CalmeTro.ViewR.Unity.UI.Interactive
             if (m_LeftControllerView.ViewModel == null || m_RightControllerView.ViewModel == null)
             {
                 // Not yet available? Register async
-                if (m_LeftControllerView.ViewModel == null) m_LeftControllerView.ViewModelChanged += (IView v) => { RegisterUIElements(); };
-                // If both sides are missing, each event fires RegisterUIElements, so the data may
-                // be registered twice.
-                if (m_RightControllerView.ViewModel == null) m_RightControllerView.ViewModelChanged += (IView v) => { RegisterUIElements(); };
+                if (m_LeftControllerView.ViewModel == null) m_LeftControllerView.ViewModelChanged += (IView v) => { TryRegisterUIElements(); };
+                // If both sides are missing, registration runs once, after both sides are
+                // available.
+                if (m_RightControllerView.ViewModel == null) m_RightControllerView.ViewModelChanged += (IView v) => { TryRegisterUIElements(); };
             }
             else if (m_LeftControllerView.ViewModel.Model == null || m_RightControllerView.ViewModel.Model == null)
             {
                 // Not yet available? Register async
-                if (m_LeftControllerView.ViewModel.Model == null) m_LeftControllerView.ViewModel.ModelChanged += (IViewModel vm) => { RegisterUIElements(); };
-                if (m_RightControllerView.ViewModel.Model == null) m_RightControllerView.ViewModel.ModelChanged += (IViewModel vm) => { RegisterUIElements(); };
+                if (m_LeftControllerView.ViewModel.Model == null) m_LeftControllerView.ViewModel.ModelChanged += (IViewModel vm) => { TryRegisterUIElements(); };
+                if (m_RightControllerView.ViewModel.Model == null) m_RightControllerView.ViewModel.ModelChanged += (IViewModel vm) => { TryRegisterUIElements(); };
             }
             else
             {
@@ -68,6 +69,15 @@ namespace CalmeTro.ViewR.Unity.UI.Interactive
             var collider = this.GetComponent<MeshCollider>();
             // The collider follows the renderer, so hidden geometry cannot be hit.
             collider.enabled = renderer.enabled;
+        }
+
+        private void TryRegisterUIElements()
+        {
+            if (m_UIElementsRegistered) return;
+            if (m_LeftControllerView.ViewModel == null || m_RightControllerView.ViewModel == null) return;
+            if (m_LeftControllerView.ViewModel.Model == null || m_RightControllerView.ViewModel.Model == null) return;
+            m_UIElementsRegistered = true;
+            RegisterUIElements();
         }
 
         private void RegisterUIElements()
