@@ -80,6 +80,12 @@ namespace CalmeTro.ViewR.Unity.UI.User
             m_Shoes.SetActive(m_config.FeetEnabled);
         }
 
+        private void OnDestroy()
+        {
+            if (m_config != null)
+                m_config.DataChanged -= Config_DataChanged;
+        }
+
         private void Update()
         {
             var targetPos = m_UserHead.transform.position;
