@@ -79,12 +79,18 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
             SmartLog.UserInfo("Starting IGES spline export to " + FilePath + " ...");
             var scene = m_Application.GetActiveScene();
             SaveStarted();
-            // The write blocks the calling thread; the progress bar set just before shows a fixed
-            // 0.5 until it returns.
-            m_IGESFileWriter.WriteFile(scene, FilePath);
-            // An exception from WriteFile skips this call, which leaves InProgress and the
-            // progress bar on.
-            SignalThatExportIsFinished();
+            try
+            {
+                // The write blocks the calling thread; the progress bar set just before shows a fixed
+                // 0.5 until it returns.
+                m_IGESFileWriter.WriteFile(scene, FilePath);
+            }
+            finally
+            {
+                // This call also runs when WriteFile throws, which turns InProgress and the
+                // progress bar off.
+                SignalThatExportIsFinished();
+            }
         }
 
         /// <summary> Signals that the save has started. </summary>
