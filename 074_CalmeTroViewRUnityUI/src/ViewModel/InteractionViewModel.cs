@@ -180,9 +180,8 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
             IsFeetVisualizationEnabled = m_UserConfig.FeetEnabled;
 
             IsTransformationSnapEnabled = m_UserConfig.TransformSnapEnabled;
-            // Rotation and general snapping are also initialised from TransformSnapEnabled, not
-            // from RotationSnapEnabled.
-            IsRotationSnapEnabled = m_UserConfig.TransformSnapEnabled;
+            // General snapping is also initialised from TransformSnapEnabled.
+            IsRotationSnapEnabled = m_UserConfig.RotationSnapEnabled;
             IsSnapEnabled = m_UserConfig.TransformSnapEnabled;
 
             TransformSnapIncrement = m_UserConfig.TransformSnapIncrement;
