@@ -176,16 +176,15 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
         }
 
         /// <summary>
-        /// Has the same path and label as the Play entry, so the menu cannot tell these entries
-        /// apart by identifier.
+        /// Has its own path and label, separate from the Play entry.
         /// </summary>
-        [UIEntry("Controller/Animation Mode/Play", "Play animations", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", pVisible = nameof(AnimationMenuActive))]
+        [UIEntry("Controller/Animation Mode/Stop", "Stop animations", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", pVisible = nameof(AnimationMenuActive))]
         private static void StopAnimations()
         {
             StopAnimationsCommand.Execute(null);
         }
 
-        [UIEntry("Controller/Animation Mode/Play", "Play animations", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", pVisible = nameof(AnimationMenuActive))]
+        [UIEntry("Controller/Animation Mode/Pause", "Pause animations", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", pVisible = nameof(AnimationMenuActive))]
         private static void PauseAnimations()
         {
             PauseAnimationsCommand.Execute(null);
