@@ -32,9 +32,13 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
             get => m_ViewportActive;
             set
             {
+                if (m_ViewportActive == value)
+                {
+                    return;
+                }
                 m_ViewportActive = value;
-                // Reads no value. Each assignment queues a toggle of the independent viewport, so
-                // the stored flag and the actual state can drift apart.
+                // Queues a toggle of the independent viewport only when the requested state
+                // differs from the stored flag.
                 UnityMainThreadDispatcher.Instance().Enqueue(() =>
                 {
                     SetViewportActiveState();
@@ -55,10 +59,14 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
         public bool CutPlaneActive
         {
             get => m_CutPlaneActive;
-            // The value is ignored and every assignment toggles the cutplane. m_CutPlaneActive
-            // changes only through CutplaneStatusChanged.
+            // The cutplane is toggled only when the value differs from the current state.
+            // m_CutPlaneActive changes only through CutplaneStatusChanged.
             set
             {
+                if (m_CutPlaneActive == value)
+                {
+                    return;
+                }
                 UnityMainThreadDispatcher.Instance().Enqueue(() => { ToggleCutplaneActiveState(); });
             }
         }
