@@ -31,6 +31,7 @@ namespace CalmeTro.ViewR.Unity.View.Components
 
         internal CalmeTro.ViewR.Data.Geometry.Material m_customMaterial;
         private Dictionary<MeshRenderer, UnityEngine.Material[]> m_Materials;
+        private readonly List<UnityEngine.Material> m_MaterialInstances = new List<UnityEngine.Material>();
         private bool m_AtComparing;
 
         internal INodeView m_nodeView;
@@ -170,11 +171,19 @@ namespace CalmeTro.ViewR.Unity.View.Components
                                 {
                                     // Each material slot gets the same custom material, so the
                                     // slot count of the renderer is kept.
-                                    foreach (KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry in m_Materials) materialEntry.Key.sharedMaterials = Enumerable.Repeat(m_currentCustomMaterial, materialEntry.Value.Length).ToArray();
+                                    foreach (KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry in m_Materials)
+                                    {
+                                        DestroyMaterialInstances(materialEntry);
+                                        materialEntry.Key.sharedMaterials = Enumerable.Repeat(m_currentCustomMaterial, materialEntry.Value.Length).ToArray();
+                                    }
                                 }
                                 else
                                 {
-                                    foreach (KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry in m_Materials) materialEntry.Key.sharedMaterials = materialEntry.Value;
+                                    foreach (KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry in m_Materials)
+                                    {
+                                        DestroyMaterialInstances(materialEntry);
+                                        materialEntry.Key.sharedMaterials = materialEntry.Value;
+                                    }
                                 }
                             }
                         }
@@ -213,13 +222,26 @@ namespace CalmeTro.ViewR.Unity.View.Components
             // Renderer.materials creates per-renderer instances, so tinting never touches shared
             // assets. Once a custom material has been assigned, the instances are copies of it.
             foreach (KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry in m_Materials)
-            foreach (UnityEngine.Material mat in materialEntry.Key.materials)
             {
-                mat.SetColor(m_SelectionColor, color);
-                mat.SetFloat(m_SelectionStrength, strength);
+                // Only the copies made by this read are noted, so materials owned elsewhere are
+                // never destroyed.
+                var sharedMaterials = materialEntry.Key.sharedMaterials;
+                foreach (UnityEngine.Material mat in materialEntry.Key.materials)
+                {
+                    if (!sharedMaterials.Contains(mat)) m_MaterialInstances.Add(mat);
+                    mat.SetColor(m_SelectionColor, color);
+                    mat.SetFloat(m_SelectionStrength, strength);
+                }
             }
         }
 
+
+        private void DestroyMaterialInstances(KeyValuePair<MeshRenderer, UnityEngine.Material[]> materialEntry)
+        {
+            foreach (UnityEngine.Material mat in m_MaterialInstances)
+                if (!materialEntry.Value.Contains(mat)) Destroy(mat);
+            m_MaterialInstances.Clear();
+        }
 
         internal void FetchChildAppearanceViews()
         {
@@ -245,6 +267,7 @@ namespace CalmeTro.ViewR.Unity.View.Components
         private void CacheMaterials()
         {
             m_Materials = new Dictionary<MeshRenderer, UnityEngine.Material[]>();
+            m_cachedChildCount = transform.childCount;
             if (m_MeshRenderer != null && m_MeshRenderer.sharedMaterials.Any(mat => mat != null && mat.shader != null && mat.shader.name == m_EmulatedMipmapUnlitShader))
             {
                 m_HasRenderTexture = true;
