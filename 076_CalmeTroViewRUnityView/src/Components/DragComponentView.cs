@@ -137,9 +137,8 @@ namespace CalmeTro.ViewR.Unity.View.Components
         public void OnDrag(VRPointerEventData e)
         {
             
-            // m_CurrentDragMotion is not cleared at end of drag, so a motion left from an earlier
-            // drag still receives this drag when selection was refused.
-            if (m_CurrentDragMotion == null && m_DragTarget != null) return;
+            // m_CurrentDragMotion is cleared at end of drag; a drag needs both a motion and a target.
+            if (m_CurrentDragMotion == null || m_DragTarget == null) return;
 
 
             var dragArgs = new DragArgs
@@ -165,7 +164,7 @@ namespace CalmeTro.ViewR.Unity.View.Components
 
         public void OnEndDrag(VRPointerEventData e)
         {
-            if (m_CurrentDragMotion == null) return;
+            if (m_CurrentDragMotion == null || m_DragTarget == null) return;
 
             //reset object
             //translation result
@@ -185,6 +184,7 @@ namespace CalmeTro.ViewR.Unity.View.Components
 
             m_DragTarget = null;
             m_CurrentDragMotion.Reset();
+            m_CurrentDragMotion = null;
         }
 
         #endregion
