@@ -36,6 +36,7 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
 
         public virtual void Reset()
         {
+            m_startHitPosition = null;
             m_lastPosition = null;
             m_lastRotation = null;
         }
