@@ -105,7 +105,12 @@ namespace CalmeTro.ViewR.Unity.View.Components
       }
 
       //trigger on scale change
-      m_nodeView.NodeViewModel.Transform.WorldScaleChanged += (s, o) => { SmallFeatureOptimization(); };
+      m_nodeView.NodeViewModel.Transform.WorldScaleChanged += Transform_WorldScaleChanged;
+    }
+
+    private void Transform_WorldScaleChanged(object sender, CalmeTro.ViewR.Data.Geometry.Vector3 worldScale)
+    {
+      SmallFeatureOptimization();
     }
 
     public Bounds GetBoundingBox()
@@ -203,6 +208,11 @@ namespace CalmeTro.ViewR.Unity.View.Components
       {
         if (disposing)
         {
+          if (m_nodeView != null)
+          {
+            m_nodeView.OnScaleCorrectionChange -= GeometryItem_OnScaleCorrectionChange;
+            m_nodeView.NodeViewModel.Transform.WorldScaleChanged -= Transform_WorldScaleChanged;
+          }
           Destroy(m_MeshRenderer);
           Destroy(m_MeshFilter);
           Destroy(m_meshCollider);
