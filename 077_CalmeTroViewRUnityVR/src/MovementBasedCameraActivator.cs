@@ -80,6 +80,10 @@ namespace CalmeTro.ViewR.Unity.VR
                 m_LastMovementTime = currentTime;
                 ActivateCameraState(true);
             }
+            else if (CamerasActive && TransformThresholdReached())
+            {
+                m_LastMovementTime = currentTime;
+            }
             else if (CamerasActive && IsOverTimeLimit(currentTime) && !IsUserPresent())
             {
                 ActivateCameraState(false);
