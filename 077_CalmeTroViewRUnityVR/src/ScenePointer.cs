@@ -109,7 +109,7 @@ namespace CalmeTro.ViewR.Unity.VR
 
         private RaycastHit? IsPointingOnObjectFromFrontOfPlane()
         {
-            return Raycaster.Raycast(m_PointerRay, m_DistanceToPlane, m_ObjectLayerMask);
+            return Raycaster.Raycast(m_PointerRay, Mathf.Min(m_DistanceToPlane, m_PointerLength), m_ObjectLayerMask);
         }
 
         private RaycastHit? IsPointingDirectlyOnObject()
