@@ -53,9 +53,16 @@ namespace CalmeTro.ViewR.Utils{
                 try {
                     
 
-                    Type[] types = assembly.GetTypes();
+                    Type[] types;
+                    try {
+                        types = assembly.GetTypes();
+                    }
+                    catch (ReflectionTypeLoadException loadEx) {
+                        // Types that failed to load appear as null and are skipped below.
+                        types = loadEx.Types;
+                    }
                     foreach (Type type in types) {
-                        if(type.IsAbstract) continue;
+                        if(type == null || type.IsAbstract) continue;
 
                         Type[] typeInterfaces = type.GetInterfaces();
                         foreach (Type typeInterface in typeInterfaces) {
@@ -77,7 +84,7 @@ namespace CalmeTro.ViewR.Utils{
 
                 }
                 catch (Exception ex) {
-                    // Any failure drops that whole assembly's types from the result; the search
+                    // Any other failure drops that whole assembly's types from the result; the search
                     // goes on with the next assembly.
                     Console.WriteLine(ex);
                 }
