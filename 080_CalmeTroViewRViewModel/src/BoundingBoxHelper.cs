@@ -29,9 +29,8 @@ namespace CalmeTro.ViewR.ViewModel {
                 }
             }
             foreach (var child in transformable.Transform.Children) {
-                // Children are collected with the default world space, not the space passed to
-                // this call.
-                boundingBoxes.AddRange(CollectBoundingBoxes(child));
+                // Children are collected in the same space that was passed to this call.
+                boundingBoxes.AddRange(CollectBoundingBoxes(child, space));
             }
 
             return boundingBoxes;
