@@ -152,11 +152,14 @@ namespace CalmeTro.ViewR.ViewModel
                 case ObservableListAction.AddRange:
                     throw new NotImplementedException();
                 case ObservableListAction.Remove:
-                    // First throws if no entry wraps the removed component, for example one the
-                    // factory skipped.
-                    var mappingData = m_Components.First(x => x.Component == e.Element);
-                    m_Components.Remove(mappingData);
-                    OnComponentsChanged(mappingData.ComponentViewModel, ObservableListAction.Remove);
+                    // A removed component with no entry, for example one the factory skipped, is
+                    // ignored without raising ComponentsChanged.
+                    var mappingData = m_Components.FirstOrDefault(x => x.Component == e.Element);
+                    if (mappingData != null)
+                    {
+                        m_Components.Remove(mappingData);
+                        OnComponentsChanged(mappingData.ComponentViewModel, ObservableListAction.Remove);
+                    }
                     break;
                 case ObservableListAction.Clear:
                     // ToList takes a snapshot before removing, so the list is not changed while it
