@@ -52,8 +52,10 @@ namespace CalmeTro.ViewR.ViewModel {
         public Vector3 GetWorldPositionWithSelectedProvider(IPositionProvider positionProviders) {
             if (MultipleItemsSelected()) {
                 // GetGizmoCurrentTransform returns null when the active item is not
-                // ITransformable, so this dereference needs such an active item.
+                // ITransformable; the bounding-box center is used in that case.
                 var transform = GetGizmoCurrentTransform();
+                if (transform == null)
+                    return GetBoundingBoxCenter();
                 return transform.GetWorldPosition();
             }
             var transformable = m_Selector.ActiveItem as ITransformable;
