@@ -49,9 +49,9 @@ namespace CalmeTro.ViewR.ViewModel
 
             m_Application.ActiveSceneChanged += Application_ActiveSceneChanged;
 
-            // Only the event subscriptions are made here. View models and clips are built on the
-            // first ActiveSceneChanged.
-            ChangeActiveSceneToNewScene();
+            // View models and clips are built for the scene that is already active, and rebuilt
+            // on each ActiveSceneChanged.
+            Application_ActiveSceneChanged(this, EventArgs.Empty);
         }
 
         public void ResetScene()
