@@ -94,6 +94,15 @@ namespace SolidVRAddin
             // Document handlers are released before the network link is closed.
             m_SwEventHandler.UnSubscribeEventsOfSingleDoc();
 
+            if (m_TickTimer != null)
+            {
+                m_TickTimer.Stop();
+                m_TickTimer.Elapsed -= ConnectionRetry;
+                m_TickTimer.Dispose();
+                m_TickTimer = null;
+            }
+            m_Client.LogProvider.MessageLogged -= LogProviderOnMessageLogged;
+
             m_Client.Disconnect();
         }
 
