@@ -55,10 +55,10 @@ public class SwModelView : ISwModelView
         switch (destroyType)
         {
             case 0: //swDestroyNotifyDestroy - The Window manager will destroy the model view.
-                break;
+                goto default;
             case 1: //swDestroyNotifyHidden - A document window will be destroyed, but the window manager will not destroy the document. It
                 //may hide or re-use this window for other documents
-                break;
+                goto default;
             default:
                 // Cleared first because the same args object carries the previous event's fields.
                 m_SwModelViewEventArgs.Clear();
