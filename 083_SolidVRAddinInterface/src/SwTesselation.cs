@@ -89,11 +89,10 @@ public class SwTesselation : ISwTesselation, ISwAppearanceProvider
 
             // Obtenga todas las facetas de la cara
             int[] faceGroups = (int[])m_Tessellation.GetFaceFacets(solidFace);
-            // A face with no facets ends the whole face loop, so later faces are skipped, not just
-            // this one.
+            // A face with no facets is skipped; later faces are still processed.
             if (faceGroups == null)
             {
-                break;
+                continue;
             }
 
             // Obtenga los indices de triangulo para todas las facetas
