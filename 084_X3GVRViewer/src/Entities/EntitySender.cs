@@ -105,6 +105,7 @@ namespace X3G_VR_Viewer.Entities
         {
             foreach (var item in dbEntityAdapter)
             {
+                m_CachedEntities.RemoveAll(x => Equals(x.DbEntityAdapter.ID, item.DbEntityAdapter.ID));
                 m_SceneService.RemoveNode(item.DbEntityAdapter.ID, NodeIdentification.Primary);
             }
         }
