@@ -57,7 +57,7 @@ namespace X3G_VR_Viewer.Entities
             Dictionary<object, PayloadBase> payloadDictionary, bool isTopLevel, float scale, string nameOverwrite, CalmeTro.ViewR.Data.Geometry.Color color)
         {
             // An unnamed component gets a fresh GUID on each visit. Such a component is never
-            // deduplicated, and its instances' ComponentRef stays empty.
+            // deduplicated, and its instances reference it by that GUID.
             var name = string.IsNullOrEmpty(geComponentAdapter.Name) ? Guid.NewGuid().ToString() : geComponentAdapter.Name;
             if(!string.IsNullOrEmpty(nameOverwrite)) name = nameOverwrite;
             // Already serialized: skipped. This also stops recursion through components reached
@@ -67,15 +67,16 @@ namespace X3G_VR_Viewer.Entities
             foreach (var geComponentInstanceAdapter in geComponentAdapter.Instances)
             {
                 var rec = geComponentInstanceAdapter.Component;
+                var childName = string.IsNullOrEmpty(rec.Name) ? Guid.NewGuid().ToString() : rec.Name;
                 var componentInstancePayload = new ComponentInstancePayload
                 {
-                    ComponentRef = rec.Name,
+                    ComponentRef = childName,
                     Transform = geComponentInstanceAdapter.Transform
                 };
                 componentInstances.Add(componentInstancePayload);
                 // Children are recursed into before the parent is added. Child payloads therefore
                 // precede their parent in the dictionary.
-                SerializeComponentRecursive(rec, payloadDictionary, false, 1.0f, "", color);
+                SerializeComponentRecursive(rec, payloadDictionary, false, 1.0f, childName, color);
             }
             var componentPayload = new ComponentPayload
             {
