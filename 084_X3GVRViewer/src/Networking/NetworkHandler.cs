@@ -112,6 +112,9 @@ namespace X3G_VR_Viewer.Networking
 
         public void Shutdown()
         {
+            m_TickTimer.Stop();
+            m_TickTimer.Dispose();
+
             if (IsConnected)
                 Disconnect();
 
