@@ -35,6 +35,9 @@ namespace X3G_VR_Viewer.Process
             };
 
             m_Process = System.Diagnostics.Process.Start(startInfo);
+            // Exited is raised only when EnableRaisingEvents is set.
+            m_Process.EnableRaisingEvents = true;
+            m_Process.Exited += OnProcessExited;
         }
 
         public void Close()
