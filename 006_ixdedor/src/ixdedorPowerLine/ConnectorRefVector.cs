@@ -380,7 +380,7 @@ public class ConnectorRefVector : ixdedor.CSBase, IDisposable, IEnumerable, IEnu
 
   public ConnectorRefVector GetRange(int index, int count) {
     IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.ConnectorRefVector_GetRange(swigCPtr, index, count);
-    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, false);
+    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, true);
     if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
@@ -407,7 +407,7 @@ public class ConnectorRefVector : ixdedor.CSBase, IDisposable, IEnumerable, IEnu
 
   public static ConnectorRefVector Repeat(ConnectorRef value, int count) {
     IntPtr cPtr = ixdedorPowerLineSWIGPINVOKE.ConnectorRefVector_Repeat(ConnectorRef.getCPtr(value), count);
-    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, false);
+    ConnectorRefVector ret = (cPtr == IntPtr.Zero) ? null : new ConnectorRefVector(cPtr, true);
     if (ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Pending) throw ixdedorPowerLineSWIGPINVOKE.SWIGPendingException.Retrieve();
     return ret;
   }
