@@ -225,6 +225,24 @@ namespace CalmeTro.ViewR.IXDEDOR.Disassembly.Tests
         }
 
         [Test]
+        public void APartTakenOutOfTheDynamicListWhileSimulatingStaysOutWhenHiddenAndShown()
+        {
+            m_Disassembly.ToggleSimulation();
+            Frames(1);
+            m_Disassembly.RemoveNodeFromDynamicNodes(m_Disassembly.GetDynamicNodes().First(e => e.Value == "cover").Key);
+            Frames(1);
+            Assert.That(m_Cover.GetComponent<IIxdedorRigidbody>(), Is.Null);
+
+            var cover = View("cover").NodeViewModel.Transform;
+            cover.IsVisible = false;
+            cover.IsVisible = true;
+            Frames(1);
+
+            Assert.That(m_Cover.GetComponent<IIxdedorRigidbody>(), Is.Null);
+            Assert.That(m_Cover.GetComponent<IIxdedorMesh>(), Is.Null);
+        }
+
+        [Test]
         public void ANodeIsInOneListAtATimeAndMarkingAnAncestorDropsItsMarkedDescendants()
         {
             Mark(m_Parts[0], true);

@@ -1,4 +1,6 @@
 using System;
+using System.Reflection;
+using System.Runtime.InteropServices;
 using ixdedor;
 using ixdedorSDK;
 using NUnit.Framework;
@@ -24,6 +26,21 @@ namespace ixdedor.Tests
 
       foreach (IDisposable d in new IDisposable[] { joint, worldFrame, bodyFrame, body, simulation })
         d.Dispose();
+    }
+
+    [Test]
+    public void ANonAsciiNameFromTheEngineIsReadWhole()
+    {
+      var read = typeof(ixdedorSWIG).GetMethod("Utf8BytesToString", BindingFlags.NonPublic | BindingFlags.Static);
+      IntPtr name = Marshal.StringToCoTaskMemUTF8("Gehäusedeckel");
+      try
+      {
+        Assert.That(read.Invoke(null, new object[] { name }), Is.EqualTo("Gehäusedeckel"));
+      }
+      finally
+      {
+        Marshal.FreeCoTaskMem(name);
+      }
     }
 
     [Test]
