@@ -1,7 +1,11 @@
 using System;
 using System.Collections.Concurrent;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading;
 using CalmeTro.InterProcessCommunication;
 using NUnit.Framework;
 
@@ -94,6 +98,31 @@ namespace CalmeTro.InterProcessCommunication.Tests
                 server.Send(new byte[] { 2 });
                 Assert.That(atClient.TryTake(out var received, 5000), Is.True);
                 Assert.That(received, Is.EqualTo(new byte[] { 2 }));
+            }
+        }
+
+        [Test]
+        public void GreetingSentOnConnectArrivesAndALengthPrefixSplitAcrossReadsIsRead()
+        {
+            using (var server = new TCPByteMessengerServer(Port + 4))
+            using (var client = new TcpClient())
+            {
+                var atServer = new BlockingCollection<byte[]>();
+                server.BytesReceived += (s, e) => atServer.Add(e.ReceivedBytes);
+                server.ClientConnected += (s, e) => server.Send(new byte[] { 7 });
+                server.Start();
+                client.Connect(IPAddress.Loopback, Port + 4);
+                var stream = client.GetStream();
+                stream.ReadTimeout = 5000;
+
+                Assert.That(new BinaryReader(stream).ReadBytes(5), Is.EqualTo(new byte[] { 1, 0, 0, 0, 7 }));
+
+                // The first byte of the prefix alone, the rest with the body a moment later.
+                stream.Write(new byte[] { 3 }, 0, 1);
+                Thread.Sleep(200);
+                stream.Write(new byte[] { 0, 0, 0, 4, 5, 6 }, 0, 6);
+                Assert.That(atServer.TryTake(out var received, 5000), Is.True);
+                Assert.That(received, Is.EqualTo(new byte[] { 4, 5, 6 }));
             }
         }
     }

@@ -63,6 +63,7 @@ namespace CalmeTro.Networklib.Tests
                     Thread.Sleep(250);
                 }
                 Assert.That(client.ConnectionAlive(), Is.False);
+                Assert.That(client.ConnectionAlive("localhost"), Is.False);
                 // Repeated calls keep one attempt going rather than stacking them.
                 Assert.That(client.NetManager.GetPeersCount(ConnectionState.Outgoing), Is.LessThanOrEqualTo(1));
                 Assert.That(client.Connect("localhost", ServerPort + 10), Is.False);
