@@ -156,8 +156,9 @@ namespace CalmeTro.ViewR.IO.AssetBundle.AmlExternalInterface
         {
             var subPath =
                 externalInterface.Attribute.FirstOrDefault(x => x.Name.ToLower() == "assetbundlesubpath");
-            // The path is always read from the first matching attribute.
-            return subPath != null ? subPath.Value : throw new Exception("SubPath of AssetBundle is missing");
+            // The path is always read from the first matching attribute. The writer stores it as an
+            // escaped relative URI, so "%20" becomes a space again.
+            return subPath != null ? Uri.UnescapeDataString(subPath.Value) : throw new Exception("SubPath of AssetBundle is missing");
         }
 
         /// <summary>
