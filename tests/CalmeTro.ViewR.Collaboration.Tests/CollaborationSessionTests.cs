@@ -162,6 +162,20 @@ namespace CalmeTro.ViewR.Collaboration.Tests
         }
 
         [Test]
+        public void NodeRemovedAfterAChangeDoesNotStopTheNodeSync()
+        {
+            var scene = m_B.Application.GetActiveScene();
+            var brief = new Node { ID = "brief" };
+            scene.AddNode(brief);
+            m_B.Frame();
+            m_B.Nodes["brief"].Transform.LocalPosition = new Vector3(1, 0, 0);
+            scene.RemoveNode(brief);
+            m_B.Nodes["part"].Transform.LocalPosition = new Vector3(0, 4, 0);
+
+            Run(() => m_Host.Nodes["part"].Transform.LocalPosition.y == 4);
+        }
+
+        [Test]
         public void ServerSendsPingEchoesAndVoiceOnlyToTheNamedPeers()
         {
             int host = m_Host.IdOf("host"), b = m_Host.IdOf("b");

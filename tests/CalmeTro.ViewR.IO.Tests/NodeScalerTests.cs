@@ -59,6 +59,19 @@ namespace CalmeTro.ViewR.IO.Tests
         }
 
         [Test]
+        public void NormalsFollowTheInverseScaleAndStayUnitLength()
+        {
+            var mesh = Triangle();
+            mesh.Normals = new List<Vector3> { new Vector3(0.6f, 0.8f, 0), new Vector3(1, 0, 0), new Vector3(0, 0, 1) };
+
+            var scaled = new MeshScaler().Scale(mesh, new Vector3(2, 1, 1)).Normals;
+            var flat = new MeshScaler().Scale(mesh, new Vector3(0, 1, 1)).Normals;
+
+            Assert.That(new[] { scaled[0].x, scaled[0].y, scaled[0].z }, Is.EqualTo(new[] { 0.3f, 0.8f, 0f }.Select(c => c / 0.8544f)).Within(1e-3f));
+            Assert.That(new[] { flat[1].x, flat[1].y, flat[1].z }, Is.EqualTo(new[] { 1f, 0f, 0f }));
+        }
+
+        [Test]
         public void ScaleWithinToleranceCountsAsUniform()
         {
             var node = new Node { LocalScale = new Vector3(1, 1.0005f, 1) };
