@@ -47,13 +47,13 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
         }
 
         /// <summary>
-        /// Every p value is parsed as one flat index list with no grouping by input offset. Any
-        /// extra space between numbers makes uint.Parse throw.
+        /// Every p value is parsed as one flat index list with no grouping by input offset. Values
+        /// are separated by any run of whitespace, including newlines.
         /// </summary>
         private static List<uint> ParsePElement(XElement pEl)
         {
             var arrayAsString = pEl.Value;
-            var arrayStringValues = arrayAsString.Split(' ');
+            var arrayStringValues = arrayAsString.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             return Array.ConvertAll(arrayStringValues, s => uint.Parse(s, System.Globalization.CultureInfo.InvariantCulture)).ToList();
         }
 
@@ -109,7 +109,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 
         private static float[] CreateFloatArray(string arrayValuesString)
         {
-            var floatValuesAsString = arrayValuesString.Split(' ');
+            var floatValuesAsString = arrayValuesString.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
             var floatValues = Array.ConvertAll(floatValuesAsString, s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
             return floatValues;
         }
