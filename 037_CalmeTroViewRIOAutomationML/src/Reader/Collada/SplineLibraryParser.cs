@@ -95,7 +95,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 			XElement source = nurbs.Elements().First(e => e.Name.LocalName == "source" && e.Attribute("id").Value == sourceIdFromSemantic);
 			string[] floatArrayStringArray = source
 				.Elements().First(el => el.Name.LocalName == "float_array")
-				.Value.Split();
+				.Value.Split(new[] { ' ', '\t', '\r', '\n' }, System.StringSplitOptions.RemoveEmptyEntries);
 
 			float[] array = floatArrayStringArray
 				.Select(s => float.Parse(s, NumberStyles.Any, CultureInfo.InvariantCulture))
