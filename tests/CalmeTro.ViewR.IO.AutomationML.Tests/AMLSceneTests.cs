@@ -2,6 +2,7 @@ using System;
 using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
+using System.Text.RegularExpressions;
 using System.Threading.Tasks;
 using CalmeTro.ViewR.Data;
 using CalmeTro.ViewR.Data.Animation;
@@ -58,6 +59,23 @@ namespace CalmeTro.ViewR.IO.AutomationML.Tests
             var curve = clip.Curves.Single();
             Assert.That((clip.Id, curve.NodeID, curve.Property), Is.EqualTo(("Run", "pump", "localPosition.x")));
             Assert.That(curve.Keyframes.Select(k => (k.Time, k.Value)), Is.EqualTo(new[] { (0f, 0f), (1f, 2f) }));
+        }
+
+        [Test]
+        public void ColladaArraysSpreadOverLinesLoadTheSame()
+        {
+            IScene original = CreateScene();
+            string path = Save(original, "lines.aml");
+            // Other exporters break long arrays into lines and indent them.
+            foreach (var dae in Directory.GetFiles(Path.Combine(m_Dir, "lines_dae_lib"), "*.dae", SearchOption.AllDirectories))
+                File.WriteAllText(dae, Regex.Replace(File.ReadAllText(dae), @"(<(float_array|p)\b[^>]*>)([^<]*)<",
+                    m => m.Groups[1].Value + "\n  " + m.Groups[3].Value.Replace(" ", "\n  ") + "\n<"));
+
+            var (loaded, responder) = Load(path);
+
+            Assert.That(responder.Succeeded, Is.True);
+            AssertSameNodes(original.Nodes.ToArray(), loaded.Nodes.ToArray());
+            Assert.That(loaded.AnimationClips.Single().Curves.Single().Keyframes.Select(k => (k.Time, k.Value)), Is.EqualTo(new[] { (0f, 0f), (1f, 2f) }));
         }
 
         [Test]

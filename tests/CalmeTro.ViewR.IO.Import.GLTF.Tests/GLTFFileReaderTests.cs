@@ -92,5 +92,43 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Tests
                     File.Delete(path);
             }
         }
+
+        /// <summary>
+        /// The mesh gets a second primitive without material, after one whose byte indices (0, 0, 1)
+        /// leave vertex 2 unused; the material's base colour texture is texture 1, whose image 0 is
+        /// an embedded data URI.
+        /// </summary>
+        [Test]
+        public void PrimitivesAndTexturesAreLinkedAsTheFileSays()
+        {
+            var json = JObject.Parse(File.ReadAllText(Path.Combine(TestContext.CurrentContext.TestDirectory, "Data", "triangle.gltf")));
+            var first = (JObject)json["meshes"][0]["primitives"][0];
+            var second = (JObject)first.DeepClone();
+            second.Remove("material");
+            first["indices"] = 3;
+            ((JArray)json["meshes"][0]["primitives"]).Add(second);
+            ((JArray)json["accessors"]).Add(JObject.Parse("{ bufferView: 2, componentType: 5121, count: 3, type: 'SCALAR' }"));
+            json["images"] = JArray.Parse("[ { uri: 'data:image/png;base64,iVBORw0KGgo=' } ]");
+            json["textures"] = JArray.Parse("[ { source: 0 }, { source: 0 } ]");
+            json["materials"][0]["pbrMetallicRoughness"]["baseColorTexture"] = JObject.Parse("{ index: 1 }");
+            var path = Path.Combine(Path.GetTempPath(), "viewr-" + Guid.NewGuid() + ".gltf");
+            File.WriteAllText(path, json.ToString());
+            try
+            {
+                var responder = new Responder();
+                var scene = new FileProcessor(new ReaderFactory(), new NodeScaler(new MeshScaler()))
+                    .ProcessFile(new LoadFileRequest(path, new ReaderSettings()), responder).Result;
+
+                Assert.That(responder.Success, Is.True);
+                var mesh = scene.Nodes.Single().Children.Single().Components.OfType<IMeshComponent>().Single().Mesh;
+                Assert.That(mesh.Triangles, Is.EqualTo(new[] { new uint[] { 0, 0, 1 }, new uint[] { 3, 4, 5 } }));
+                Assert.That(mesh.Materials, Has.Count.EqualTo(2).And.None.Null);
+                Assert.That(((ImageByte)mesh.Materials[0].Albedo).Bytes, Is.EqualTo(new byte[] { 0x89, 0x50, 0x4E, 0x47, 0x0D, 0x0A, 0x1A, 0x0A }));
+            }
+            finally
+            {
+                File.Delete(path);
+            }
+        }
     }
 }

@@ -120,6 +120,7 @@ namespace CalmeTro.ViewR.IO.Spline.Tests
 
             Assert.That(spline.TinyBSpline.ctrlp.Skip(4).Take(4), Is.EqualTo(new[] { 3f, 3f, 0f, 3f }));
             Assert.That(spline.ControlPoints.Select(p => p.weight), Is.EqualTo(new[] { 1f, 3f, 1f }));
+            Assert.That(spline.ControlPoints.Select(p => p.GetPosition()), Is.EqualTo(data.ControlPoints.Select(p => p.GetPosition())), "read back unweighted");
             // Halfway the homogeneous point is (0.25·0 + 0.5·3 + 0.25·2, 0.5·3, 0, 0.25 + 1.5 + 0.25) = (2, 1.5, 0, 2).
             var half = spline.Evaluate(0.5f);
             Assert.That(new[] { half.x, half.y, half.z }, Is.EqualTo(new[] { 1f, 0.75f, 0f }).Within(1e-5f));
