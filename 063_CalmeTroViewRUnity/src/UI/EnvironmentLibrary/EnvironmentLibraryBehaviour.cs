@@ -23,6 +23,7 @@ namespace CalmeTro.ViewR.Unity.UI.EnvironmentLibrary
         /// Static, so it holds the skybox seen by the most recent Awake across all instances.
         /// </summary>
         private static Material           m_InitialMaterial;
+        private Material                  m_CustomMaterial;
         private static readonly int Tex       = Shader.PropertyToID("_Tex");
         private static readonly int MainTex   = Shader.PropertyToID("_MainTex");
         private static readonly int Rotation   = Shader.PropertyToID("_Rotation");
@@ -66,6 +67,9 @@ namespace CalmeTro.ViewR.Unity.UI.EnvironmentLibrary
             skyMat.SetTexture(Tex, cubemap);
             skyMat.SetTexture(MainTex, cubemap);
             RenderSettings.skybox = skyMat;
+            if (m_CustomMaterial != null)
+                Destroy(m_CustomMaterial);
+            m_CustomMaterial = skyMat;
         }
 
         public void SetEnvironmentRotation(float value)
