@@ -96,6 +96,12 @@ namespace CalmeTro.AdvancedScreenToolkit.Tests
             Assert.That(Cam(1).Camera.rect, Is.EqualTo(new Rect(0.5f, 0f, 0.5f, 1f)));
             Assert.That(Cam(0).Camera.enabled && Cam(1).Camera.enabled, Is.True);
 
+            // Top-bottom: the eyes still sit side by side, the left eye draws the upper half.
+            rig.ImmersiveMode = AdvancedScreenMode.TopBottom;
+            Assert.That(Cam(0).transform.localPosition, Is.EqualTo(new Vector3(-0.03f, 0f, 0f)));
+            Assert.That(Cam(0).Camera.rect, Is.EqualTo(new Rect(0f, 0.5f, 1f, 0.5f)));
+            Assert.That(Cam(1).Camera.rect, Is.EqualTo(new Rect(0f, 0f, 1f, 0.5f)));
+
             rig.TargetDisplayOffset = 1;
             rig.ImmersiveMode = AdvancedScreenMode.DualHead;
             Assert.That(new[] { Cam(0).Camera.targetDisplay, Cam(1).Camera.targetDisplay }, Is.EqualTo(new[] { 2, 3 }));
@@ -103,6 +109,19 @@ namespace CalmeTro.AdvancedScreenToolkit.Tests
 
             rig.ImmersiveMode = AdvancedScreenMode.None;
             Assert.That(Cam(0).Camera.enabled || Cam(1).Camera.enabled, Is.False);
+        }
+
+        [Test]
+        public void ALayoutWithOneOrThreeCameraModelsGetsOneCameraEach()
+        {
+            foreach (var count in new[] { 1, 3 })
+            {
+                var model = ScriptableObject.CreateInstance<AdvancedLayoutModel>();
+                model.AdvancedCameraModels = Enumerable.Range(0, count).Select(i => new AdvancedCameraModel()).ToArray();
+                var layout = new AdvancedLayoutBuilder().Build(model);
+                Assert.That(layout.GetComponentsInChildren<AdvancedCamera>(true), Has.Length.EqualTo(count));
+                UnityEngine.Object.DestroyImmediate(layout.gameObject);
+            }
         }
 
         [Test]

@@ -48,6 +48,8 @@ namespace CalmeTro.Unity.VR.Locomotion.Tests
             Frames(1);
             // offset 0.1 as speed and direction, speed 100 * deltaTime = 2: 0.1 * 0.2 forward
             Assert.AreEqual(0.02f, m_Scene.UserParents[0].transform.position.z, 1e-4f);
+            // Locomotion is barred meanwhile: the release still ends the running hover.
+            locomotion.LocomotionAllowed = false;
             hand.SetButton(ControllerInputIdentifier.TrackpadClick, false);
             Assert.IsFalse(locomotion.LocomotionActive);
         }

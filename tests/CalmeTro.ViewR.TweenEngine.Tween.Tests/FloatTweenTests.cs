@@ -83,5 +83,15 @@ namespace CalmeTro.ViewR.TweenEngine.Tween.Tests
             Assert.That(m_Steps[2], Is.EqualTo(0.25f).Within(1e-5f));
             Assert.That(m_Finished, Is.EqualTo(new[] { 0.25f }));
         }
+
+        [Test]
+        public void AStartEqualToTheEndFiresNoNaNAndFinishesOnTheEnd()
+        {
+            Start(0.1f, 1f, 1f);
+            m_Frames.Tick(3);
+
+            Assert.That(m_Steps, Has.None.NaN);
+            Assert.That(m_Finished, Is.EqualTo(new[] { 1f }));
+        }
     }
 }

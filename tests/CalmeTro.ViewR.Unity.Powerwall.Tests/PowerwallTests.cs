@@ -92,6 +92,10 @@ namespace CalmeTro.ViewR.Unity.Powerwall.Tests
             var loaded = new AdvancedLayoutHandler();
             Assert.That(loaded.AdvancedLayoutModel.AdvancedScreenModel.Center, Is.EqualTo(new Vector3(0f, 1f, 3f)));
             Assert.That(loaded.AdvancedScreenMode, Is.EqualTo(AdvancedScreenMode.Mono));
+            // A new calibration of the loaded layout keeps the saved eye height.
+            float savedViewHeight = loaded.ViewHeight;
+            loaded.SetCameraHeight(new Vector3(0f, 1f, 3f));
+            Assert.That(loaded.ViewHeight, Is.EqualTo(savedViewHeight).Within(1e-5f));
         }
     }
 }

@@ -53,6 +53,8 @@ namespace CalmeTro.ViewR.Unity.SDK.Tests
             Engine.RunFrame(0.1f);
             Assert.That(log, Is.EqualTo(new[] { "closed entered" }));
 
+            // Clicked twice before the exit timeline ends.
+            button.pointerClicked.Invoke();
             button.pointerClicked.Invoke();
             Assert.That(closed.ExitDirector.state, Is.EqualTo(PlayState.Playing));
             for (int i = 0; i < 5; i++) Engine.RunFrame(0.1f);
@@ -61,6 +63,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Tests
             for (int i = 0; i < 8; i++) Engine.RunFrame(0.1f);
             Assert.That(log, Is.EqualTo(new[] { "closed entered", "closed exited", "open entered" }));
             Assert.That(open.EnterDirector.state, Is.EqualTo(PlayState.Playing));
+            Assert.That(Errors.ToString(), Is.Empty, "a second click during the exit timeline is harmless");
         }
 
         [Test]
