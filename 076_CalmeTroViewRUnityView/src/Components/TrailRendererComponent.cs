@@ -107,6 +107,8 @@ namespace CalmeTro.ViewR.Unity.View.Components
             {
                 if (disposing)
                 {
+                    if (m_NodeView != null)
+                        m_NodeView.OnScaleCorrectionChange -= GeometryItem_OnScaleCorrectionChange;
                     Destroy(m_UnityTrailRenderer);
                     Destroy(this);
                 }
