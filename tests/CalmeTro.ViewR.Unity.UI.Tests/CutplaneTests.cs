@@ -36,6 +36,10 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             start.CutPlaneActive = false;
             RunUntil(() => !start.CutPlaneActive);
             Assert.That(Shader.GetGlobalVector("CutplanePosition").y, Is.EqualTo(float.NegativeInfinity), "an inactive plane cuts nothing");
+
+            start.CutPlaneActive = false;
+            Frames(5);
+            Assert.That(start.CutPlaneActive, Is.False, "asking for the state it has changes nothing");
         }
     }
 }

@@ -81,6 +81,11 @@ namespace CalmeTro.ViewR.ViewModel.Tests
             armVm.ComponentContainer.ComponentsChanged += (s, e) => added.Add(e.Element);
             armVm.Node.Components.Add(new TrailRendererComponent(new TrailRenderer(new Vector3[0])));
             Assert.That(added.Single(), Is.InstanceOf<TrailRendererViewModel>());
+            // A component the factory makes no view model for comes and goes without one.
+            var spline = new Data.Spline.SplineComponent();
+            armVm.Node.Components.Add(spline);
+            armVm.Node.Components.Remove(spline);
+            Assert.That(added, Has.Count.EqualTo(1));
 
             // Removing the node from the scene disposes its view models.
             m_Application.GetActiveScene().RemoveNode(root);
@@ -111,7 +116,7 @@ namespace CalmeTro.ViewR.ViewModel.Tests
 
             Assert.That(m_Locator.LocateByPath("nowhere"), Is.Null);
             Assert.That(() => m_Locator.LocateByPath("root/leg"), Throws.Exception.With.Message.EqualTo("Failed to locate path: root/leg"));
-            new SceneViewModel(m_Application, null);
+            Assert.That(() => new SceneViewModel(m_Application, null), Throws.TypeOf<NodeViewModelBuilderNotAvailableException>(), "the nodes already in the scene are built at once");
             Assert.That(() => m_Application.GetActiveScene().AddNode(new Node()), Throws.TypeOf<NodeViewModelBuilderNotAvailableException>());
         }
 
