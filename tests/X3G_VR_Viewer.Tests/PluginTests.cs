@@ -142,6 +142,41 @@ namespace X3G_VR_Viewer.Tests
         }
     }
 
+    // A body that pCon leaves unnamed arrives under the id its article's instance refers to.
+    [TestFixture, NonParallelizable, SetUICulture("en-US")]
+    public class UnnamedBodyTests
+    {
+        private class LicensedHost : IAppManager
+        {
+            public bool IsFeatureEnabled(string feature) => true;
+        }
+
+        [Test]
+        public void AnUnnamedBodyArrivesUnderTheIdItsArticleRefersTo()
+        {
+            using (var viewR = new ViewRSide())
+            {
+                var plugin = new PluginRoot { X3gApp = new LicensedHost() };
+                PlannerDocument.Fill(plugin);
+                DbEntity.FromId("A-2").Geometry.Instances[0].Component.Name = null;
+                Assert.That(plugin.X3gInitialize(TestContext.CurrentContext.TestDirectory), Is.True);
+                try
+                {
+                    plugin.X3gEvent(EventType.DocumentOpened, null);
+                    plugin.X3gEvent(EventType.SceneLoaded, null);
+                    ViewRSide.WaitFor(() => viewR.Imports == 1 && viewR.State == State.Finished, "the document's import");
+                }
+                finally
+                {
+                    plugin.X3gFinalize();
+                }
+                var components = viewR.Received.OfType<ComponentPayload>().ToDictionary(c => c.ID);
+                var body = components[components["A-2"].Instances.Single().ComponentRef];
+                Assert.That(body.Meshes.Single().MaterialRef, Is.EqualTo("Oak"));
+            }
+        }
+    }
+
     // Without the host's licence feature (the pCon stand-in enables none) Start ViewR is refused.
     [TestFixture, NonParallelizable, SetUICulture("en-US")]
     public class LicenceTests
