@@ -1,5 +1,5 @@
 // Stand-in for the native ixdedor physics engine: the small real work behind the members that the
-// disassembly (027/062, issue 16) needs, written by hand (regen.py leaves them out of the generated
+// disassembly (027/062) needs, written by hand (regen.py leaves them out of the generated
 // *SWIGPINVOKE.cs). Native objects live in a registry keyed by their handle; a simulation advances
 // its time stamp by its time step and moves its bodies by semi-implicit Euler: dynamic bodies under
 // gravity, added forces and their lock joints, kinematic bodies by their velocity, static bodies not
