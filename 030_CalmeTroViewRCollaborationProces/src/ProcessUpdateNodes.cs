@@ -53,17 +53,17 @@ namespace CalmeTro.ViewR.Collaboration.Processes
                     if (nodeId == null || !this.m_NodeDictionary.ContainsKey(nodeId)) continue;
 
                     this.m_NodeBuffer.Add(nodeId);
-                    var cfrom = this.m_NodeDictionary[nodeId].Transform;
+                    var currentTransform = this.m_NodeDictionary[nodeId].Transform;
                     Vector3 receivedPosition = nodePayload.PositionList[i].ToVector3();
                     Quaternion receivedRotation = nodePayload.RotationList[i].ToQuaternion();
                     Vector3 receivedScale = nodePayload.ScaleList[i].ToVector3();
                     bool receivedVisibility = nodePayload.IsVisibleList[i];
                     
-                    var cto = this.m_NodeDictionary[nodeId].Transform;
-                    if(!this.m_EqualityComparer.Equals(receivedPosition, cfrom.LocalPosition)) cto.LocalPosition = receivedPosition;
-                    if (!Quaternion.Compare(receivedRotation, cfrom.LocalRotation, 0.0001f)) cto.LocalRotation = receivedRotation;
-                    if (!this.m_EqualityComparer.Equals(receivedScale, cfrom.LocalScale)) cto.LocalScale = receivedScale;
-                    if (receivedVisibility != cfrom.IsVisible) cto.IsVisible = receivedVisibility;
+                    var nodeTransform = this.m_NodeDictionary[nodeId].Transform;
+                    if(!this.m_EqualityComparer.Equals(receivedPosition, currentTransform.LocalPosition)) nodeTransform.LocalPosition = receivedPosition;
+                    if (!Quaternion.Compare(receivedRotation, currentTransform.LocalRotation, 0.0001f)) nodeTransform.LocalRotation = receivedRotation;
+                    if (!this.m_EqualityComparer.Equals(receivedScale, currentTransform.LocalScale)) nodeTransform.LocalScale = receivedScale;
+                    if (receivedVisibility != currentTransform.IsVisible) nodeTransform.IsVisible = receivedVisibility;
                 }
             });
         }
