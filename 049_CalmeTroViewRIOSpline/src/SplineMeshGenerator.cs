@@ -286,10 +286,10 @@ namespace CalmeTro.ViewR.IO.Spline
             // Two equal neighbouring points give a zero direction.
             if (indexCurrentPosition == lineRendererPositions.Length - 1)
             {
-                Vector3 previewPosition = (Vector3)lineRendererPositions[indexCurrentPosition - 1];
+                Vector3 previousPosition = (Vector3)lineRendererPositions[indexCurrentPosition - 1];
                 // Vector3.forward is passed as the up hint. A path segment parallel to it makes
                 // the ring orientation unstable.
-                lookDirection = Quaternion.LookRotation(currentPosition - previewPosition, Vector3.forward);
+                lookDirection = Quaternion.LookRotation(currentPosition - previousPosition, Vector3.forward);
                 return lookDirection;
             }
 

@@ -200,9 +200,9 @@ namespace CalmeTro.ViewR.IO.Spline
                     ChangeVisibilityOneControlPoint(controlPointDecorator, isVisible);
                     break;
                 case ControlPointCollection.Other:
-                    foreach (var controlPointDecorator1 in ControlPointDecorators)
-                        if (controlPointDecorator1 != controlPointDecorator)
-                            ChangeVisibilityOneControlPoint(controlPointDecorator1, isVisible);
+                    foreach (var otherDecorator in ControlPointDecorators)
+                        if (otherDecorator != controlPointDecorator)
+                            ChangeVisibilityOneControlPoint(otherDecorator, isVisible);
                     break;
             }
 
