@@ -184,7 +184,7 @@ namespace CalmeTro.ViewR.IO.Spline
             {
                 for (uint j = 0; j < m_tinyBSpline.dim - 1; ++j)
                 {
-                    result.Add(controlPoints[i][(int)j] * (float)controlPoints[i].weight);
+                    result.Add(controlPoints[i][(int)j] * controlPoints[i].weight);
                 }
                 result.Add(controlPoints[i].weight);
             }

@@ -159,7 +159,7 @@ namespace CalmeTro.ViewR.IO.Spline
             {
                 for (int j = 0; j < GeometrySettings.ColliderMeshSidesCount; j++)
                 {
-                    float angle = ((float)j / (float)GeometrySettings.ColliderMeshSidesCount) * step;
+                    float angle = ((float)j / GeometrySettings.ColliderMeshSidesCount) * step;
                     float cos = Mathf.Cos(angle);
                     float sin = Mathf.Sin(angle);
 
@@ -268,7 +268,7 @@ namespace CalmeTro.ViewR.IO.Spline
         /// <returns></returns>
         public virtual Vector3 RotateVertex(Vector3 vertex, Quaternion newRotation)
         {
-            return vertex = newRotation * vertex;
+            return newRotation * vertex;
         }
 
         /// <summary>
@@ -280,20 +280,20 @@ namespace CalmeTro.ViewR.IO.Spline
         public virtual Quaternion CalculateLookDirection(int indexCurrentPosition, Vector3[] lineRendererPositions)
         {
             Quaternion lookDirection = new Quaternion();
-            Vector3 currentPosition = (Vector3)lineRendererPositions[indexCurrentPosition];
+            Vector3 currentPosition = lineRendererPositions[indexCurrentPosition];
 
             // The last point has no successor, so the direction from the previous point is used.
             // Two equal neighbouring points give a zero direction.
             if (indexCurrentPosition == lineRendererPositions.Length - 1)
             {
-                Vector3 previousPosition = (Vector3)lineRendererPositions[indexCurrentPosition - 1];
+                Vector3 previousPosition = lineRendererPositions[indexCurrentPosition - 1];
                 // Vector3.forward is passed as the up hint. A path segment parallel to it makes
                 // the ring orientation unstable.
                 lookDirection = Quaternion.LookRotation(currentPosition - previousPosition, Vector3.forward);
                 return lookDirection;
             }
 
-            Vector3 nextPosition = (Vector3)lineRendererPositions[indexCurrentPosition + 1];
+            Vector3 nextPosition = lineRendererPositions[indexCurrentPosition + 1];
             lookDirection = Quaternion.LookRotation(nextPosition - currentPosition, Vector3.forward);
             return lookDirection;
         }
