@@ -45,16 +45,16 @@ namespace CalmeTro.ViewR.IO.PointCloud.AmlExternalInterface
             {
                 // Attribute names are matched case-insensitively, so "refURI" written by the
                 // writer and any other casing both count.
-                var lol = externalInterface.Attribute.Where(x => x.Name.ToLower().Equals("refuri"));
-                foreach (var file in lol)
+                var refUriAttributes = externalInterface.Attribute.Where(x => x.Name.ToLower().Equals("refuri"));
+                foreach (var file in refUriAttributes)
                 {
-                    var pc = new PlyReader().ReadFileToUnityMesh(ResolvePointCloudPath(basePath, file.Value));
-                    meshes.Add(pc);
+                    var pointCloudMesh = new PlyReader().ReadFileToUnityMesh(ResolvePointCloudPath(basePath, file.Value));
+                    meshes.Add(pointCloudMesh);
                 }
 
                 // The check runs after the loop, so an interface with no refURI attributes fails
                 // here rather than yielding an empty mesh array.
-                if (lol.Count() == 0)
+                if (refUriAttributes.Count() == 0)
                     throw new Exception("PointCloud not found");
 
             }, false);
