@@ -20,8 +20,7 @@ namespace CalmeTro.ViewR.IO.PointCloud
         /// </summary>
         public IComponentView Create(IComponentViewModel input, ComponentViewBuilderArgs args)
         {
-            // The node view must be a Unity Component for this cast to succeed.
-            PointCloudComponentView meshComponentView = ((UnityEngine.Component)args.NodeView).gameObject.AddComponent<PointCloudComponentView>();
+            PointCloudComponentView meshComponentView = args.NodeView.gameObject.AddComponent<PointCloudComponentView>();
             meshComponentView.Init(args.NodeView);
 
             var pointCloudBinding = new DataBinding(input, "PointCloud", DataBinding.BindingMode.Default);

@@ -47,9 +47,9 @@ namespace CalmeTro.ViewR.IO.PointCloud.Ply
                     var p = mesh.Vertices[i];
                     // 15 bytes per point (three floats, three bytes), matching the header; 1000
                     // points give 15000 body bytes.
-                    writer.Write((float)p.x);
-                    writer.Write((float)p.y);
-                    writer.Write((float)p.z);
+                    writer.Write(p.x);
+                    writer.Write(p.y);
+                    writer.Write(p.z);
                     var c = mesh.Colors[i];
                     writer.Write((byte)c.Red);
                     writer.Write((byte)c.Green);
