@@ -18,9 +18,9 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
         /// </summary>
         public static Mesh LoadMeshFromCollada(string filePath)
         {
-            var xev2 = XElement.Load(filePath);
-            var ns = xev2.GetDefaultNamespace();
-            var imagesElement = xev2.Element(ns + "library_images");
+            var colladaRoot = XElement.Load(filePath);
+            var ns = colladaRoot.GetDefaultNamespace();
+            var imagesElement = colladaRoot.Element(ns + "library_images");
             // Starts empty rather than null, so the effect parser always gets a dictionary even
             // when the file has no image library.
             IDictionary<string, Data.Geometry.Image> images = new Dictionary<string, Data.Geometry.Image>();
@@ -28,15 +28,15 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
             {
                 images = ImageLibraryParser.ParseImageLibrary(imagesElement, ns, filePath);
             }
-            var effectsElement = xev2.Element(ns + "library_effects");
+            var effectsElement = colladaRoot.Element(ns + "library_effects");
             // Effects and materials stay null when their library is absent, and the next parser
             // receives that null.
             var effects = effectsElement != null ? EffectLibraryParser.ParseEffectLib(effectsElement, images, filePath) : null;
-            var materialsElement = xev2.Element(ns + "library_materials");
+            var materialsElement = colladaRoot.Element(ns + "library_materials");
             var materials = materialsElement != null ? MaterialLibraryParser.ParseMaterialLib(materialsElement, effects, ns) : null;
             // Only the first child of the first geometry is read; any other geometries are
             // ignored.
-            var meshContainer = xev2.Element(ns + "library_geometries")?.Elements().First()?.Elements().First();
+            var meshContainer = colladaRoot.Element(ns + "library_geometries")?.Elements().First()?.Elements().First();
 
             // Returns an empty mesh, not null, so callers need no null check.
             if (meshContainer == null) return new Mesh();
@@ -64,9 +64,9 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 
         public static SplineData LoadSplineFromCollada(string filePath)
         {
-            var xev2 = XElement.Load(filePath);
-            var ns = xev2.GetDefaultNamespace();
-            var splineContainer = xev2.Element(ns + "library_geometries")?.Elements().First()?.Elements().First().Elements().First();
+            var colladaRoot = XElement.Load(filePath);
+            var ns = colladaRoot.GetDefaultNamespace();
+            var splineContainer = colladaRoot.Element(ns + "library_geometries")?.Elements().First()?.Elements().First().Elements().First();
 
             // Unlike the mesh loader, a missing or unparsable spline yields null.
             if (splineContainer == null) return null;
