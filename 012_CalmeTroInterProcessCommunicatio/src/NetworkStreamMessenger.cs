@@ -123,15 +123,13 @@ namespace CalmeTro.InterProcessCommunication
         {
             var messageSizeBuffer = (byte[]) result.AsyncState;
             var messageSize = ConvertToMessageSize(messageSizeBuffer);
-            var sendMessageBytes = ReadMessageOfGivenSize(m_NetworkStream, messageSize);
-            return sendMessageBytes;
+            return ReadMessageOfGivenSize(m_NetworkStream, messageSize);
         }
 
         private static int ConvertToMessageSize(
             byte[] msgSizeBuffer)
         {
-            var messageSize = BitConverter.ToInt32(msgSizeBuffer, 0);
-            return messageSize;
+            return BitConverter.ToInt32(msgSizeBuffer, 0);
         }
 
         private void OnBytesReceived(

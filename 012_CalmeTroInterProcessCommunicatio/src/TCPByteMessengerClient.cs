@@ -137,8 +137,7 @@ namespace CalmeTro.InterProcessCommunication
             // loopback only.
             var ipAddress = ipHostInfo.AddressList.First(
                 address => address.AddressFamily == AddressFamily.InterNetwork);
-            var endPointOfServer = new IPEndPoint(ipAddress, m_PortToUse);
-            return endPointOfServer;
+            return new IPEndPoint(ipAddress, m_PortToUse);
         }
 
         private void SetUpNetworkMessengerAndStartListeningOnStream()

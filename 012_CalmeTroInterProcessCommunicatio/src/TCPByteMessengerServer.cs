@@ -56,8 +56,7 @@ namespace CalmeTro.InterProcessCommunication
         private IPEndPoint GetEndpointToListenTo()
         {
             // Loopback only, so no other machine can connect.
-            var localHostEndPoint = new IPEndPoint(IPAddress.Loopback, m_PortToUse);
-            return localHostEndPoint;
+            return new IPEndPoint(IPAddress.Loopback, m_PortToUse);
         }
 
         private void StartListeningForClientConnection(
