@@ -29,8 +29,7 @@ namespace CalmeTro.NetworkServices.General
         {
             using (var memoryStream = new MemoryStream(message))
             {
-                var deserializedPayload = Serializer.Deserialize<PayloadBase>(memoryStream);
-                return deserializedPayload;
+                return Serializer.Deserialize<PayloadBase>(memoryStream);
             }
         }
     }
