@@ -162,8 +162,7 @@ namespace CalmeTro.Unity.VR.Locomotion.Methods
             // about that axis is measured.
             var up = Vector3.ProjectOnPlane(startDirection, axis);
             var vector = Vector3.ProjectOnPlane(currentDirection, axis);
-            var angle = Vector3.SignedAngle(up, vector, axis);
-            return angle;
+            return Vector3.SignedAngle(up, vector, axis);
         }
 
         public override void OnExitState()
