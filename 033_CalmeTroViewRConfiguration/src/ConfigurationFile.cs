@@ -52,8 +52,7 @@ namespace CalmeTro.ViewR.Configuration
         {
             using (StreamReader streamReader = new StreamReader(configPath))
             {
-                ConfigurationFile deserializedConfig = JsonConvert.DeserializeObject<ConfigurationFile>(streamReader.ReadToEnd());
-                return deserializedConfig;
+                return JsonConvert.DeserializeObject<ConfigurationFile>(streamReader.ReadToEnd());
             }
         }
 
