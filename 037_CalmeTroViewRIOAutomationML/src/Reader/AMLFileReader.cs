@@ -231,8 +231,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
 		{
 			// Only the first COLLADA interface per element is used; any others are ignored.
 			ExternalInterfaceType colladaInterface = externalColladaInterface.First();
-			IComponent component = ColladaComponentCreator.CreateComponent(amlDirectory, colladaInterface);
-			return component;
+			return ColladaComponentCreator.CreateComponent(amlDirectory, colladaInterface);
 		}
 
 		void ScanForCustomComponents(InternalElementType internalElementType, string amlDirectory, INode node)

@@ -65,14 +65,13 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
 
         private static string GetRelativePathToCollada(ExternalInterfaceType externalColladaInterface)
         {
-            return ((AttributeTypeType)externalColladaInterface.RefURIAttribute()).Value;
+            return externalColladaInterface.RefURIAttribute().Value;
         }
 
         private static MeshComponent CreateMeshComponentFromColladaFile(string colladaPath)
         {
             Mesh mesh = ColladaFileReader.LoadMeshFromCollada(colladaPath);
-            MeshComponent meshComponent = new MeshComponent(mesh);
-            return meshComponent;
+            return new MeshComponent(mesh);
         }
 
         private static SplineComponent CreateSplineComponentFromColladaFile(string colladaPath)

@@ -15,8 +15,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
             if (frame is null)
                 return Vector3.Zero;
 
-            var position = new Vector3((float)frame.X, (float)frame.Y, (float)frame.Z);
-            return position;
+            return new Vector3((float)frame.X, (float)frame.Y, (float)frame.Z);
         }
 
         public static Quaternion GetLocalRotation(InternalElementType internalElement)
@@ -27,8 +26,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
 
             // The three frame angles are passed straight to the Quaternion constructor; units and
             // order are whatever that constructor expects.
-            var rotation = new Quaternion((float)frame.Rx, (float)frame.Ry, (float)frame.Rz);
-            return rotation;
+            return new Quaternion((float)frame.Rx, (float)frame.Ry, (float)frame.Rz);
         }
 
         /// <summary>
@@ -36,14 +34,13 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
         /// </summary>
         public static Vector3 GetLocalScale(InternalElementType internalElement)
         {
-            var scaleAttribute = ((SystemUnitClassType)internalElement).Attribute
+            var scaleAttribute = internalElement.Attribute
                 .FirstOrDefault(attrType => attrType.Name == "Scale");
 
             if (scaleAttribute == null)
                 return Vector3.One;
 
-            var scale = GetScale(scaleAttribute);
-            return scale;
+            return GetScale(scaleAttribute);
         }
         
         public static Vector3 GetScale(AttributeType scaleAttribute)
@@ -51,8 +48,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
             var x = GetValueOfAttribute(scaleAttribute, "x");
             var y = GetValueOfAttribute(scaleAttribute, "y");
             var z = GetValueOfAttribute(scaleAttribute, "z");
-            var scale = new Vector3((float) x, (float) y, (float) z);
-            return scale;
+            return new Vector3((float) x, (float) y, (float) z);
         }
         
         /// <summary>
@@ -60,7 +56,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
         /// </summary>
         private static double GetValueOfAttribute(AttributeType scaleAttribute, string attributeName)
         {
-            return ((AttributeTypeType) scaleAttribute.Attribute.First(attrType => attrType.Name == attributeName))
+            return scaleAttribute.Attribute.First(attrType => attrType.Name == attributeName)
                 .GetDouble();
         }
     }

@@ -31,9 +31,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
 
             string unzippedFilepath = UnzipIntoTemporaryFolderAndGetAMLFile();
 
-            var root = await base.LoadSceneAsync(unzippedFilepath, progress);
-
-            return root;
+            return await base.LoadSceneAsync(unzippedFilepath, progress);
         }
 
         private string UnzipIntoTemporaryFolderAndGetAMLFile()
@@ -64,8 +62,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader
 
             // Takes the first .aml in the top folder of the archive only; no .aml there makes
             // First throw InvalidOperationException.
-            var amlFilepath = Directory.GetFiles(decFilepath, "*.aml").First();
-            return amlFilepath;
+            return Directory.GetFiles(decFilepath, "*.aml").First();
         }
     }
 }

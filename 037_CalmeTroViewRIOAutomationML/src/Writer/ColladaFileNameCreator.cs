@@ -38,8 +38,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
 
             // Strips every character that is not allowed in a file name; a name made only of such
             // characters leaves a bare "_" suffix.
-            var result = invalidFileNameChars.Aggregate(fileName, (current, item) => current.Replace(item.ToString(), ""));
-            return result;
+            return invalidFileNameChars.Aggregate(fileName, (current, item) => current.Replace(item.ToString(), ""));
         }
     }
 }

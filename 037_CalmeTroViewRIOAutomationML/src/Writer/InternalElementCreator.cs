@@ -271,8 +271,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
 			var amlFilename = Path.GetFileNameWithoutExtension(m_PathToAMLFile);
 			// Example: "plant.aml" and "Pump" give "./plant_dae_lib/Pump.dae", matching the folder
 			// from CreatePathToColladaLibrary.
-			var relativePath = @"./" + amlFilename + "_dae_lib/" + colladaFileNameWithOutExtension + ".dae";
-			return relativePath;
+			return @"./" + amlFilename + "_dae_lib/" + colladaFileNameWithOutExtension + ".dae";
 		}
 
 		private void AddColladaFileInformationToFilesToSave(IEnumerable<IMeshComponent> meshComponents, 
@@ -292,8 +291,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
 		private static string CreatePathToColladaLibrary(string pathToAMLFile)
 		{
 			var amlFilename = Path.GetFileNameWithoutExtension(pathToAMLFile);
-			var colladaLibPath = Path.GetDirectoryName(pathToAMLFile) + @"/" + amlFilename + "_dae_lib";
-			return colladaLibPath;
+			return Path.GetDirectoryName(pathToAMLFile) + @"/" + amlFilename + "_dae_lib";
 		}
 	}
 }

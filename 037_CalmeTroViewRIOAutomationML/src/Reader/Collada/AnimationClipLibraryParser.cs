@@ -94,8 +94,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
 
 		static string GetNodeId(XElement visualScene)
 		{
-			string id = visualScene.Elements().FirstOrDefault()?.Elements().FirstOrDefault()?.Attribute("id")?.Value;
-			return id;
+			return visualScene.Elements().FirstOrDefault()?.Elements().FirstOrDefault()?.Attribute("id")?.Value;
 		}
 		
 		static float[] ParseFloatSource(IEnumerable<XElement> inputSourceElement)

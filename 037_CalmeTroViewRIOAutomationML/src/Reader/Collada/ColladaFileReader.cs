@@ -44,8 +44,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
             // caller.
             try
             {
-                var mesh = MeshParser.ParseMesh(ns, materials, meshContainer);
-                return mesh;
+                return MeshParser.ParseMesh(ns, materials, meshContainer);
             }
             catch (Exception)
             {
@@ -72,8 +71,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
             if (splineContainer == null) return null;
             try
             {
-                var mesh = SplineLibraryParser.Parse(splineContainer).First();
-                return mesh;
+                return SplineLibraryParser.Parse(splineContainer).First();
             }
             catch (Exception)
             {

@@ -68,8 +68,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
                 return new List<Vector2>();
             }
             var floatValues = CreateFloatArray(arrayAsString);
-            var result = BuildVector2Array(floatValues);
-            return result;
+            return BuildVector2Array(floatValues);
         }
 
         private static List<Vector2> BuildVector2Array(float[] arrayFloatValues)
@@ -90,8 +89,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
             var floatArraySource = sourceEl.Elements().First();
             var arrayAsString = floatArraySource.Value;
             var floatValues = CreateFloatArray(arrayAsString);
-            var result = BuildVector3Array(floatValues);
-            return result;
+            return BuildVector3Array(floatValues);
         }
 
         private static List<Vector3> BuildVector3Array(float[] arrayFloatValues)
@@ -110,8 +108,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Reader.Collada
         private static float[] CreateFloatArray(string arrayValuesString)
         {
             var floatValuesAsString = arrayValuesString.Split(new[] { ' ', '\t', '\r', '\n' }, StringSplitOptions.RemoveEmptyEntries);
-            var floatValues = Array.ConvertAll(floatValuesAsString, s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
-            return floatValues;
+            return Array.ConvertAll(floatValuesAsString, s => float.Parse(s, System.Globalization.CultureInfo.InvariantCulture));
         }
     }
 }

@@ -115,8 +115,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada
 		{
 			// A forward slash is used whatever the platform; colladaFileName must not already
 			// include the .dae extension.
-			var path = colladaLibraryPath + "/" + colladaFileName + ".dae";
-			return path;
+			return colladaLibraryPath + "/" + colladaFileName + ".dae";
 		}
 
 		private static XDocument CreateDocumentBase()

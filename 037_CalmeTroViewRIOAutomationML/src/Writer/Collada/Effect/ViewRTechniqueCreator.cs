@@ -41,9 +41,8 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada.Effect
         private static XElement CreateAlbedoColorElement(Material material)
         {
             var colorElement = ColorElementCreator.CreateColorElement(material.Color);
-            var albedoElement = new XElement(ColladaMetaInformations.ColladaNamespace + "albedoColor",
+            return new XElement(ColladaMetaInformations.ColladaNamespace + "albedoColor",
                 colorElement);
-            return albedoElement;
         }
 
         private static IEnumerable<XElement> CreateViewRTextureElements(Material material)
@@ -83,8 +82,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada.Effect
         private static XElement CreateUVOffsetElement(Material material)
         {
             var float2Element = Float2ElementCreator.CreateFloat2Element(material.AlbedoOffset);
-            var uvOffset = new XElement(ColladaMetaInformations.ColladaNamespace + "uvOffset", float2Element);
-            return uvOffset;
+            return new XElement(ColladaMetaInformations.ColladaNamespace + "uvOffset", float2Element);
         }
 
         /// <summary>
@@ -94,8 +92,7 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer.Collada.Effect
         private static XElement CreateUVTillingElement(Material material)
         {
             var float2Element = Float2ElementCreator.CreateFloat2Element(material.AlbedoTiling);
-            var uvTilling = new XElement(ColladaMetaInformations.ColladaNamespace + "uvTilling", float2Element);
-            return uvTilling;
+            return new XElement(ColladaMetaInformations.ColladaNamespace + "uvTilling", float2Element);
         }
     }
 }
