@@ -110,8 +110,8 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
 
             if (pbrMetallicRoughness.BaseColorTexture != null)
             { 
-                // Returns null if the image was not loaded; the cast is then applied to null.
-                material.Albedo = (Image)m_ImageConverter.GetImage(pbrMetallicRoughness.BaseColorTexture.Index.Value.Source.Id.ToString());
+                // Returns null if the image was not loaded.
+                material.Albedo = m_ImageConverter.GetImage(pbrMetallicRoughness.BaseColorTexture.Index.Value.Source.Id.ToString());
             }
 
             material.Color = GLTFDataTypeConverter.ToViewRColor(pbrMetallicRoughness.BaseColorFactor);
@@ -144,7 +144,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
                 // texture sees the change.
                 gltfImage.FlipAlpha = true;
 
-                material.MetallicSmoothnessTex = (Image)gltfImage;
+                material.MetallicSmoothnessTex = gltfImage;
             }
 
             return material;
@@ -155,7 +155,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             if (material == null)
                 return null;
 
-            material.NormalMap = (Image)m_ImageConverter.GetImage(normalTexture.Index.Value.Source.Id.ToString());
+            material.NormalMap = m_ImageConverter.GetImage(normalTexture.Index.Value.Source.Id.ToString());
             var textureTransform = GetTextureTransform(normalTexture);
             if (textureTransform != null)
             {

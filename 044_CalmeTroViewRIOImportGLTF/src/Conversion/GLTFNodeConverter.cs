@@ -121,8 +121,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
                 notRootNodes.AddRange(children);
             }
 
-            var rootNodes = RemoveUnintegratedElements(notRootNodes, convertedNodes.ToList());
-            return rootNodes;
+            return RemoveUnintegratedElements(notRootNodes, convertedNodes.ToList());
         }
 
         private static Node[] RemoveUnintegratedElements(IEnumerable<int> allIntegratedIndices,
@@ -135,9 +134,7 @@ namespace CalmeTro.ViewR.IO.Import.GLTF.Conversion
             foreach (var index in sortedIntegratedIndices)
                 convertedNodes.RemoveAt(index);
 
-            var rootNodes = convertedNodes.ToArray();
-
-            return rootNodes;
+            return convertedNodes.ToArray();
         }
 
         private static IList<INode> FetchChildren(IEnumerable<int> childrenIndices, IReadOnlyList<Node> convertedNodes)
