@@ -60,8 +60,7 @@ namespace CalmeTro.ViewR.IO.Import.OpenCascade.Marshalling
 		/// </summary>
 		private string ReplaceUnicode( string str )
 		{
-			string result = Regex.Replace( str, @"[^\u0000-\u007F]+", string.Empty );
-			return result;
+			return Regex.Replace( str, @"[^\u0000-\u007F]+", string.Empty );
 		}
 
 		#endregion Methods 
