@@ -43,8 +43,7 @@ namespace CalmeTro.ViewR.IO.Marshalling
         
         private IScene ReadFileAndAddNodeToEmptyScene(string filepath, IFileReaderSettings settings, Action<float> progressCallback)
         {
-            var scene = m_ImporterMarshaller.ReadFile(filepath, settings, progressCallback);
-            return scene;
+            return m_ImporterMarshaller.ReadFile(filepath, settings, progressCallback);
         }
     }
 }

@@ -82,8 +82,7 @@ namespace CalmeTro.ViewR.IO.Marshalling
         /// </summary>
         public INode MarshallRootNode(IntPtr pointerToNative)
         {
-            var rootNode = MarshallNode(pointerToNative, null);
-            return rootNode;
+            return MarshallNode(pointerToNative, null);
         }
     }
 }
