@@ -47,23 +47,23 @@ namespace CalmeTro.ViewR.IO.Marshalling
                     var componentData = ((SplineComponent) component).SplineData;
                     
                     
-                    SplineTransferData splineTransferData1;
-                    splineTransferData1 = new SplineTransferData();
+                    SplineTransferData spline;
+                    spline = new SplineTransferData();
                     // Pinning keeps the array from moving so the raw address stays valid for
                     // native code; the handle must be freed by whoever holds it or the array stays
                     // pinned.
                     var controlPointsHandle = GCHandle.Alloc(componentData.ControlPoints, GCHandleType.Pinned);
-                    splineTransferData1.controlPoints =  controlPointsHandle.AddrOfPinnedObject();
+                    spline.controlPoints =  controlPointsHandle.AddrOfPinnedObject();
                     // Lengths are element counts, e.g. 4 control points gives 4, not a byte size.
-                    splineTransferData1.controlPointLength = componentData.ControlPoints.Length;
+                    spline.controlPointLength = componentData.ControlPoints.Length;
                     var knotsHandle = GCHandle.Alloc(componentData.Knots, GCHandleType.Pinned);
-                    splineTransferData1.knots = knotsHandle.AddrOfPinnedObject();
-                    splineTransferData1.knotsLength = componentData.Knots.Length;
-                    splineTransferData1.degree = componentData.Degree;
+                    spline.knots = knotsHandle.AddrOfPinnedObject();
+                    spline.knotsLength = componentData.Knots.Length;
+                    spline.degree = componentData.Degree;
 
                     var splineTransferDataAndHandles = new SplineTransferDataAndHandles()
                     {
-                        Spline = splineTransferData1,
+                        Spline = spline,
                         ControlPointsHandle = controlPointsHandle,
                         KnotsHandle = knotsHandle
                     };
