@@ -164,7 +164,7 @@ namespace CalmeTro.IndependentViewport.SubControllers
         internal virtual void HandleMovement()
         {
             CalculateBaseVelocity();
-            GetIsGrounded(m_CharacterController.isGrounded);
+            UpdateIsGrounded(m_CharacterController.isGrounded);
             CheckForJumping();
             Move();
         }
@@ -181,7 +181,7 @@ namespace CalmeTro.IndependentViewport.SubControllers
 
             m_Velocity.z = m_Input.GetAxisRaw("Vertical") * currentSpeed;
             m_Velocity.x = m_Input.GetAxisRaw("Horizontal") * m_WalkModeSettings.WalkSpeed;
-            // Gravity accumulates over frames. Only GetIsGrounded resets it.
+            // Gravity accumulates over frames. Only UpdateIsGrounded resets it.
             m_Velocity.y -= m_WalkModeSettings.Gravity * Time.deltaTime;
         }
 
@@ -190,7 +190,7 @@ namespace CalmeTro.IndependentViewport.SubControllers
         /// falling at 9.81), the player counts as airborne, which gives a short window to jump
         /// after leaving a ledge.
         /// </summary>
-        internal virtual void GetIsGrounded(bool characterControllerIsGrounded)
+        internal virtual void UpdateIsGrounded(bool characterControllerIsGrounded)
         {
             if (characterControllerIsGrounded)
             {
