@@ -261,15 +261,15 @@ namespace CalmeTro.ViewR.Collaboration.Unity.AvatarLoader
             var actualMaxCountOfVertices = triangles.Length + originalVertices.Length;
 
             // need to keep track from which original vertex a duplicate originated.
-            var indexMap2 = new int[actualMaxCountOfVertices];
-            for (var i = 0; i < indexMap2.Length; i++)
-                indexMap2[i] = -1;
+            var nextDuplicate = new int[actualMaxCountOfVertices];
+            for (var i = 0; i < nextDuplicate.Length; i++)
+                nextDuplicate[i] = -1;
 
             // uv coordinate for each vertex
-            var uv2 = new Vector2[actualMaxCountOfVertices];
+            var vertexUv = new Vector2[actualMaxCountOfVertices];
             var unsetValue = new Vector2(-1, -1);
-            for (var i = 0; i < uv2.Length; i++)
-                uv2[i] = unsetValue;
+            for (var i = 0; i < vertexUv.Length; i++)
+                vertexUv[i] = unsetValue;
 
             // total triangles count
             var triangleCount = triangles.Length / indicesPerTriangle;
@@ -281,31 +281,31 @@ namespace CalmeTro.ViewR.Collaboration.Unity.AvatarLoader
             fixed (FaceUv* f_face_uv_ptr = &faceUv[0])
             {
                 // A Vector2 is a FaceUv > Extract 3 uv-coordinates out of a FaceUv.
-                // uv2 is the general pointer for uv-coordinates.
+                // faceUvPtr is the general pointer for uv-coordinates.
                 // It will travel through all of the faceUv-data.
-                var uv2Ptr = (Vector2*)f_face_uv_ptr;
+                var faceUvPtr = (Vector2*)f_face_uv_ptr;
 
                 // iterate triangles
                 for (int triangleId = 0, triangleIndex = 0; triangleIndex < triangleCount; triangleIndex++)
                 {
                     // iterate triangle-indices
-                    for (var indexId = 0; indexId < indicesPerTriangle; indexId++, uv2Ptr++, triangleId++)
+                    for (var indexId = 0; indexId < indicesPerTriangle; indexId++, faceUvPtr++, triangleId++)
                     {
                         // iterate duplicates
                         // get the vertex
                         var vertexId = triangles[triangleId];
-                        while (uv2[vertexId] != unsetValue                // if vertex has a set uv-coordinate
-                               && uv2[vertexId] != *uv2Ptr)               // and the uv-coordinate is different than the expected one...
+                        while (vertexUv[vertexId] != unsetValue           // if vertex has a set uv-coordinate
+                               && vertexUv[vertexId] != *faceUvPtr)       // and the uv-coordinate is different than the expected one...
                         {
                             // => no duplicate exists => make a new vertex.
-                            if (indexMap2[vertexId] == -1)
-                                indexMap2[vertexId] = vertexCount++;
+                            if (nextDuplicate[vertexId] == -1)
+                                nextDuplicate[vertexId] = vertexCount++;
 
                             // now look for the duplicate.
-                            vertexId = indexMap2[vertexId];
+                            vertexId = nextDuplicate[vertexId];
                         }
 
-                        uv2[vertexId] = *uv2Ptr;
+                        vertexUv[vertexId] = *faceUvPtr;
                         triangles[triangleId] = vertexId;
                     }
                 }
@@ -323,20 +323,20 @@ namespace CalmeTro.ViewR.Collaboration.Unity.AvatarLoader
             // now work on the duplicates, scan originalVertices for duplicates
             for (var i = 0; i < originalVertices.Length; i++)
             {
-                // indexMap2 stores the anchestor of each duplicate
-                var indexMap2Entry = indexMap2[i];
-                while (indexMap2Entry != -1)
+                // nextDuplicate stores the next duplicate of each vertex; -1 ends the chain
+                var duplicateIndex = nextDuplicate[i];
+                while (duplicateIndex != -1)
                 {
                     // now just store the duplicates
-                    vertices[indexMap2Entry] = vertices[i];
-                    indexMap[indexMap2Entry] = i;
+                    vertices[duplicateIndex] = vertices[i];
+                    indexMap[duplicateIndex] = i;
                     // 2 times same vertex allowed
-                    indexMap2Entry = indexMap2[indexMap2Entry];
+                    duplicateIndex = nextDuplicate[duplicateIndex];
                 }
             }
 
             uv = new Vector2[vertexCount];
-            Array.Copy(uv2, uv, vertexCount);
+            Array.Copy(vertexUv, uv, vertexCount);
 
             Debug.LogFormat("Before transformation: {0} vertices, after: {1} vertices", originalVertices.Length, vertices.Length);
         }
