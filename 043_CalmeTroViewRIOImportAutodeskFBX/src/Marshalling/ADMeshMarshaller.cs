@@ -59,16 +59,16 @@ namespace CalmeTro.ViewR.IO.Import.AutodeskFBX.Marshalling
                 // keep them after returning.
                 d_GetMesh(
                     pointerToNativeMeshComponent,
-                    value1 => lVertices.Add(value1),
-                    value1 => lNormals.Add(value1),
-                    value1 => lUVs.Add(value1),
+                    vertex => lVertices.Add(vertex),
+                    normal => lNormals.Add(normal),
+                    uv => lUVs.Add(uv),
                     () =>
                     {
                         // Each submesh call starts a new triangle index list and returns a
                         // callback that appends to it, so indices go to the most recent submesh.
                         List<uint> tris = new List<uint>();
                         lTris.Add(tris);
-                        lCallback = value1 => tris.Add(value1);
+                        lCallback = index => tris.Add(index);
                         return lCallback;
                     },
                     delegate (IntPtr name, Color mat, float opacity, IntPtr texPath, Vector2 offset, Vector2 tiling)
