@@ -6,7 +6,7 @@ namespace CalmeTro.SOFramework.Automation
 {
     public class SOStringConnector : SOConnector<SOString, string>
     {
-        private string originalText;
+        private string m_originalText;
 
         public override void Execute()
         {
@@ -15,13 +15,13 @@ namespace CalmeTro.SOFramework.Automation
             {
                 // Placeholder built from the asset's name: an asset named Score gives "{{Score}}".
                 string param = "{{" + this.SOObject.name + "}}";
-                if (originalText == null)
-                    originalText = text.text;
-                if (originalText.Contains(param))
+                if (m_originalText == null)
+                    m_originalText = text.text;
+                if (m_originalText.Contains(param))
                 {
                     // Only the placeholder is swapped, and every copy of it, so the rest of the
                     // text stays. With no placeholder, the whole text is replaced.
-                    text.text = originalText.Replace(param, SOObject.Value);
+                    text.text = m_originalText.Replace(param, SOObject.Value);
                 }
                 else
                 {
