@@ -47,7 +47,7 @@ namespace CalmeTro.ViewR.TweenEngine.Tween
                 FireOnFinishAction(m_endValue);
             }
 
-            InterruptController.Instance.RemoveInterrupt((IInterruptable)this);
+            InterruptController.Instance.RemoveInterrupt(this);
         }
 
         public void OnInterrupt()
@@ -59,7 +59,7 @@ namespace CalmeTro.ViewR.TweenEngine.Tween
         {
             m_stepSize = stepSize;
 
-            InterruptController.Instance.AddInterrupt((IInterruptable)this);
+            InterruptController.Instance.AddInterrupt(this);
         }
 
         float m_stepSize = 0.01f;
