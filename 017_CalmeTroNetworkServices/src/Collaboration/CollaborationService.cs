@@ -99,7 +99,7 @@ namespace CalmeTro.NetworkServices.Collaboration
         {
             m_NetworkSender.Send(
                 "ViewRProcess_RegisterListeners",
-                (MessagePayload)null
+                null
             );
         }
 
