@@ -36,9 +36,9 @@ namespace CalmeTro.ViewR.Pad
 
             // One-way: URL changes in the view model reach the view, never the reverse.
             var dataBinding = new DataBinding(input, "CurrentUrl", DataBinding.BindingMode.OneWay);
-            ((UIElementUnity)padView).SetBinding(dataBinding, "CurrentUrl");
+            padView.SetBinding(dataBinding, "CurrentUrl");
             var isEnanbledDataBinding = new DataBinding(input, "IsEnabled", DataBinding.BindingMode.OneWay);
-            ((UIElementUnity)padView).SetBinding(isEnanbledDataBinding, "IsEnabled");
+            padView.SetBinding(isEnanbledDataBinding, "IsEnabled");
 
             return padView;
         }

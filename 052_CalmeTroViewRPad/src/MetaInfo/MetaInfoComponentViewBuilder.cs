@@ -24,10 +24,10 @@ namespace CalmeTro.ViewR.Pad.MetaInfo
             // Bindings come before Init, so a Composition set now finds no browser and sends
             // nothing.
             var dataBinding = new DataBinding(input, "Composition", DataBinding.BindingMode.OneWay);
-            ((UIElementUnity)mView).SetBinding(dataBinding, "Composition");
+            mView.SetBinding(dataBinding, "Composition");
 
             var isEnanbledDataBinding = new DataBinding(input, "IsEnabled", DataBinding.BindingMode.OneWay);
-            ((UIElementUnity)mView).SetBinding(isEnanbledDataBinding, "IsEnabled");
+            mView.SetBinding(isEnanbledDataBinding, "IsEnabled");
 
             // Init after binding; metadata is first sent on the next URL load.
             mView.Init(args.NodeView);
