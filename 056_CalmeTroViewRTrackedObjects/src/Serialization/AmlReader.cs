@@ -11,7 +11,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Serialization
         public IComponent Read(AttributeType attributeType, string AmlDirectory)
         {
             TrackedObjectComponent component = new TrackedObjectComponent();
-            AttributeTypeType attributes = (AttributeTypeType)attributeType;
+            AttributeTypeType attributes = attributeType;
             // Only the first child named "TrackedObjectID" is used; further duplicates are
             // ignored.
             AttributeType idAttribute = attributes.Attribute.FirstOrDefault(IsIDAttribute);

@@ -15,7 +15,7 @@ namespace CalmeTro.ViewR.TrackedObjects.Serialization
             // Names must match AmlReaderBuilder and AmlReader exactly, or saved IDs are not read
             // back.
             AttributeType trackedObjectAttribute = args.InternalElementType.New_Attribute("TrackedObject");
-            AttributeTypeType idAttribute = (AttributeTypeType) trackedObjectAttribute.New_Attribute("TrackedObjectID");
+            AttributeTypeType idAttribute = trackedObjectAttribute.New_Attribute("TrackedObjectID");
 
             idAttribute.Value = trackedObject.ID;
         }
