@@ -25,9 +25,7 @@ namespace CalmeTro.ViewR.Unity.AppearanceLibrary.Preview
         public byte[] GeneratePreview()
         {
             var picture = m_previewCamera.TakePreviewPicture();
-            var bytes = picture.EncodeToPNG();
-
-            return bytes;
+            return picture.EncodeToPNG();
         }
         public void GeneratePreviews(Data.Geometry.Material[] materials, string outputPath)
         {
