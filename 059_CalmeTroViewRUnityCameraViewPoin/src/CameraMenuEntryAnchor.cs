@@ -92,9 +92,9 @@ namespace CalmeTro.ViewR.Unity.CameraViewPoint
             {
                 // This may be null if no ViewRUser is a parent, and null is then passed on to
                 // subscribers unchanged.
-                var biggestSip = monoBehaviour.GetComponentInParent<ViewRUser>();
+                var viewRUser = monoBehaviour.GetComponentInParent<ViewRUser>();
                 // With no live instance subscribed the click does nothing.
-                CameraMenuEntryAnchor.NextCameraRequestedInternal?.Invoke(sender, biggestSip);
+                CameraMenuEntryAnchor.NextCameraRequestedInternal?.Invoke(sender, viewRUser);
             }
         }
     }
