@@ -279,9 +279,7 @@ namespace CalmeTro.ViewR.Unity.Evaluation
             float deltaZ = Mathf.Abs(points[1].z - points[0].z) * 1000f;
 
             COSConverter converter = new COSConverter();
-            var result = converter.TransformPointToRHS(new Vector3(deltaX, deltaY, deltaZ));
-
-            return result;
+            return converter.TransformPointToRHS(new Vector3(deltaX, deltaY, deltaZ));
         }
 
         private void RefreshBillboardDirection(GameObject measurementSegment)

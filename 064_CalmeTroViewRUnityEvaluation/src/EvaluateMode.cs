@@ -118,7 +118,7 @@ namespace CalmeTro.ViewR.Unity.Evaluation
                 )
                 runtimeChanged?.Invoke(
                     presenter,
-                    (IEvaluationRuntime)m_MeasureControllerFac.MakeControllerMeasurement
+                    m_MeasureControllerFac.MakeControllerMeasurement
                         ( (EvaluateMode)presenter.ModeController.CurrentMode ) );
         }
     }
