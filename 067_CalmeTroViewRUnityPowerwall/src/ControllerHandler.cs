@@ -134,13 +134,13 @@ namespace CalmeTro.ViewR.Unity.Powerwall
             m_Controller.Initialized -= RegisterCalibrationMode;
         }
 
-        private void SetOriginInController(Transform m_originTransform)
+        private void SetOriginInController(Transform originTransform)
         {
             // Falls back to an IOriginWriter on this object when none was assigned.
             if (m_OriginWriter == null)
                 m_OriginWriter = GetComponent<IOriginWriter>();
 
-            m_OriginWriter.SetOrigin(m_originTransform);
+            m_OriginWriter.SetOrigin(originTransform);
         }
     }
 }
