@@ -153,7 +153,7 @@ namespace CalmeTro.ViewR.Unity.Powerwall
         {
             AbstractUser user = GetComponentInParent<AbstractUser>();
 
-            GameObject userHead = (GameObject) user.UserHead;
+            GameObject userHead = user.UserHead;
 
             // Moves the rig so the user's head lands on the camera position, keeping the head's
             // current offset from the rig.
