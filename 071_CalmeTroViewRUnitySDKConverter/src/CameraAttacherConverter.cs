@@ -30,9 +30,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
         {
             get
             {
-                var returnTypes = new List<Type> {typeof(CameraAttacher)};
-
-                return returnTypes;
+                return new List<Type> {typeof(CameraAttacher)};
             }
         }
 

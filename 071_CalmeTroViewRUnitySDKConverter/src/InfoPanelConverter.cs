@@ -17,8 +17,7 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
         {
             get
             {
-                var types = new List<Type> {typeof(InfoPanel)};
-                return types;
+                return new List<Type> {typeof(InfoPanel)};
             }
         }
 
