@@ -28,8 +28,8 @@ namespace CalmeTro.ViewR.Unity.SDK.Converter
         }
 
         /// <summary>
-        /// The method name string must match this method, and pVisible must name the Available
-        /// property. Renaming either one breaks the menu entry without any error.
+        /// The second argument is the entry's displayed name, and pVisible must name the Available
+        /// property. Renaming that property breaks the menu entry without any error.
         /// </summary>
         [UIEntry("Controller/Default Mode/Start Cameraanimation", "StartAnimation", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", CloseOnClick = true, Order = 110, pVisible = "Available")]
         [UIEntry("Controller/Grab Mode/Start Cameraanimation", "StartAnimation", IconPath = "Sprites/UI/baseline_play_arrow_white_18dp", CloseOnClick = true, Order = 110, pVisible = "Available")]
