@@ -103,8 +103,7 @@ namespace CalmeTro.ViewR.Unity.Setup
         private string BuildConfigPath(InjectContext arg)
         {
             var parent = Directory.GetParent(Application.dataPath);
-            var config = Path.Combine(parent.FullName, "Config");
-            return config;
+            return Path.Combine(parent.FullName, "Config");
         }
 
         /// <summary>

@@ -69,7 +69,7 @@ namespace CalmeTro.ViewR.Unity.Setup
             // NonLazy makes Zenject build the controller during install instead of waiting for a
             // consumer.
             Container.Bind<ISelectionController>().To<SelectionController>().AsSingle()
-                .WithArguments(IndependentViewportTransform, Representation, (float) m_GeneralSettings.PointerLength).NonLazy();
+                .WithArguments(IndependentViewportTransform, Representation, m_GeneralSettings.PointerLength).NonLazy();
             // Both motion controllers share IMotionController and differ only by id, so consumers
             // must resolve by id; an unnamed lookup would not find either.
             Container.Bind<IMotionController>().WithId(nameof(CadMotionController)).To<CadMotionController>().AsSingle()
