@@ -14,13 +14,13 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive {
         /// TeleportLocation; if several match, the last one is kept.
         /// </summary>
         private void Start() {
-            var cmodel = gameObject.GetComponent<ControllerModelBase>();
-            if (cmodel != null)
+            var controllerModel = gameObject.GetComponent<ControllerModelBase>();
+            if (controllerModel != null)
             {
-                foreach (Transform tchild in gameObject.transform)
+                foreach (Transform child in gameObject.transform)
                 {
-                    if (tchild.name == "TeleportLocation")
-                        m_teleportLocation = tchild.gameObject;
+                    if (child.name == "TeleportLocation")
+                        m_teleportLocation = child.gameObject;
                 }
             }
         }

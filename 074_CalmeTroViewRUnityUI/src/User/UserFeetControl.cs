@@ -44,16 +44,16 @@ namespace CalmeTro.ViewR.Unity.UI.User
         {
             var bundle = AssetBundleProvider.GetAssetBundle("shoes");
 
-            var m_obj = bundle.LoadAsset<GameObject>(m_ShoesStr);
+            var shoesPrefab = bundle.LoadAsset<GameObject>(m_ShoesStr);
 
             // Without the shoes asset m_Shoes stays null, and LoadUserConfig and Update then
             // dereference it.
-            if (m_obj == null)
+            if (shoesPrefab == null)
                 return;
 
             // Parented with worldPositionStays, then reset so the shoes start at this object's
             // origin.
-            m_Shoes = Instantiate(m_obj, transform, true);
+            m_Shoes = Instantiate(shoesPrefab, transform, true);
 
             m_Shoes.transform.localPosition = Vector3.zero;
             m_Shoes.transform.localRotation = Quaternion.identity;
