@@ -165,8 +165,7 @@ namespace CalmeTro.ViewR.Unity.UI.Immersive
             // Only static getters are read; instance properties always count as true.
             if (prop != null && prop.GetGetMethod().IsStatic)
             {
-                bool value = (bool)prop.GetValue(null);
-                return value;
+                return (bool)prop.GetValue(null);
             }
             else
             {

@@ -218,7 +218,7 @@ namespace CalmeTro.ViewR.Unity.UI.Manipulator
             // Rotation is sent relative to the current one: inverse current times target.
             Quaternion new_local_rot = Target.Transform.LocalRotation.Inverse() * new Quaternion(new_rot.x, new_rot.y, new_rot.z);
 
-            CommandManager.ExecuteCommand(Target.Transform.TransformItemCommand, (object)new object[] { scaleChange, newPos - currentPos, new_local_rot });
+            CommandManager.ExecuteCommand(Target.Transform.TransformItemCommand, new object[] { scaleChange, newPos - currentPos, new_local_rot });
 
             LoadFromModel();
         }

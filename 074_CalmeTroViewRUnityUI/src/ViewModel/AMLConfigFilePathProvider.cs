@@ -18,8 +18,7 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
             var dirInfo = new DirectoryInfo(Application.dataPath);
             // The DirectoryInfo is turned into its path string here; the file name is appended
             // with a forward slash.
-            var pathToAMLFolder = dirInfo.Parent + "/Config.aml";
-            return pathToAMLFolder;
+            return dirInfo.Parent + "/Config.aml";
         }
     }
 }

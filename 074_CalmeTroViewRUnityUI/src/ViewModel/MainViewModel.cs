@@ -267,7 +267,7 @@ namespace CalmeTro.ViewR.Unity.UI.ViewModel
             if (viewrUser != null
                 && viewrUser.UserHead is GameObject)
             {
-                var head = viewrUser.UserHead as GameObject;
+                var head = viewrUser.UserHead;
                 m_Cutplane.ToggleCutplane(head.transform, viewrUser.CutplaneSettings);
             }
             else
