@@ -35,11 +35,11 @@ namespace CalmeTro.ViewR.Unity.View
 
         private NodeView CreateNodeView(string name, Transform parent)
         {
-            var gobj = new GameObject(name);
+            var nodeObject = new GameObject(name);
             // Parented while keeping world position, unlike in NodeViewBuilder.
-            gobj.transform.SetParent(parent);
-            NodeView go = gobj.AddComponent<NodeView>();
-            return go;
+            nodeObject.transform.SetParent(parent);
+            NodeView nodeView = nodeObject.AddComponent<NodeView>();
+            return nodeView;
         }
     }
 }
