@@ -38,8 +38,7 @@ namespace CalmeTro.ViewR.Unity.View
             var nodeObject = new GameObject(name);
             // Parented while keeping world position, unlike in NodeViewBuilder.
             nodeObject.transform.SetParent(parent);
-            NodeView nodeView = nodeObject.AddComponent<NodeView>();
-            return nodeView;
+            return nodeObject.AddComponent<NodeView>();
         }
     }
 }

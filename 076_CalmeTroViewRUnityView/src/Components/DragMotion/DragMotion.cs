@@ -114,15 +114,13 @@ namespace CalmeTro.ViewR.Unity.View.Components.DragMotion
     {
         public Quaternion CalculateRestrictedRotation(ITransformable target, Quaternion deltaRotationWs, TransformConstraint transformConstraint)
         {
-            var deltaRestructured = transformConstraint.RestrictDeltaRotation(deltaRotationWs);
-            return deltaRestructured;
+            return transformConstraint.RestrictDeltaRotation(deltaRotationWs);
         }
 
         public Vector3 CalculateRestrictedRotationBasedTranslation(ITransformable target, Quaternion deltaRotationWs, DragArgs dragArgs, TransformConstraint transformConstraint)
         {
             Vector3 rotationDelta = CalculateRotationBasedTranslation(deltaRotationWs, dragArgs);
-            Vector3 targetTranslation = RestrictTranslationInObjectSpace(target, rotationDelta, transformConstraint);
-            return targetTranslation;
+            return RestrictTranslationInObjectSpace(target, rotationDelta, transformConstraint);
         }
 
         public Vector3 CalculateRestrictedTranslation(ITransformable target, Vector3 deltaPositionWs, TransformConstraint transformConstraint) =>
