@@ -71,7 +71,7 @@ namespace CalmeTro.ViewR.Unity.VR
 
             // A missing provider counts as Unknown, so presence can then never wake the cameras
             // and only movement can.
-            var userState = (UserPresenceState)(m_HmdStatusProvider?.GetHMDUserPresenceState() ?? UserPresenceState.Unknown);
+            var userState = m_HmdStatusProvider?.GetHMDUserPresenceState() ?? UserPresenceState.Unknown;
 
             if (!CamerasActive && (TransformThresholdReached() || UserIsPresentAgain(userState)))
             {
@@ -98,7 +98,7 @@ namespace CalmeTro.ViewR.Unity.VR
 
         private bool IsUserPresent()
         {
-            var userState = (UserPresenceState)(m_HmdStatusProvider?.GetHMDUserPresenceState() ?? UserPresenceState.Unknown);
+            var userState = m_HmdStatusProvider?.GetHMDUserPresenceState() ?? UserPresenceState.Unknown;
             return userState == UserPresenceState.Present;
         }
 
