@@ -26,8 +26,8 @@ namespace CalmeTro.ViewR.ViewModel {
             }
 
             var transform = new Transform(activeTransformable);
-            Vector3 boshPosition = GetBoundingBoxCenter();
-            transform.SetWorldPosition(boshPosition);
+            Vector3 boundingBoxCenter = GetBoundingBoxCenter();
+            transform.SetWorldPosition(boundingBoxCenter);
             transform.SetWorldRotation(activeTransformable.Transform.GetWorldRotation());
 
             return transform;

@@ -16,17 +16,17 @@ namespace CalmeTro.ViewR.ViewModel
         /// </summary>
         public static IEnumerable<ITransformable> FilterNodeViewModelsWithSelectedParents(ITransformable[] transformables)
         {
-            var transformables2 = transformables.ToList();
-            transformables2.RemoveAll(HasSelectedParent);
+            var withoutSelectedParents = transformables.ToList();
+            withoutSelectedParents.RemoveAll(HasSelectedParent);
 
-            return transformables2;
+            return withoutSelectedParents;
         }
 
         private static bool HasSelectedParent(ITransformable transformable)
         {
-            var nvm = transformable as INodeViewModel;
+            var nodeViewModel = transformable as INodeViewModel;
 
-            return nvm != null && nvm.HasSelectedParent;
+            return nodeViewModel != null && nodeViewModel.HasSelectedParent;
         }
     }
 }
