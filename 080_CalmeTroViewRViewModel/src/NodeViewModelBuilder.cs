@@ -30,8 +30,7 @@ namespace CalmeTro.ViewR.ViewModel
 
         private NodeViewModel BuildNodeViewModel(INode pRoot)
         {
-            NodeViewModel nodeViewModel = BuildViewModel( pRoot, null );
-            return nodeViewModel;
+            return BuildViewModel( pRoot, null );
         }
 
         /// <summary>
