@@ -42,10 +42,10 @@ namespace SolidVRAddin.View
         private enum UIElements
         {
             Group = 5,
-            Item1 = 0,
-            Item2 = 1,
+            StartVR = 0,
+            StopVR = 1,
             Item3 = 2,
-            flyoutItem1 = 91
+            SettingsFlyout = 91
         }
 
         public UIBuilder(ICommandManager commandManager, IBitmapHandlerAdapter bitmapHandlerAdapter)
@@ -67,7 +67,7 @@ namespace SolidVRAddin.View
             // Reads the command IDs the host saved for this group; a mismatch with the current IDs
             // sets ignorePrevious.
             var registryGetSuccess = m_CommandManager.GetGroupDataFromRegistry((int) UIElements.Group, out registryIDs);
-            var storedIDs = new[] {(int) UIElements.Item1, (int) UIElements.Item2};
+            var storedIDs = new[] {(int) UIElements.StartVR, (int) UIElements.StopVR};
 
             if (registryGetSuccess)
             {
@@ -91,13 +91,13 @@ namespace SolidVRAddin.View
             var menuToolbarOption = (int) (swCommandItemType_e.swMenuItem | swCommandItemType_e.swToolbarItem);
             // Callback and enable names are strings the host looks up on the add-in by name;
             // renaming those methods detaches the button.
-            var cmdIndex0 = cmdGroup.AddCommandItem2("StartVR", -1, "StartVR",
+            var startVRIndex = cmdGroup.AddCommandItem2("StartVR", -1, "StartVR",
                 "StartVR", 0, "StartVRClicked",
-                "EnableStartVR", (int) UIElements.Item1, menuToolbarOption);
+                "EnableStartVR", (int) UIElements.StartVR, menuToolbarOption);
 
-            var cmdIndex1 = cmdGroup.AddCommandItem2("StopVR", -1, "StopVR",
+            var stopVRIndex = cmdGroup.AddCommandItem2("StopVR", -1, "StopVR",
                 "StopVR", 1, "StopVRClicked",
-                "EnableStopVR", (int) UIElements.Item2, menuToolbarOption);
+                "EnableStopVR", (int) UIElements.StopVR, menuToolbarOption);
 
             cmdGroup.HasToolbar = true;
             cmdGroup.HasMenu = true;
@@ -108,10 +108,10 @@ namespace SolidVRAddin.View
             //Add the flyout group
             bool found; 
             string Dummy;
-            Dummy = UIElements.flyoutItem1.ToString();
+            Dummy = UIElements.SettingsFlyout.ToString();
             // The callback string passes 91, the flyout's own ID, as the argument of
             // SettingsClicked.
-            var flyoutGroup = m_CommandManager.CreateFlyoutGroup((int)UIElements.flyoutItem1, "Settings", "Settings",
+            var flyoutGroup = m_CommandManager.CreateFlyoutGroup((int)UIElements.SettingsFlyout, "Settings", "Settings",
                                                 "", cmdGroup.SmallMainIcon, cmdGroup.LargeMainIcon,
                                                 cmdGroup.SmallIconList, cmdGroup.LargeIconList, "SettingsClicked(91)",
                                                 "EnableSettings");
@@ -143,10 +143,10 @@ namespace SolidVRAddin.View
                     var cmdIDs = new int[3];
                     var textDisplayStyles = new int[3];
 
-                    cmdIDs[0] = cmdGroup.get_CommandID(cmdIndex0);
+                    cmdIDs[0] = cmdGroup.get_CommandID(startVRIndex);
                     textDisplayStyles[0] = (int)(swCommandTabButtonTextDisplayStyle_e.swCommandTabButton_TextHorizontal);
 
-                    cmdIDs[1] = cmdGroup.get_CommandID(cmdIndex1);
+                    cmdIDs[1] = cmdGroup.get_CommandID(stopVRIndex);
                     textDisplayStyles[1] = (int)(swCommandTabButtonTextDisplayStyle_e.swCommandTabButton_TextHorizontal);
 
                     cmdIDs[2] = cmdGroup.ToolbarId;
@@ -156,15 +156,15 @@ namespace SolidVRAddin.View
 
                     // Second box holds only the Settings flyout, text below the icon, with a
                     // separator added at that command.
-                    var cmdBox1 = commandTab.AddCommandTabBox();
+                    var commandBox = commandTab.AddCommandTabBox();
                     cmdIDs = new int[1];
                     textDisplayStyles = new int[1];
 
                     cmdIDs[0] = flyoutGroup.CmdID;
                     textDisplayStyles[0] = (int)swCommandTabButtonTextDisplayStyle_e.swCommandTabButton_TextBelow | (int)swCommandTabButtonFlyoutStyle_e.swCommandTabButton_ActionFlyout;
 
-                    found = cmdBox1.AddCommands(cmdIDs, textDisplayStyles);
-                    commandTab.AddSeparator(cmdBox1, cmdIDs[0]);
+                    found = commandBox.AddCommands(cmdIDs, textDisplayStyles);
+                    commandTab.AddSeparator(commandBox, cmdIDs[0]);
                 }
 
             }
