@@ -113,7 +113,7 @@ namespace SolidVRAddin.View
             // SettingsClicked.
             var flyoutGroup = m_CommandManager.CreateFlyoutGroup((int)UIElements.SettingsFlyout, "Settings", "Settings",
                                                 "", cmdGroup.SmallMainIcon, cmdGroup.LargeMainIcon,
-                                                cmdGroup.SmallIconList, cmdGroup.LargeIconList, "SettingsClicked(91)",
+                                                cmdGroup.SmallIconList, cmdGroup.LargeIconList, $"SettingsClicked({(int)UIElements.SettingsFlyout})",
                                                 "EnableSettings");
 
             flyoutGroup.FlyoutType = (int)swCommandFlyoutStyle_e.swCommandFlyoutStyle_Simple;
