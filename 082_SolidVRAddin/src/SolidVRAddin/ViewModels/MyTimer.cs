@@ -11,21 +11,21 @@ namespace SolidVRAddin.ViewModels
     {
         public void wait(int milliseconds)
         {
-            var timer1 = new Timer();
+            var timer = new Timer();
             // Zero or negative waits return at once.
             if (milliseconds == 0 || milliseconds < 0) return;
-            timer1.Interval = milliseconds;
-            timer1.Enabled = true;
-            timer1.Start();
+            timer.Interval = milliseconds;
+            timer.Enabled = true;
+            timer.Start();
 
-            timer1.Tick += (s, e) =>
+            timer.Tick += (s, e) =>
             {
-                timer1.Enabled = false;
-                timer1.Stop();
+                timer.Enabled = false;
+                timer.Stop();
             };
 
             // Busy-waits on DoEvents until the tick handler disables the timer.
-            while (timer1.Enabled)
+            while (timer.Enabled)
             {
                 Application.DoEvents();
             }
