@@ -125,7 +125,7 @@ namespace Traversal
             m_ModelDoc2 = doc;
             if (doc.GetType() == (int)swDocumentTypes_e.swDocPART)
             {
-                IModelDocExtension modelDocExtension = (IModelDocExtension)doc.Extension;
+                IModelDocExtension modelDocExtension = doc.Extension;
                 _renderMaterials = (object[])modelDocExtension.GetRenderMaterials();
             }
             else

@@ -172,7 +172,7 @@ namespace SolidVRAddin.Serialization
         /// </summary>
         private float GetCurrentProgress()
         {
-            var realpercentage = (currentProgress = (float)++m_CurrentComponentNumber / (float)TotalComponents * m_MaxPercentage);
+            var realpercentage = (currentProgress = (float)++m_CurrentComponentNumber / TotalComponents * m_MaxPercentage);
             // With TotalComponents at 0 the division gives infinity, and the maximum 0.85 is
             // reported instead.
             return (float.IsInfinity(realpercentage) ? 0.85f : realpercentage);
