@@ -29,8 +29,8 @@ public class SwModelView : ISwModelView
     /// </summary>
     public ISwModelView GetNextSwModelView()
     {
-        var m_NextModelView = (IModelView)m_ModelView.GetNext();
-        return m_NextModelView == null ? null : new SwModelView(m_NextModelView);
+        var nextModelView = (IModelView)m_ModelView.GetNext();
+        return nextModelView == null ? null : new SwModelView(nextModelView);
     }
 
     public void AttachEvents()
