@@ -66,8 +66,8 @@ namespace X3G_VR_Viewer.Entities
             var componentInstances = new List<ComponentInstancePayload>();
             foreach (var geComponentInstanceAdapter in geComponentAdapter.Instances)
             {
-                var rec = geComponentInstanceAdapter.Component;
-                var childName = string.IsNullOrEmpty(rec.Name) ? Guid.NewGuid().ToString() : rec.Name;
+                var childComponent = geComponentInstanceAdapter.Component;
+                var childName = string.IsNullOrEmpty(childComponent.Name) ? Guid.NewGuid().ToString() : childComponent.Name;
                 var componentInstancePayload = new ComponentInstancePayload
                 {
                     ComponentRef = childName,
@@ -76,7 +76,7 @@ namespace X3G_VR_Viewer.Entities
                 componentInstances.Add(componentInstancePayload);
                 // Children are recursed into before the parent is added. Child payloads therefore
                 // precede their parent in the dictionary.
-                SerializeComponentRecursive(rec, payloadDictionary, false, 1.0f, childName, color);
+                SerializeComponentRecursive(childComponent, payloadDictionary, false, 1.0f, childName, color);
             }
             var componentPayload = new ComponentPayload
             {
