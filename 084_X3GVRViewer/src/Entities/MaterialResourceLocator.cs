@@ -24,8 +24,7 @@ namespace X3G_VR_Viewer.Entities
             // yields an empty result array.
             var materialIds = componentPayloads.SelectMany(x => x.Meshes).Select(x => x.MaterialRef).Distinct();
 
-            var materialResourcePayloads = materialIds.SelectMany(x => m_MaterialManagerAdapter.GetMaterialResources(x)).ToArray();
-            return materialResourcePayloads;
+            return materialIds.SelectMany(x => m_MaterialManagerAdapter.GetMaterialResources(x)).ToArray();
         }
     }
 }
