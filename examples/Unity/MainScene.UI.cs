@@ -80,7 +80,7 @@ namespace UnityHost
                 go.transform.SetParent(row.transform);
                 Set(layer, image, go.AddComponent<Image>());
                 if (image != "m_background")
-                    go.AddComponent<Button>().onClick.AddPersistentListener(image == "m_arrow" ? layer.Toggle : (UnityEngine.Events.UnityAction)layer.ToogleGameObjectVisibility);
+                    go.AddComponent<Button>().onClick.AddPersistentListener(image == "m_arrow" ? layer.Toggle : layer.ToogleGameObjectVisibility);
             }
             Set(layer, "m_visibleSprite", new Sprite());
             Set(layer, "m_hiddenSprite", new Sprite());
