@@ -156,15 +156,15 @@ namespace SolidVRAddin.View
 
                     // Second box holds only the Settings flyout, text below the icon, with a
                     // separator added at that command.
-                    var commandBox = commandTab.AddCommandTabBox();
+                    var settingsBox = commandTab.AddCommandTabBox();
                     cmdIDs = new int[1];
                     textDisplayStyles = new int[1];
 
                     cmdIDs[0] = flyoutGroup.CmdID;
                     textDisplayStyles[0] = (int)swCommandTabButtonTextDisplayStyle_e.swCommandTabButton_TextBelow | (int)swCommandTabButtonFlyoutStyle_e.swCommandTabButton_ActionFlyout;
 
-                    found = commandBox.AddCommands(cmdIDs, textDisplayStyles);
-                    commandTab.AddSeparator(commandBox, cmdIDs[0]);
+                    found = settingsBox.AddCommands(cmdIDs, textDisplayStyles);
+                    commandTab.AddSeparator(settingsBox, cmdIDs[0]);
                 }
 
             }
