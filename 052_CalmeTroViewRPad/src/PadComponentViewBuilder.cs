@@ -3,8 +3,6 @@ using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Unity.View;
 using UnityEngine;
 using CalmeTro.ViewR.Unity.Common.UI;
-// The pad views are bound through their data-binding base, 060's UIInputElementUnity.
-using UIElementUnity = CalmeTro.ViewR.Unity.Common.UI.View.UIInputElementUnity;
 
 namespace CalmeTro.ViewR.Pad
 {

@@ -1,8 +1,6 @@
 using CalmeTro.ViewR.Common.UI.Data;
 using CalmeTro.ViewR.Unity.View;
 using CalmeTro.ViewR.Unity.Common.UI;
-// The pad views are bound through their data-binding base, 060's UIInputElementUnity.
-using UIElementUnity = CalmeTro.ViewR.Unity.Common.UI.View.UIInputElementUnity;
 using CalmeTro.ViewR.Common.Component;
 
 namespace CalmeTro.ViewR.Pad.MetaInfo
