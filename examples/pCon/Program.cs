@@ -24,7 +24,7 @@ namespace pConHost
         public static int Main(string[] args)
         {
             string pluginDir = Path.GetFullPath(args.Length > 0 ? args[0]
-                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../084_X3GVRViewer/bin/Debug/net48"));
+                : Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "../../../../../X3G_VR_Viewer/bin/Debug/net48"));
             Assembly assembly = Assembly.LoadFrom(Path.Combine(pluginDir, "X3G_VR_Viewer.dll"));
             Type[] types;
             try

@@ -30,7 +30,7 @@ namespace CalmeTro.ViewR.IO.NativFileLoader.Tests
             DirectoryInfo testDir = new DirectoryInfo(TestContext.CurrentContext.TestDirectory);
             string configuration = testDir.Parent.Name;
             string root = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../.."));
-            return Path.Combine(root, "003_CalmeTroViewRIONativFileLoader", "bin", configuration, "net48",
+            return Path.Combine(root, "CalmeTro.ViewR.IO.NativFileLoader", "bin", configuration, "net48",
                 "CalmeTro.ViewR.IO.NativFileLoader.exe");
         }
 

@@ -133,7 +133,7 @@ namespace CalmeTro.ViewR.Unity.Scenes.Startup.Tests
                 // tests/<name>/bin/<Configuration>/net48 -> repo root
                 var testDir = new DirectoryInfo(TestContext.CurrentContext.TestDirectory);
                 string root = Path.GetFullPath(Path.Combine(testDir.FullName, "../../../../.."));
-                return Path.Combine(root, "003_CalmeTroViewRIONativFileLoader", "bin", testDir.Parent.Name, "net48",
+                return Path.Combine(root, "CalmeTro.ViewR.IO.NativFileLoader", "bin", testDir.Parent.Name, "net48",
                     "CalmeTro.ViewR.IO.NativFileLoader.exe");
             }
 
