@@ -81,9 +81,7 @@ namespace CalmeTro.ViewR.IO
             // The cofactor is the inverse times the determinant, so it stays finite when an axis is
             // zero; the sign keeps the inverse's direction under mirroring.
             float sign = CheckNeedsFlipping() ? -1f : 1f;
-            Vector3 n = Vector3.Scale(normal, new Vector3(sign * m_Scale.y * m_Scale.z, sign * m_Scale.x * m_Scale.z, sign * m_Scale.x * m_Scale.y));
-            float length = (float)System.Math.Sqrt(n.x * n.x + n.y * n.y + n.z * n.z);
-            return length > 0f ? new Vector3(n.x / length, n.y / length, n.z / length) : n;
+            return Vector3.Scale(normal, new Vector3(sign * m_Scale.y * m_Scale.z, sign * m_Scale.x * m_Scale.z, sign * m_Scale.x * m_Scale.y)).Normalize();
         }
     }
 }

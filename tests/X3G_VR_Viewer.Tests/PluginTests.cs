@@ -39,7 +39,7 @@ namespace X3G_VR_Viewer.Tests
     [TestFixture, NonParallelizable, SetUICulture("en-US")]
     public class SynchronisationTests
     {
-        private class LicensedHost : IAppManager
+        internal class LicensedHost : IAppManager
         {
             public bool IsFeatureEnabled(string feature) => true;
         }
@@ -146,17 +146,12 @@ namespace X3G_VR_Viewer.Tests
     [TestFixture, NonParallelizable, SetUICulture("en-US")]
     public class UnnamedBodyTests
     {
-        private class LicensedHost : IAppManager
-        {
-            public bool IsFeatureEnabled(string feature) => true;
-        }
-
         [Test]
         public void AnUnnamedBodyArrivesUnderTheIdItsArticleRefersTo()
         {
             using (var viewR = new ViewRSide())
             {
-                var plugin = new PluginRoot { X3gApp = new LicensedHost() };
+                var plugin = new PluginRoot { X3gApp = new SynchronisationTests.LicensedHost() };
                 PlannerDocument.Fill(plugin);
                 DbEntity.FromId("A-2").Geometry.Instances[0].Component.Name = null;
                 Assert.That(plugin.X3gInitialize(TestContext.CurrentContext.TestDirectory), Is.True);
