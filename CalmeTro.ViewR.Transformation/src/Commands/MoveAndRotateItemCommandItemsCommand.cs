@@ -35,9 +35,9 @@ namespace CalmeTro.ViewR.Transformation.Commands
         public void UnExecute(object param)
         {
             RotateAndTranslateItemsContainer container = (RotateAndTranslateItemsContainer)param;
-            // Undo reverses the translation before the rotation, the same order that Execute uses.
-            TranslateBack(container);
+            // Undo reverses the rotation before the translation, the opposite order to Execute.
             RotateBack(container);
+            TranslateBack(container);
             Unexecuted?.Invoke(this, EventArgs.Empty);
         }
 
