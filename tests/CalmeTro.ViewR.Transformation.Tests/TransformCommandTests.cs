@@ -85,6 +85,27 @@ namespace CalmeTro.ViewR.Transformation.Tests
         }
 
         [Test]
+        public void CombinedMoveAndRotateAroundACentreUndoesToTheStart()
+        {
+            var executor = new MultipleItemsTransformExecutor();
+            var items = new ITransformable[] { m_Child };
+            Vector3 start = m_Child.Transform.GetWorldPosition();
+            var turn = new Quaternion(0, 90, 0);
+            // A move of (1,0,0), then a 90 degree turn about Y around (10,0,0); undo must put the item back.
+            var commands = new (IUndoCommand, object)[]
+            {
+                (new MoveAndRotateItemCommandItemsCommand(executor), new RotateAndTranslateItemsContainer(items, turn, new Vector3(1, 0, 0), new Vector3(10, 0, 0))),
+                (new TransformMultipleItemsCommand(executor), new TransformItemsContainer(items, turn, new Vector3(1, 0, 0), new Vector3(10, 0, 0), 0.5f)),
+            };
+            foreach (var (command, param) in commands)
+            {
+                command.Execute(param);
+                command.UnExecute(param);
+                AssertClose(m_Child.Transform.GetWorldPosition(), start);
+            }
+        }
+
+        [Test]
         public void SpaceConversionsAreInverseAndTranslateFollowsTheSpace()
         {
             Transform child = m_Child.Transform;

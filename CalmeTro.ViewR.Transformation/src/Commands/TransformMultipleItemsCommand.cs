@@ -24,7 +24,7 @@ namespace CalmeTro.ViewR.Transformation.Commands
         {
             TransformItemsContainer container = (TransformItemsContainer)param;
             // Order is translate, then rotate around the given centre, then add the scale. Undo
-            // uses the same order with each step reversed.
+            // reverses the rotation before the translation.
             Translate(container);
             Rotate(container);
             Scale(container);
@@ -35,8 +35,8 @@ namespace CalmeTro.ViewR.Transformation.Commands
             TransformItemsContainer container = (TransformItemsContainer)param;
             // Unlike MoveAndRotateItemCommandItemsCommand, this command raises no Executed or
             // Unexecuted events.
-            TranslateBack(container);
             RotateBack(container);
+            TranslateBack(container);
             ScaleBack(container);
         }
 
