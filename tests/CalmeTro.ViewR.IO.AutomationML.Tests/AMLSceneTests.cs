@@ -79,6 +79,15 @@ namespace CalmeTro.ViewR.IO.AutomationML.Tests
         }
 
         [Test]
+        public void ASavedNodeLoadsBackAsTheOnlyNode()
+        {
+            INode line = CreateScene().Nodes[0];
+            string path = Path.Combine(m_Dir, "line.aml");
+            AMLFileWriter.SaveNodeToAmlAsync(line, path, p => { }).Wait(Timeout);
+            AssertSameNodes(new[] { line }, Load(path).Item1.Nodes.ToArray());
+        }
+
+        [Test]
         public void CmcIsWrittenEncryptedAndDecryptedWhenReadAsSynevel()
         {
             string cmc = Path.Combine(m_Dir, "plant.cmc");

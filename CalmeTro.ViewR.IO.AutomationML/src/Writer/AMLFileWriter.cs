@@ -16,11 +16,11 @@ namespace CalmeTro.ViewR.IO.AutomationML.Writer
         public const string TempSubDirectoryName = "AMLExport";
 
         /// <summary>
-        /// Passes null instead of the node, so root is not used.
+        /// Writes root and its subtree as the only top-level node of a scene.
         /// </summary>
         public static Task SaveNodeToAmlAsync(INode root, string path, Action<float> progress)
         {
-            return Task.Run(() => SaveSceneToAML(null, path, progress));
+            return Task.Run(() => SaveSceneToAML(new Scene(new[] { root }), path, progress));
         }
 
         public static Task SaveSceneToAMLAsync(IScene scene, string filepath, Action<float> progress)
