@@ -56,9 +56,10 @@ namespace CalmeTro.ViewR.MessageQueue
         {
             lock (QueueLock)
             {
-                // The topic is used as a regex pattern, not escaped, and must end at the string's
-                // end or before a slash, so "a/b" matches "a/b" and "a/b/c" but not "a/bc".
-                Regex regex = new Regex(topic + @"($|[/])");
+                // The topic is used as a regex pattern, not escaped, and must start the string and
+                // end at its end or before a slash, so "a/b" matches "a/b" and "a/b/c" but not
+                // "a/bc" or "x/a/b".
+                Regex regex = new Regex("^" + topic + @"($|[/])");
                 m_requestHandlers.Add(regex, handler);
             }
         }

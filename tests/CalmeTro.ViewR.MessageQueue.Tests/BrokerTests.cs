@@ -39,7 +39,7 @@ namespace CalmeTro.ViewR.MessageQueue.Tests
             Broker.RequestHandler handler = (topic, message) => received.Add(topic);
             broker.RegisterTopic("a/b", handler);
 
-            foreach (var topic in new[] { "a/b", "a/b/c", "a/bc", "a" }) broker.EnqueMessage(topic, "");
+            foreach (var topic in new[] { "a/b", "a/b/c", "a/bc", "a", "x/a/b" }) broker.EnqueMessage(topic, "");
             broker.Dequeue();
             Assert.That(received, Is.EqualTo(new[] { "a/b", "a/b/c" }));
 
