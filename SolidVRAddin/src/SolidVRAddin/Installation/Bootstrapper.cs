@@ -85,8 +85,8 @@ namespace SolidVRAddin.Installation
     {
         public override void InstallBindings()
         {
-            // The client's ConnectionSettings use a timeout of 100 and port 31334; the viewer must
-            // listen on the same port.
+            // The client's ConnectionSettings use a timeout of 100 and its own local port 31334;
+            // NetworkHandler.Connect dials the viewer's control server on 31333.
             Container.BindInterfacesTo<Client>().AsSingle()
                 .WithArguments(new ConnectionSettings()
                 {
