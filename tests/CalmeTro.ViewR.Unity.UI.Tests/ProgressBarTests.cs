@@ -26,5 +26,15 @@ namespace CalmeTro.ViewR.Unity.UI.Tests
             Assert.That(bar.Progress, Is.EqualTo(1f));
             Assert.That(bar.GetComponentInChildren<Image>().fillAmount, Is.EqualTo(1f));
         }
+
+        [Test]
+        public void ABarThatStartsInactive_ShowsWhenFirstEnabled()
+        {
+            // A copy of the scene's hidden bar starts inactive and not yet awake, as a bar placed inactive in a scene.
+            ProgressBar copy = Object.Instantiate(m_Scene.Container.Resolve<UIThreadSyncedProgressBar>());
+
+            copy.IsEnabled = true;
+            Assert.That(copy.gameObject.activeSelf);
+        }
     }
 }

@@ -71,8 +71,9 @@ namespace CalmeTro.ViewR.Unity.UI.Interactive
                 // nothing.
                 if (!m_IsEnabled && value)
                 {
-                    ActivateProgressBar();
+                    // Set first: Awake, run by the first activation, hides the object while it is false.
                     m_IsEnabled = true;
+                    ActivateProgressBar();
                 }
                 else if (m_IsEnabled && !value)
                 {
