@@ -7,6 +7,7 @@ using CalmeTro.ViewR.Common;
 using CalmeTro.ViewR.Common.Bootstrapping;
 using CalmeTro.ViewR.Common.Selection;
 using CalmeTro.ViewR.Common.UI.Data;
+using CalmeTro.ViewR.Common.UI.View;
 using CalmeTro.ViewR.Unity.Common.Bootstrapping;
 using CalmeTro.ViewR.Unity.Common.Selection;
 using CalmeTro.ViewR.Unity.Common.UI.View;
@@ -58,6 +59,13 @@ namespace CalmeTro.ViewR.Unity.Common.Tests
             public void OnSelect(SelectionEventArgs e) { IsSelected = true; }
             public void OnDeselect(SelectionEventArgs e) { IsSelected = false; }
         }
+
+        public class Menu : ViewBase
+        {
+            public override event Action<bool> IsVisibleChanged { add { } remove { } }
+        }
+
+        private class MenuViewModel : ViewModelBase { }
 
         private readonly TestScene m_Scene = new TestScene();
 
@@ -154,6 +162,18 @@ namespace CalmeTro.ViewR.Unity.Common.Tests
             Assert.IsFalse(screw.IsSelected);
             CollectionAssert.AreEqual(new ISelectable[] { part, screw, part, screw, assembly, screw, null }, active);
             Assert.Greater(selectionChanges, 0);
+        }
+
+        [Test]
+        public void AViewTellsWhenItGetsAViewModel()
+        {
+            var menu = m_Scene.Add<Menu>(m_Scene.Create("Menu"));
+            IViewModel seen = null;
+            menu.ViewModelChanged += view => seen = view.ViewModel;
+
+            var viewModel = new MenuViewModel();
+            menu.ViewModel = viewModel;
+            Assert.AreSame(viewModel, seen);
         }
 
         [Test]

@@ -46,6 +46,7 @@ namespace CalmeTro.ViewR.Unity.Common.UI.View
             set
             {
                 m_viewModel = value;
+                ViewModelChanged?.Invoke(this);
             }
         }
         /// <summary>
