@@ -107,7 +107,15 @@ namespace CalmeTro.InterProcessCommunication
                     }
 
                     var receivedMsgBuffer = ReadByteMessage(result);
-                    OnBytesReceived(receivedMsgBuffer);
+                    try
+                    {
+                        // Handler errors are logged so they do not stop listening on the stream.
+                        OnBytesReceived(receivedMsgBuffer);
+                    }
+                    catch (Exception e)
+                    {
+                        CalmeTro.Logger.SmartLog.UserError(e.Message);
+                    }
                     // Re-arms the read only after handlers return, so messages are delivered one
                     // at a time and in order.
                     StartListeningOnNetworkStream();

@@ -69,6 +69,24 @@ namespace CalmeTro.InterProcessCommunication.Tests
         }
 
         [Test]
+        public void AHandlerThatThrowsDoesNotStopTheListening()
+        {
+            using (var server = new TCPByteMessengerServer(Port + 5))
+            using (var client = new TCPByteMessengerClient(Port + 5))
+            {
+                var atServer = new BlockingCollection<byte[]>();
+                server.BytesReceived += (s, e) => { atServer.Add(e.ReceivedBytes); throw new InvalidOperationException(); };
+                server.Start();
+
+                client.Send(new byte[] { 1 });
+                client.Send(new byte[] { 2 });
+                Assert.That(atServer.TryTake(out _, 5000), Is.True);
+                Assert.That(atServer.TryTake(out var second, 5000), Is.True);
+                Assert.That(second, Is.EqualTo(new byte[] { 2 }));
+            }
+        }
+
+        [Test]
         public void ClientWithoutListenerFailsToConnectAndIsNotConnected()
         {
             using (var client = new TCPByteMessengerClient(Port + 2))
