@@ -2,9 +2,11 @@ using System;
 using System.Collections.Concurrent;
 using System.Linq;
 using System.Text;
+using System.Threading.Tasks;
 using CalmeTro.NetworkServices.Payloads.Data;
 using CalmeTro.ViewR.Collaboration.Communication;
 using CalmeTro.ViewR.Collaboration.Processes;
+using CalmeTro.ViewR.Collaboration.Processes.TCP;
 using CalmeTro.ViewR.Collaboration.Sender;
 using CalmeTro.ViewR.Collaboration.Truthtables;
 using CalmeTro.ViewR.Data.Geometry;
@@ -140,6 +142,18 @@ namespace CalmeTro.ViewR.Collaboration.Tests
             int b = m_Host.IdOf("b");
             Run(() => containers.TryGetValue(b, out var c) && c.Name == "b avatar");
             Assert.That(Encoding.UTF8.GetString(containers[b].Container), Is.EqualTo("b avatar"));
+        }
+
+        [Test]
+        public void TcpReceiveWhosePeerNeverConnectedDoesNotHangTheNextCall()
+        {
+            var viewModel = new ViewRInstance("receiver").ViewModel;
+            viewModel.StandardPortClient = ServerPort + 5;
+            var receive = new ProcessTcpReceive("TcpReceive", null, viewModel);
+            // Without processor and sender the response cannot go out, but the listener already waits.
+            Assert.Throws<NullReferenceException>(() => receive.Execute(null, null, Guid.Empty, null));
+            var next = Task.Run(() => receive.Execute(null, null, Guid.Empty, null));
+            Assert.That(() => next.Wait(15000), Throws.InnerException.TypeOf<NullReferenceException>());
         }
 
         // ---- rules the relay rests on ----

@@ -18,6 +18,8 @@ namespace CalmeTro.ViewR.Collaboration.Processes.TCP
         private readonly ICollaborationViewModel m_CollaborationViewModel;
         private TcpListener m_Listener;
         private Task m_ReceiveTask;
+        // As long as the collaboration's DisconnectTimeout, after which a silent peer counts as gone.
+        private const int AcceptTimeoutMs = 10000;
 
         public string Id { get; }
 
@@ -32,7 +34,14 @@ namespace CalmeTro.ViewR.Collaboration.Processes.TCP
         {
             try
             {
-                m_ReceiveTask?.Wait();
+                // A peer that never connects would leave the accept waiting for ever; after the
+                // timeout the listener is stopped, so a pending accept fails while a transfer
+                // already accepted is still read to its end.
+                if (m_ReceiveTask != null && !m_ReceiveTask.Wait(AcceptTimeoutMs))
+                {
+                    m_Listener.Stop();
+                    m_ReceiveTask.Wait();
+                }
             }
             catch (AggregateException)
             {
