@@ -1,6 +1,7 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
 using CalmeTro.Networklib;
 using CalmeTro.NetworkServices.Payloads;
 using CalmeTro.NetworkServices.Payloads.Data;
@@ -124,6 +125,20 @@ namespace X3G_VR_Viewer.Tests
             ViewRSide.WaitFor(() => m_ViewR.Commands("Scene_ViewRProcess_RemoveNode", mark).Any(), "the removal");
             var node = m_ViewR.Commands("Scene_ViewRProcess_RemoveNode", mark).Single().Get<NodeIdentificationPayload[]>("Scene_Data_Identifier").Single();
             Assert.That(new object[] { node.Identifier, node.NodeIdentification }, Is.EqualTo(new object[] { "A-2", NodeIdentification.Primary }));
+        }
+
+        // Each geometry update wraps the entity in a new adapter, which must let go of the entity's
+        // property event once handled (the stand-in's event, read through its backing field).
+        [Test]
+        public void GeometryUpdatesLeaveNoSubscriptionsOnTheEntity()
+        {
+            var entity = DbEntity.FromId("A-1");
+            var field = typeof(PropertyProvider).GetField("PropertiesChanged", BindingFlags.Instance | BindingFlags.NonPublic);
+            Func<int> subscribers = () => ((Delegate)field.GetValue(entity.GetPropertyProvider()))?.GetInvocationList().Length ?? 0;
+            var before = subscribers();
+            for (var i = 0; i < 3; i++)
+                m_Plugin.Document.RaiseGeometryUpdated(entity, false);
+            Assert.That(subscribers(), Is.EqualTo(before));
         }
 
         [Test]

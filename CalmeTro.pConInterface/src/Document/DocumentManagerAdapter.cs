@@ -81,9 +81,10 @@ namespace CalmeTro.pConInterface.Document
 
         private void OnGeometryUpdated(object sender, GeometryUpdateEventArgs e)
         {
-            // A new adapter is created per update and is not disposed here, so its host
-            // subscriptions stay attached.
-            GeometryUpdated?.Invoke(this, new GeometryUpdatedEventArgs(new DbEntityAdapter(e.Entity), e.ComponentUpdate));
+            // A new adapter is created per update and disposed once the handlers have run, so its
+            // host subscriptions do not stay attached; handlers must not keep it.
+            using (var adapter = new DbEntityAdapter(e.Entity))
+                GeometryUpdated?.Invoke(this, new GeometryUpdatedEventArgs(adapter, e.ComponentUpdate));
         }
     }
 }
