@@ -5,7 +5,7 @@ namespace CalmeTro.pConInterface.Plugin
     /// <summary>
     /// Stores the window passed at construction.
     /// </summary>
-    private IWindowAdapter Window { get; }
+    public IWindowAdapter Window { get; }
 
     public SetWindowEventArgs(IWindowAdapter window)
     {
